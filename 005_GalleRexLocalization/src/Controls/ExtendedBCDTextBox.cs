@@ -12,7 +12,7 @@ namespace GalleRex.Localization.Controls {
 
         BCDTextBoxMode _mode;
 
-        HexEncoder _encoder = BcdUtilities.GetEncoder(BCDTextBoxMode.Hex);
+        HexEncoder _encoder = BcdUtilities.GetEncoder(BCDTextBoxMode.HexNumber);
 
         bool _modified;
 
