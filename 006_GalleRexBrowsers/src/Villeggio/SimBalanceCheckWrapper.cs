@@ -55,14 +55,14 @@ namespace GalleRex.Browsers.Villeggio
                 // The size counts BCD digits, not bytes. Two digits fit in each byte, so the 10
                 // stored bytes carry up to 20 digits.
                 int size = (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE*2;
-                return GalleRex.Utilities.BcdUtilities.BcdToString(values, size, BCDTextBoxMode.Numeric);
+                return GalleRex.Utilities.BcdUtilities.BcdToString(values, size, BCDTextBoxMode.PhoneNumber);
             }
             set
             {
                 // This uses the same digit count as the getter, so a number written here reads
                 // back with the same length.
                 int size = (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE*2;
-                byte[] bcdString = GalleRex.Utilities.BcdUtilities.StringToBcd(value, size, BCDTextBoxMode.Numeric);
+                byte[] bcdString = GalleRex.Utilities.BcdUtilities.StringToBcd(value, size, BCDTextBoxMode.PhoneNumber);
                 this._simBalanceCheckOutNumber.Value = bcdString;
             }
 

@@ -1480,7 +1480,7 @@ namespace GalleRex.Browsers.Villeggio
                     // Each address book entry is PHONENR_ELEMENT_SIZE, 10 bytes. Decoding
                     // PHONE_NR_LENGTH, 20 digits, means two BCD digits per byte, so the two
                     // constants must change together.
-                    nameText = BcdUtilities.BcdToString(PhoneNumber[elindex], PHONE_NR_LENGTH, BCDTextBoxMode.SpaceResetNoInsert);
+                    nameText = BcdUtilities.BcdToString(PhoneNumber[elindex], PHONE_NR_LENGTH, BCDTextBoxMode.PhoneNumber);
                     break;
                 case 'K':
                     classText = VilleggioLocalization.getInstance().StringManager.GetString("GNR_Keypad");

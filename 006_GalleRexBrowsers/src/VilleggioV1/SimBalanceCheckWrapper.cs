@@ -60,12 +60,12 @@ namespace GalleRex.Browsers.VilleggioV1
             {
                 // Each BCD byte holds two digits, so the 10-byte field carries up to 20 digits.
                 int count = (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2;
-                return BcdUtilities.BcdToString(_simBalanceCheckOutNumber.Value, count, BCDTextBoxMode.TypeHH);
+                return BcdUtilities.BcdToString(_simBalanceCheckOutNumber.Value, count, BCDTextBoxMode.PhoneNumber);
             }
             set
             {
                 int count = (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2;
-                _simBalanceCheckOutNumber.Value = BcdUtilities.StringToBcd(value, count, BCDTextBoxMode.TypeHH);
+                _simBalanceCheckOutNumber.Value = BcdUtilities.StringToBcd(value, count, BCDTextBoxMode.PhoneNumber);
             }
         }
 

@@ -1515,7 +1515,7 @@ namespace GalleRex.Browsers.VilleggioV2
                     // Phone entries have no stored name, so the number itself is shown, decoded as
                     // BCD. One PHONENR_ELEMENT_SIZE entry of 10 bytes holds two digits per byte,
                     // which gives the 20 digits of PHONE_NR_LENGTH.
-                    elnamestr = GalleRex.Utilities.BcdUtilities.BcdToString(PhoneNumber[elindex], (int)VilleggioSetupDataV2.PHONE_NR_LENGTH, GalleRex.Utilities.BCDTextBoxMode.Decimal);
+                    elnamestr = GalleRex.Utilities.BcdUtilities.BcdToString(PhoneNumber[elindex], (int)VilleggioSetupDataV2.PHONE_NR_LENGTH, GalleRex.Utilities.BCDTextBoxMode.PhoneNumber);
                     break;
                 case 'K':
                     zonetypestr = VilleggioLocalization.getInstance().StringManager.GetString("GNR_Keypad");

@@ -73,11 +73,11 @@ namespace GalleRex.Browsers.VilleggioV2
 		{
 			get
 			{
-				return GalleRex.Utilities.BcdUtilities.BcdToString( _simBalanceCheckOutNumber.Value, (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2, GalleRex.Utilities.BCDTextBoxMode.NUMBERS_AND_PAUSES);
+				return GalleRex.Utilities.BcdUtilities.BcdToString( _simBalanceCheckOutNumber.Value, (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2, GalleRex.Utilities.BCDTextBoxMode.PhoneNumber);
 			}
 			set
 			{
-				_simBalanceCheckOutNumber.Value = GalleRex.Utilities.BcdUtilities.StringToBcd(value, (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2, GalleRex.Utilities.BCDTextBoxMode.NUMBERS_AND_PAUSES); // SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2 --> because BCD, char is a nibble
+				_simBalanceCheckOutNumber.Value = GalleRex.Utilities.BcdUtilities.StringToBcd(value, (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2, GalleRex.Utilities.BCDTextBoxMode.PhoneNumber); // SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2 --> because BCD, char is a nibble
 			}
 		}
 

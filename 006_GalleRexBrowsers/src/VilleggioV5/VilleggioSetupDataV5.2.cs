@@ -69,14 +69,14 @@ namespace GalleRex.Browsers.VilleggioV5
                 // and in the setter.
                 byte[] bcd = _simBalanceCheckOutNumber.Value;
                 int totalDigits = 20;
-                return BcdUtilities.BcdToString(bcd, totalDigits, BCDTextBoxMode.LeftAligned);
+                return BcdUtilities.BcdToString(bcd, totalDigits, BCDTextBoxMode.PhoneNumber);
             }
             set
             {
                 int totalDigits = 20;
                 // Left-aligned BCD keeps the first digit in the high nibble of byte 0, so the
                 // stored number matches the text as typed.
-                byte[] tmp = BcdUtilities.StringToBcd(value, totalDigits, BCDTextBoxMode.LeftAligned);
+                byte[] tmp = BcdUtilities.StringToBcd(value, totalDigits, BCDTextBoxMode.PhoneNumber);
                 _simBalanceCheckOutNumber.Value = tmp;
             }
         }

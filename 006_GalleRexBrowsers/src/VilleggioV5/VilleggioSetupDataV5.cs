@@ -856,7 +856,7 @@ namespace GalleRex.Browsers.VilleggioV5
                 case 'O': item = VilleggioLocalization.getInstance().StringManager.GetString("GNR_Output"); name = OutputName[elindex].Value; break;
                 // Address-book entries have no stored name. The ten-byte entry is printed as a
                 // formatted number of PHONE_NR_LENGTH digits.
-                case 'R': item = VilleggioLocalization.getInstance().StringManager.GetString("GNR_AddressBook"); name = BcdUtilities.BcdToString(PhoneNumber[elindex], (int)PHONE_NR_LENGTH, BCDTextBoxMode.BCDTEXTBOX_FORMATTED); break;
+                case 'R': item = VilleggioLocalization.getInstance().StringManager.GetString("GNR_AddressBook"); name = BcdUtilities.BcdToString(PhoneNumber[elindex], (int)PHONE_NR_LENGTH, BCDTextBoxMode.PhoneNumber); break;
                 case 'K': item = VilleggioLocalization.getInstance().StringManager.GetString("GNR_Keypad"); name = KeypadName[elindex]; break;
                 case 'C': item = VilleggioLocalization.getInstance().StringManager.GetString("GNR_Program"); name = CalendarName[elindex]; break;
                 default: return string.Empty;

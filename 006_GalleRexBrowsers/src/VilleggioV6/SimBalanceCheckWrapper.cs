@@ -55,10 +55,10 @@ namespace GalleRex.Browsers.VilleggioV6
             get {   byte[] bcdNumber = _simBalanceCheckOutNumber.Value; 
                     // Each BCD byte holds two digits, so 10 bytes give a 20-digit limit.
                     int maxNumberOfDigits = (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2;
-                    return GalleRex.Utilities.BcdUtilities.BcdToString(bcdNumber, maxNumberOfDigits, BCDTextBoxMode.TELNUM);
+                    return GalleRex.Utilities.BcdUtilities.BcdToString(bcdNumber, maxNumberOfDigits, BCDTextBoxMode.PhoneNumber);
                 } 
             set {   int maxNumberOfDigits = (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2;
-                    byte[] bcdNumber = GalleRex.Utilities.BcdUtilities.StringToBcd(value, maxNumberOfDigits, BCDTextBoxMode.TELNUM);
+                    byte[] bcdNumber = GalleRex.Utilities.BcdUtilities.StringToBcd(value, maxNumberOfDigits, BCDTextBoxMode.PhoneNumber);
                     _simBalanceCheckOutNumber.Value = bcdNumber;
                 }
         }

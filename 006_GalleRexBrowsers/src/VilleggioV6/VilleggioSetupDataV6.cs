@@ -2028,7 +2028,7 @@ namespace GalleRex.Browsers.VilleggioV6
                     // is read as 20 digits. That matches PHONE_NR_LENGTH.
                     _name = BcdUtilities.BcdToString(
                         PhoneNumber[elindex], (int)PHONENR_ELEMENT_SIZE * 2,
-                        BCDTextBoxMode.HideZeroNosignMode);
+                        BCDTextBoxMode.PhoneNumber);
                     break;
 
                 case 'K':

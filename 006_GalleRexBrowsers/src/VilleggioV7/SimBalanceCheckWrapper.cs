@@ -62,12 +62,12 @@ namespace GalleRex.Browsers.VilleggioV7
         byte[] tmp=_simBalanceCheckOutNumber.Value;
         // Two digits per byte: 10 bytes give 20 characters.
         int nChar = (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2;
-        return (BcdUtilities.BcdToString(tmp, nChar, BCDTextBoxMode.Numeric));
+        return (BcdUtilities.BcdToString(tmp, nChar, BCDTextBoxMode.PhoneNumber));
       }
       set
       {
         int nChar = (int)SIMBALANCECHECKOUTNUMBER_ELEMENT_SIZE * 2;
-        byte[] retValue = BcdUtilities.StringToBcd(value, nChar,BCDTextBoxMode.Numeric);
+        byte[] retValue = BcdUtilities.StringToBcd(value, nChar,BCDTextBoxMode.PhoneNumber);
         _simBalanceCheckOutNumber.Value = retValue;
       }
     }
