@@ -8,7 +8,7 @@ namespace GalleRex.Browsers.VilleggioCompactNGTRX
         /// Fixes the model version; directory and language pass straight through.
         /// </summary>
         public BrowserVilleggioCompactNGTRX(string directoryPath, string languageID) :
-            base(directoryPath, languageID, VilleggioVersion.VCompactNGTRX)
+            base(directoryPath, languageID, VilleggioVersion.CompactNGTRX)
         {
         }
     }

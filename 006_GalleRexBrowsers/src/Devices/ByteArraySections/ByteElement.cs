@@ -1,0 +1,19 @@
+namespace GalleRex.Browsers.Devices.ByteArraySections
+{
+    /// <summary>
+    /// One byte of the setup.
+    /// </summary>
+    public class ByteElement : ByteArraySection
+    {
+        public ByteElement(ISectionContainer array, string name)
+            : base(array, 1, name)
+        {
+        }
+
+        public byte Value
+        {
+            get { return GetByte(0); }
+            set { SetByte(0, value); }
+        }
+    }
+}

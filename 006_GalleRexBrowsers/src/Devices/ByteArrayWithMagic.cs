@@ -1,0 +1,24 @@
+namespace GalleRex.Browsers.Devices
+{
+    /// <summary>
+    /// A setup image whose last bytes hold the magic that closes it; the sections must fill
+    /// everything before it.
+    /// </summary>
+    public class ByteArrayWithMagic : ByteArray
+    {
+        /// <summary>
+        /// Bytes of the magic at the end of the image.
+        /// </summary>
+        public const uint MAGIC_SIZE = 2;
+
+        public ByteArrayWithMagic(byte[] data)
+            : base(data)
+        {
+        }
+
+        public uint OffsetOfMagic
+        {
+            get { return Length - MAGIC_SIZE; }
+        }
+    }
+}

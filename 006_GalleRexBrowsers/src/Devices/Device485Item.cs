@@ -1,0 +1,50 @@
+using GalleRex.Browsers.Config;
+using MultiDRX.Devices485;
+
+namespace GalleRex.Browsers.Devices
+{
+    /// <summary>
+    /// One module of the RS485 bus in a setup: the device and its own setup bytes.
+    /// </summary>
+    public class Device485Item
+    {
+        private readonly Device485 _device;
+        private readonly ByteArray _setup;
+
+        public Device485Item(Device485 device, byte[] setup)
+        {
+            _device = device;
+            _setup = CreateSetup(device.ProductName, setup);
+        }
+
+        public Device485 Device
+        {
+            get { return _device; }
+        }
+
+        public ByteArray Setup
+        {
+            get { return _setup; }
+        }
+
+        /// <summary>
+        /// Types the module's setup bytes by its product.
+        /// </summary>
+        private static ByteArray CreateSetup(string productName, byte[] setup)
+        {
+            switch (productName)
+            {
+                default:
+                    return new ByteArray(setup);
+            }
+        }
+
+        /// <summary>
+        /// Writes the product's factory default over the module's setup.
+        /// </summary>
+        public void ResetSetupToFactoryDefault()
+        {
+            _setup.SetBytes(0, Settings.Default.Device485Setups.GetDefaultSetupByProductName(_device.ProductName));
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace GalleRex.Browsers.Devices
+{
+    /// <summary>
+    /// The setup of a device: its byte image, the device it belongs to, the values kept beside
+    /// the image and the RS485 modules. Derived setups type the image by overriding CreateSetup,
+    /// which the constructors call.
+    /// </summary>
+    public class DeviceSetup
+    {
+        #region Fields
+
+        private ByteArrayWithMagic _setup;
+        private AdditionalInfoCollection _additionalInfo = new AdditionalInfoCollection();
+        private Devices485Collection _devices485 = new Devices485Collection();
+        private Device _device;
+        private bool _isModified;
+
+        #endregion
+
+        #region Constructors
+
+        public DeviceSetup(byte[] setup)
+        {
+            SetSetup(setup);
+            _isModified = false;
+        }
+
+        /// <summary>
+        /// Wraps a copy of the other setup's image; the device, the additional values and the
+        /// module list are shared with it.
+        /// </summary>
+        public DeviceSetup(DeviceSetup setup)
+            : this(setup.Setup.Data)
+        {
+            _device = setup.Device;
+            _additionalInfo = setup.AdditionalInfo;
+            _devices485 = setup.Devices485;
+        }
+
+        #endregion
+
+        #region Properties
+
+        public ByteArrayWithMagic Setup
+        {
+            get { return _setup; }
+        }
+
+        public AdditionalInfoCollection AdditionalInfo
+        {
+            get { return _additionalInfo; }
+            protected set { _additionalInfo = value; }
+        }
+
+        public Devices485Collection Devices485
+        {
+            get { return _devices485; }
+            protected set { _devices485 = value; }
+        }
+
+        public Device Device
+        {
+            get { return _device; }
+        }
+
+        /// <summary>
+        /// True once the image has been written since it was loaded or saved.
+        /// </summary>
+        public bool IsModified
+        {
+            get { return _isModified; }
+        }
+
+        public virtual string IniFileDefaultName
+        {
+            get { return "Setup.ini"; }
+        }
+
+        #endregion
+
+        #region Methods
+
+        protected virtual ByteArrayWithMagic CreateSetup(byte[] data)
+        {
+            return new ByteArrayWithMagic(data);
+        }
+
+        /// <summary>
+        /// Replaces the image with the given bytes, typed by CreateSetup.
+        /// </summary>
+        public void SetSetup(byte[] data)
+        {
+            _setup = CreateSetup(data);
+            _setup.Modified += (sender, e) => _isModified = true;
+            _isModified = true;
+        }
+
+        public void SetDevice(Device device, uint deviceClass)
+        {
+            device.Class = deviceClass;
+            _device = device;
+        }
+
+        public virtual FileIniSection[] GetIniSections()
+        {
+            return new FileIniSection[0];
+        }
+
+        /// <summary>
+        /// Writes the setup file that FileDeviceSetup reads.
+        /// </summary>
+        public void Save(string fileName)
+        {
+            XElement device = new XElement("Device");
+            if (_device != null)
+            {
+                device.Add(new XAttribute("Type", _device.Type), new XAttribute("Class", _device.Class),
+                    new XAttribute("Version", _device.Version == null ? string.Empty : string.Join(".", _device.Version.MajorVersion, _device.Version.MinorVersion, _device.Version.Revision, _device.Version.Build)),
+                    new XAttribute("Name", _device.Name ?? string.Empty), new XAttribute("Description", _device.Description ?? string.Empty));
+            }
+
+            new XDocument(new XElement(FileDeviceSetup.ROOT, device,
+                new XElement("Setup", Convert.ToBase64String(_setup.Data)),
+                new XElement("AdditionalInfo",
+                    _additionalInfo.Strings.Select(s => new XElement("String", new XAttribute("Key", s.Key), new XAttribute("Value", s.Value ?? string.Empty))),
+                    _additionalInfo.Arrays.Select(a => new XElement("Array", new XAttribute("Key", a.Key), Convert.ToBase64String(a.Value)))),
+                new XElement("Devices485", _devices485.Select(d => new XElement("Device485",
+                    new XAttribute("ProductName", d.Device.ProductName), new XAttribute("Address", d.Device.Address),
+                    Convert.ToBase64String(d.Setup.Data)))))).Save(fileName);
+
+            _isModified = false;
+        }
+
+        #endregion
+    }
+}
