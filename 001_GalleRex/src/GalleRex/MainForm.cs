@@ -1,5 +1,9 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
+using GalleRex.Browsers.Villeggio;
+using GalleRex.Browsers.VilleggioCompactNGTRX;
+using GalleRex.Browsers.VilleggioDomoNGTRX;
 
 namespace GalleRex
 {
@@ -10,22 +14,141 @@ namespace GalleRex
     {
         #region Fields
 
+        private readonly string _languageID;
         private readonly MenuStrip _menu = new MenuStrip();
         private readonly ToolStripMenuItem _fileMenu = new ToolStripMenuItem("&File");
+        private readonly ToolStripMenuItem _newMenu = new ToolStripMenuItem("&New");
+        private BrowserVilleggio _module;
+        private string _fileName;
 
         #endregion
 
         #region Constructors
 
-        public MainForm()
+        public MainForm(VilleggioVersion model, string languageID)
         {
-            Text = "GalleRex";
+            _languageID = languageID;
             Width = 1024;
             Height = 720;
+
+            foreach (VilleggioVersion version in Enum.GetValues(typeof(VilleggioVersion)))
+            {
+                VilleggioVersion chosen = version;
+                _newMenu.DropDownItems.Add(version.ToString(), null, (s, e) => NewSetup(chosen));
+            }
+            _fileMenu.DropDownItems.Add(_newMenu);
+            _fileMenu.DropDownItems.Add("&Open...", null, (s, e) => AskOpenSetup());
+            _fileMenu.DropDownItems.Add("&Save", null, (s, e) => AskSaveSetup(_fileName));
+            _fileMenu.DropDownItems.Add("Save &as...", null, (s, e) => AskSaveSetup(null));
+            _fileMenu.DropDownItems.Add(new ToolStripSeparator());
             _fileMenu.DropDownItems.Add("E&xit", null, (s, e) => Close());
             _menu.Items.Add(_fileMenu);
             MainMenuStrip = _menu;
             Controls.Add(_menu);
+
+            NewSetup(model);
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// The module of the panel model being edited.
+        /// </summary>
+        public BrowserVilleggio Module
+        {
+            get { return _module; }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Creates the module of the chosen model, whose setup is new.
+        /// </summary>
+        public void NewSetup(VilleggioVersion model)
+        {
+            string directoryPath = Path.GetDirectoryName(typeof(BrowserVilleggio).Assembly.Location);
+            switch (model)
+            {
+                case VilleggioVersion.CompactNGTRX:
+                    _module = new BrowserVilleggioCompactNGTRX(directoryPath, _languageID);
+                    break;
+                case VilleggioVersion.DomoNGTRX:
+                    _module = new BrowserVilleggioDomoNGTRX(directoryPath, _languageID);
+                    break;
+                default:
+                    _module = new BrowserVilleggio(directoryPath, _languageID, model);
+                    break;
+            }
+            _fileName = null;
+            UpdateTitle();
+        }
+
+        /// <summary>
+        /// Opens the setup file in the current module. A file that is not a setup is refused
+        /// with a message, and the open setup stays.
+        /// </summary>
+        public bool OpenSetup(string fileName)
+        {
+            try
+            {
+                _module.OpenSetup(fileName);
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(ex.Message);
+                return false;
+            }
+            _fileName = fileName;
+            UpdateTitle();
+            return true;
+        }
+
+        public void SaveSetup(string fileName)
+        {
+            _module.SaveSetup(fileName);
+            _fileName = fileName;
+            UpdateTitle();
+        }
+
+        private void AskOpenSetup()
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    OpenSetup(dialog.FileName);
+                }
+            }
+        }
+
+        private void AskSaveSetup(string fileName)
+        {
+            if (fileName == null)
+            {
+                using (SaveFileDialog dialog = new SaveFileDialog())
+                {
+                    if (dialog.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    fileName = dialog.FileName;
+                }
+            }
+            SaveSetup(fileName);
+        }
+
+        protected virtual void ShowMessage(string text)
+        {
+            MessageBox.Show(this, text, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        private void UpdateTitle()
+        {
+            Text = "GalleRex - " + _module.VilleggioVersion + " - " + (_fileName == null ? "(new)" : Path.GetFileName(_fileName));
         }
 
         #endregion
