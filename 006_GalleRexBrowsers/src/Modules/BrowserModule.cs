@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using GalleRex.Browsers.Devices;
+using GalleRex.Forms;
+using GalleRex.Localization;
 
 namespace GalleRex.Browsers.Modules
 {
@@ -13,6 +16,9 @@ namespace GalleRex.Browsers.Modules
 
         private readonly string _directoryPath;
         private DeviceSetup _setup;
+        private bool _isAdvancedOperationMode = true;
+        private MessageBoxManaged _managedMsgBox;
+        private readonly List<ModulePage> _pages = new List<ModulePage>();
 
         #endregion
 
@@ -51,11 +57,57 @@ namespace GalleRex.Browsers.Modules
             }
         }
 
+        /// <summary>
+        /// The module's strings in the current language.
+        /// </summary>
+        public abstract StringManager StringManager { get; }
+
+        /// <summary>
+        /// The module's pages, in the order the main window shows them.
+        /// </summary>
+        public List<ModulePage> Pages
+        {
+            get { return _pages; }
+        }
+
+        /// <summary>
+        /// True while the pages show every option; base mode hides the advanced ones.
+        /// Changing it raises ModuleModeChanged.
+        /// </summary>
+        public bool IsAdvancedOperationMode
+        {
+            get { return _isAdvancedOperationMode; }
+            protected set
+            {
+                _isAdvancedOperationMode = value;
+                if (ModuleModeChanged != null)
+                {
+                    ModuleModeChanged(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The module's message boxes; the host sets one owned by its window.
+        /// </summary>
+        public MessageBoxManaged ManagedMsgBox
+        {
+            get { return _managedMsgBox ?? (_managedMsgBox = new MessageBoxManaged(null, StringManager)); }
+            set { _managedMsgBox = value; }
+        }
+
+        /// <summary>
+        /// Set by the start switch for tests of the panel: the pages offer their test options.
+        /// </summary>
+        public bool TestMode { get; set; }
+
         #endregion
 
         #region Events
 
         public event EventHandler SetupChanged;
+
+        public event EventHandler ModuleModeChanged;
 
         #endregion
 

@@ -1,6 +1,7 @@
 using System.IO;
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Modules;
+using GalleRex.Localization;
 
 namespace GalleRex.Browsers.Villeggio
 {
@@ -49,6 +50,11 @@ namespace GalleRex.Browsers.Villeggio
         public VilleggioSetupV8 DefaultSetup
         {
             get { return _defaultSetup; }
+        }
+
+        public override StringManager StringManager
+        {
+            get { return VilleggioLocalization.getInstance().StringManager; }
         }
 
         #endregion

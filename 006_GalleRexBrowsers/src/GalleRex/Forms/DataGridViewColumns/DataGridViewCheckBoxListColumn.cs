@@ -1,0 +1,66 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using GalleRex.Localization;
+
+namespace GalleRex.Forms.DataGridViewColumns
+{
+    /// <summary>
+    /// A grid column of check lists: the cell holds a bool[] and shows the label of each set
+    /// item and "_" for each clear one, separated by spaces, e.g. "1 _ 3 _". Typing that form
+    /// back sets the list.
+    /// </summary>
+    public class DataGridViewCheckBoxListColumn : DataGridViewColumn
+    {
+        public DataGridViewCheckBoxListColumn()
+            : base(new DataGridViewCheckBoxListCell())
+        {
+        }
+
+        /// <summary>
+        /// The labels of the items.
+        /// </summary>
+        public StringItem[] Text { get; set; }
+
+        public override object Clone()
+        {
+            DataGridViewCheckBoxListColumn column = (DataGridViewCheckBoxListColumn)base.Clone();
+            column.Text = Text;
+            return column;
+        }
+    }
+
+    public class DataGridViewCheckBoxListCell : DataGridViewTextBoxCell
+    {
+        private const string UNCHECKED = "_";
+
+        private string Label(int index)
+        {
+            StringItem[] labels = ((DataGridViewCheckBoxListColumn)OwningColumn).Text;
+            return labels != null && index < labels.Length ? labels[index].Text : (index + 1).ToString();
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+            TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            bool[] values = value as bool[];
+            return values == null ? string.Empty : string.Join(" ", values.Select((set, i) => set ? Label(i) : UNCHECKED));
+        }
+
+        /// <summary>
+        /// Text with another number of items than the cell holds throws, and the grid refuses it.
+        /// </summary>
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            string[] items = ((string)formattedValue).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            bool[] current = Value as bool[];
+            if (current != null && items.Length != current.Length)
+            {
+                throw new FormatException("Expected " + current.Length + " items.");
+            }
+            return items.Select(item => item != UNCHECKED).ToArray();
+        }
+    }
+}

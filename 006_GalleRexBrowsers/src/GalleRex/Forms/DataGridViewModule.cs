@@ -1,0 +1,144 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using GalleRex.Forms.DataGridViewColumns;
+
+namespace GalleRex.Forms
+{
+    /// <summary>
+    /// The grid of a module page. Columns are added under a text key, kept in the column's Tag,
+    /// from which the StringManager localizes the header and by which the page shows or hides
+    /// the column.
+    /// </summary>
+    public class DataGridViewModule : DataGridView
+    {
+        private readonly HashSet<DataGridViewColumn> _notPrinted = new HashSet<DataGridViewColumn>();
+
+        public DataGridViewModule()
+        {
+            AutoGenerateColumns = false;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            AllowUserToResizeRows = false;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            RowHeadersWidth = 50;
+        }
+
+        /// <summary>
+        /// Shows each row's number, from 1, in its header.
+        /// </summary>
+        public bool EnableRowHeaderNumber { get; set; }
+
+        /// <summary>
+        /// Numbers the rows from the last one up.
+        /// </summary>
+        public bool SwapRowHeaderNumber { get; set; }
+
+        /// <summary>
+        /// The visible columns that print.
+        /// </summary>
+        public IEnumerable<DataGridViewColumn> PrintedColumns
+        {
+            get { return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !_notPrinted.Contains(c)).OrderBy(c => c.DisplayIndex); }
+        }
+
+        public DataGridViewColumn AddTextBoxColumn(string key)
+        {
+            return AddTextBoxColumn(key, false);
+        }
+
+        public DataGridViewColumn AddTextBoxColumn(string key, bool readOnly)
+        {
+            return AddColumn(new DataGridViewTextBoxColumn(), key, readOnly);
+        }
+
+        public DataGridViewColumn AddCheckBoxColumn(string key)
+        {
+            return AddColumn(new DataGridViewCheckBoxColumn(), key, false);
+        }
+
+        /// <summary>
+        /// The items are StringItems; the cell holds the Data of the chosen one.
+        /// </summary>
+        public DataGridViewColumn AddComboBoxColumn(string key)
+        {
+            DataGridViewComboBoxColumn column = new DataGridViewComboBoxColumn();
+            column.ValueMember = "Data";
+            column.DisplayMember = "Text";
+            column.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
+            return AddColumn(column, key, false);
+        }
+
+        public DataGridViewColumn AddCheckBoxListColumn(string key)
+        {
+            return AddColumn(new DataGridViewCheckBoxListColumn(), key, false);
+        }
+
+        public DataGridViewColumn AddTimerColumn(string key)
+        {
+            return AddColumn(new DataGridViewTimerColumn(), key, false);
+        }
+
+        public DataGridViewColumn AddColumn(DataGridViewColumn column, string key, bool readOnly)
+        {
+            column.Tag = key;
+            column.HeaderText = key;
+            column.ReadOnly = readOnly;
+            column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            Columns.Add(column);
+            return column;
+        }
+
+        /// <summary>
+        /// Shows or hides the columns added under the key; notPrinted leaves them out of print.
+        /// </summary>
+        public void SetColumnVisibility(string key, bool visible, bool notPrinted)
+        {
+            foreach (DataGridViewColumn column in Columns)
+            {
+                if (key.Equals(column.Tag))
+                {
+                    column.Visible = visible;
+                    if (notPrinted)
+                    {
+                        _notPrinted.Add(column);
+                    }
+                    else
+                    {
+                        _notPrinted.Remove(column);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Indexes of the rows that have a selected cell, in ascending order.
+        /// </summary>
+        public int[] GetSelectedRows()
+        {
+            return SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex).Distinct().OrderBy(i => i).ToArray();
+        }
+
+        /// <summary>
+        /// The highest selected row index, -1 when nothing is selected.
+        /// </summary>
+        public int GetMaxSelectedIndex()
+        {
+            int[] rows = GetSelectedRows();
+            return rows.Length == 0 ? -1 : rows[rows.Length - 1];
+        }
+
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            if (EnableRowHeaderNumber)
+            {
+                int number = SwapRowHeaderNumber ? Rows.Count - e.RowIndex : e.RowIndex + 1;
+                TextRenderer.DrawText(e.Graphics, number.ToString(), RowHeadersDefaultCellStyle.Font ?? Font,
+                    new Rectangle(e.RowBounds.Left, e.RowBounds.Top, RowHeadersWidth, e.RowBounds.Height), RowHeadersDefaultCellStyle.ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+            }
+        }
+    }
+}

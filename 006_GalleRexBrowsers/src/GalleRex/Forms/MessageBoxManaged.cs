@@ -1,0 +1,38 @@
+using System.Windows.Forms;
+using GalleRex.Localization;
+
+namespace GalleRex.Forms
+{
+    /// <summary>
+    /// Message boxes whose text is a key of a StringManager, shown over an owner window.
+    /// </summary>
+    public class MessageBoxManaged
+    {
+        private readonly IWin32Window _owner;
+        private readonly StringManager _stringManager;
+
+        public MessageBoxManaged(IWin32Window owner, StringManager stringManager)
+        {
+            _owner = owner;
+            _stringManager = stringManager;
+        }
+
+        public DialogResult ShowMessageFromKey(string key, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return ShowMessageFromKey(_owner, key, buttons, icon);
+        }
+
+        public DialogResult ShowMessageFromKey(string key, MessageBoxIcon icon)
+        {
+            return ShowMessageFromKey(_owner, key, MessageBoxButtons.OK, icon);
+        }
+
+        /// <summary>
+        /// The text is the key's string formatted with the arguments.
+        /// </summary>
+        public virtual DialogResult ShowMessageFromKey(IWin32Window owner, string key, MessageBoxButtons buttons, MessageBoxIcon icon, params object[] args)
+        {
+            return MessageBox.Show(owner, _stringManager.GetString(key, args), Application.ProductName, buttons, icon);
+        }
+    }
+}
