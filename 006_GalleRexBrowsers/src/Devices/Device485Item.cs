@@ -1,4 +1,5 @@
 using GalleRex.Browsers.Config;
+using GalleRex.Browsers.Devices.Device485Setup;
 using MultiDRX.Devices485;
 
 namespace GalleRex.Browsers.Devices
@@ -28,12 +29,25 @@ namespace GalleRex.Browsers.Devices
         }
 
         /// <summary>
-        /// Types the module's setup bytes by its product.
+        /// Types the module's setup bytes by its product; the siren and the power supply keep
+        /// plain bytes.
         /// </summary>
         private static ByteArray CreateSetup(string productName, byte[] setup)
         {
             switch (productName)
             {
+                case "RiverRF":
+                    return new River8RFSetup(setup);
+                case "RiverFastPlus":
+                    return new River8FastSetup(setup);
+                case "RiverMini4":
+                    return new River4FastSetup(setup);
+                case "RiverMini2":
+                    return new River2FastSetup(setup);
+                case "RiverTH":
+                    return new RiverTHSetup(setup);
+                case "Tres":
+                    return new SensoroneSetup(setup);
                 default:
                     return new ByteArray(setup);
             }

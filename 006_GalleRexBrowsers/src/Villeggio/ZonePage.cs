@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Devices.Ngtrx;
+using Device485Setup = GalleRex.Browsers.Devices.Device485Setup;
 using GalleRex.Browsers.Modules;
 using GalleRex.Browsers.Modules.Pages;
 using GalleRex.Browsers.Villeggio.Pages;

@@ -3,6 +3,7 @@ using System.Text;
 
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Devices.ByteArraySections;
+using Device485Setup = GalleRex.Browsers.Devices.Device485Setup;
 
 namespace GalleRex.Browsers.VilleggioV6
 {
