@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
 using GalleRex.Browsers.Devices.ByteArraySections;
-using GalleRex.Browsers.Villeggio.SMSCommand;
 using GalleRex.History;
 using GalleRex.Utilities;
 using MultiDRX;
-using GalleRex.Browsers.Devices.MultiChannel;
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Devices.Ngtrx;
 
@@ -45,7 +43,7 @@ namespace GalleRex.Browsers.Villeggio
         private const uint THERMOSTATFLAG_ELEMENT_SIZE = 1;
         private const uint USERCODE_ELEMENT_SIZE = 3;
         private const uint PHONENR_ELEMENT_SIZE = 10;
-        private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.Low;
+        private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.TwoBits;
         private const uint CALLFLAG_ELEMENT_SIZE = 4;
         private const uint SYSTEMFLAG_ELEMENT_SIZE = 4;
         private const uint SYSTEMFLAG2_ELEMENT_SIZE = 4;
@@ -60,7 +58,7 @@ namespace GalleRex.Browsers.Villeggio
         private const uint AREA_FLAG_ELEMENT_SIZE = 1;
         private const uint RADIO_SIREN_ZONE_SIZE = 1;
         private const uint ACTUATOR_ZONE_SIZE = 1;
-        private const NibbleSizes THERMOSTATTIMESLOTS_ELEMENT_SIZE = NibbleSizes.Low;
+        private const NibbleSizes THERMOSTATTIMESLOTS_ELEMENT_SIZE = NibbleSizes.TwoBits;
         private const uint OUTPUTFUNCTION_ELEMENT_SIZE = 5;
         /// <summary>
         /// Rrimensione dell elemento della funzione logica
@@ -71,13 +69,13 @@ namespace GalleRex.Browsers.Villeggio
         /// <summary>
         /// Dimensione dell elemento equationMode modalitr dell'espressione, possibilit di invertire lo stato dell'espressione logica prima di inviarla all'uscita.
         /// </summary>
-        public const NibbleSizes EQUATIONMODE_ELEMENT_SIZE = NibbleSizes.Upper;
+        public const NibbleSizes EQUATIONMODE_ELEMENT_SIZE = NibbleSizes.FourBits;
         /// <summary>
-        /// Eight equation mode entries, each held in an upper nibble, so every value ranges from 0
+        /// Eight equation mode entries, each held in a nibble, so every value ranges from 0
         /// to 15.
         /// </summary>
         public const uint EQUATIONMODE_COUNT = 8;
-        private const NibbleSizes MULTICHANNEL_TYPE_ELEMENT_SIZE = NibbleSizes.Low;
+        private const NibbleSizes MULTICHANNEL_TYPE_ELEMENT_SIZE = NibbleSizes.TwoBits;
         /// <summary>
         /// Dimensione della zona non usata interna della struttura dati
         /// </summary>
@@ -93,7 +91,7 @@ namespace GalleRex.Browsers.Villeggio
         public const uint AREANAME_ELEMENT_SIZE = 16;
         public const uint SECTORNAME_ELEMENT_SIZE = 16;
         public const uint WELCOMEMESSAGE_ELEMENT_SIZE = 16;
-        public const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.Upper;
+        public const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.FourBits;
         public const uint USERPERMISSIONGROUP_ELEMENT_SIZE = 2;
         public const uint USERPROPOSEDGROUP_ELEMENT_SIZE = 2;
         public const uint USER_FLAG_SLOW_SIZE = 1;
@@ -1016,7 +1014,7 @@ namespace GalleRex.Browsers.Villeggio
             _smsFormwardBitmap = new PhoneNumberBitmapWrapper(this, "SmsFormwardBitmapV1");
             _simCheckDelay = new ByteElement(this, "SimCheckDelayV1");
 
-            // THERMOSTATTIMESLOTS_COUNT, 168 entries, each stored in a low nibble.
+            // THERMOSTATTIMESLOTS_COUNT, 168 entries, each two bits wide.
             _thermostatTimeSlots = new NibbleIndexedSection(this, THERMOSTATTIMESLOTS_ELEMENT_SIZE, THERMOSTATTIMESLOTS_COUNT, "ThermostatTimeSlotsV2");
             _outputFunction = new OutputFunctionSectionWrapper(this, OUTPUTFUNCTION_ELEMENT_SIZE, OUTPUTFUNCTION_COUNT, "OutputFunctionV2");
             _doubleConfirmTime = new ByteElement(this, "DoubleConfirmTimeV2");
@@ -1480,7 +1478,7 @@ namespace GalleRex.Browsers.Villeggio
                     // Each address book entry is PHONENR_ELEMENT_SIZE, 10 bytes. Decoding
                     // PHONE_NR_LENGTH, 20 digits, means two BCD digits per byte, so the two
                     // constants must change together.
-                    nameText = BcdUtilities.BcdToString(PhoneNumber[elindex], PHONE_NR_LENGTH, BCDTextBoxMode.PhoneNumber);
+                    nameText = BcdUtilities.BcdToString(PhoneNumber[elindex], (int)PHONE_NR_LENGTH, BCDTextBoxMode.PhoneNumber);
                     break;
                 case 'K':
                     classText = VilleggioLocalization.getInstance().StringManager.GetString("GNR_Keypad");

@@ -35,9 +35,9 @@ namespace GalleRex.Browsers.VilleggioV1
         private const uint USERCODE_ELEMENT_SIZE = 3;
         private const uint PHONENR_ELEMENT_SIZE = 10;
         /// <summary>
-        /// Call strategies are nibble-sized, so two of them share a byte.
+        /// Call strategies are two bits wide, so four of them share a byte.
         /// </summary>
-        private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.Nibble;
+        private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.TwoBits;
         private const uint CALLFLAG_ELEMENT_SIZE = 4;
         private const uint SYSTEMFLAG_ELEMENT_SIZE = 4;
         private const uint IDCODE_ELEMENT_SIZE = 3;
@@ -60,9 +60,9 @@ namespace GalleRex.Browsers.VilleggioV1
         private const uint SECTORNAME_ELEMENT_SIZE = 16;
         private const uint WELCOMEMESSAGE_ELEMENT_SIZE = 16;
         /// <summary>
-        /// Maximum alarm entries take a full byte each, even though their values fit in a nibble.
+        /// Maximum alarm entries take a nibble each, so two of them share a byte.
         /// </summary>
-        private const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.Byte;
+        private const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.FourBits;
         private const uint USERPERMISSIONGROUP_ELEMENT_SIZE = 2;
         private const uint USERPROPOSEDGROUP_ELEMENT_SIZE = 2;
         private const uint USER_FLAG_SLOW_SIZE = 1;
@@ -354,8 +354,8 @@ namespace GalleRex.Browsers.VilleggioV1
             _areaName = new StringIndexedSection(this, AREANAME_ELEMENT_SIZE, AREA_COUNT, "AreaNameV1");
             _sectorName = new StringIndexedSection(this, SECTORNAME_ELEMENT_SIZE, TOTAL_SECTORS, "SectorNameV1");
             _welcomeMessage = new StringElement(this, WELCOMEMESSAGE_ELEMENT_SIZE, "WelcomeMessageV1");
-            // Each zone takes one byte for its maximum alarm count, but the valid range is only 0
-            // to 15 (ZONE_MAX_ALARM_MIN..MAX).
+            // Each zone takes one nibble for its maximum alarm count, so the valid range is 0 to
+            // 15 (ZONE_MAX_ALARM_MIN..MAX).
             _inputMaxAlarm = new NibbleIndexedSection(this, INPUTMAXALARM_ELEMENT_SIZE, ZONE_COUNT, "InputMaxAlarmV1");
             _userPermissionGroup = new BitmapSectionCollection(this, USERPERMISSIONGROUP_ELEMENT_SIZE, USER_COUNT, "UserPermissionGroupV1");
             _userProposedGroup = new BitmapSectionCollection(this, USERPROPOSEDGROUP_ELEMENT_SIZE, USER_COUNT, "UserProposedGroupV1");

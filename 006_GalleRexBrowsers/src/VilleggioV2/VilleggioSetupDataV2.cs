@@ -42,7 +42,7 @@ namespace GalleRex.Browsers.VilleggioV2
 
         private const uint PHONENR_ELEMENT_SIZE = 10u;
 
-        private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.Bit2;
+        private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.TwoBits;
 
         private const uint CALLFLAG_ELEMENT_SIZE = 4u;
 
@@ -64,7 +64,7 @@ namespace GalleRex.Browsers.VilleggioV2
 
         private const uint ACTUATOR_ZONE_SIZE = 1u;
 
-        private const NibbleSizes THERMOSTATTIMESLOTS_ELEMENT_SIZE = NibbleSizes.Bit2;
+        private const NibbleSizes THERMOSTATTIMESLOTS_ELEMENT_SIZE = NibbleSizes.TwoBits;
 
         private const uint OUTPUTFUNCTION_ELEMENT_SIZE = 5u;
 
@@ -98,7 +98,7 @@ namespace GalleRex.Browsers.VilleggioV2
         public const uint WELCOMEMESSAGE_ELEMENT_SIZE = 16u;
 
         /// <summary> Max number of alarms. </summary>
-        public const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.Bit4;
+        public const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.FourBits;
 
         /// <summary> 1 Square - Proposed. Used by EN 50131.
         /// 1 bit per macroarea + global. Valid values xxxxx001, xxxxx010, xxxxx100.</summary>
@@ -812,7 +812,7 @@ namespace GalleRex.Browsers.VilleggioV2
             // by area.
             _sectorName = new StringIndexedSection(this, VilleggioSetupDataV2.SECTORNAME_ELEMENT_SIZE, VilleggioSetupDataV2.TOTAL_SECTORS, "SectorNameV1");
             _welcomeMessage = new StringElement(this, VilleggioSetupDataV2.WELCOMEMESSAGE_ELEMENT_SIZE, "WelcomeMessageV1");
-            // One NibbleSizes.Bit4 value per zone, so max alarms fit in 0..15
+            // One NibbleSizes.FourBits value per zone, so max alarms fit in 0..15
             // (ZONE_MAX_ALARM_MIN..ZONE_MAX_ALARM_MAX).
             _inputMaxAlarm = new NibbleIndexedSection(this, VilleggioSetupDataV2.INPUTMAXALARM_ELEMENT_SIZE, VilleggioSetupDataV2.ZONE_COUNT, "InputMaxAlarmV1");
             // Two bytes per user. Per the size constant's note, only one of the low three bits
@@ -886,7 +886,7 @@ namespace GalleRex.Browsers.VilleggioV2
             // 23 entries of 10 bytes each. The count is a sum of groups, so changing any one group
             // moves everything after this section.
             _phoneNumber = new ArrayIndexedSection(this, PHONENR_ELEMENT_SIZE, (uint)PHONENR_ELEMENT_COUNT, "PhoneNumberV1");
-            // 16 + 3 + 1 = 20 entries, each NibbleSizes.Bit2 wide.
+            // 16 + 3 + 1 = 20 entries, each NibbleSizes.TwoBits wide.
             _callStrategy = new NibbleIndexedSection(this, CALLSTRATEGY_ELEMENT_SIZE, CALLSTRATEGY_ELEMENT_COUNT, "CallStrategyV1");
             _callFlag = new CallFlagWrapper(this, CALLFLAG_ELEMENT_SIZE, "CallFlagV1");
             _idCode = new ArrayIndexedSection(this, IDCODE_ELEMENT_SIZE, IDCODE_ELEMENT_COUNT, "IdCodeV1");
@@ -928,7 +928,7 @@ namespace GalleRex.Browsers.VilleggioV2
             _smsFormwardBitmap = new PhoneNumberBitmapWrapper(this, "SmsFormwardBitmapV1");
             _simCheckDelay = new ByteElement(this, "SimCheckDelayV1");
             // 7 days × 24 hours = 168 slots, one per hour of the week, each stored at
-            // NibbleSizes.Bit2 width.
+            // NibbleSizes.TwoBits width.
             _thermostatTimeSlots = new NibbleIndexedSection(this, THERMOSTATTIMESLOTS_ELEMENT_SIZE, (uint)THERMOSTATTIMESLOTS_COUNT, "ThermostatTimeSlotsV2");
             // 64 functions of 5 bytes each = 320 bytes.
             _outputFunction = new OutputFunctionSectionWrapper(this, OUTPUTFUNCTION_ELEMENT_SIZE, OUTPUTFUNCTION_COUNT, "OutputFunctionV2");

@@ -31,7 +31,7 @@ namespace GalleRex.Browsers.VilleggioV5
         private const uint THERMOSTATFLAG_ELEMENT_SIZE = 1;
         private const uint USERCODE_ELEMENT_SIZE = 3;
         private const uint PHONENR_ELEMENT_SIZE = 10;
-        private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.Double;
+        private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.TwoBits;
         private const uint CALLFLAG_ELEMENT_SIZE = 4;
         private const uint SYSTEMFLAG_ELEMENT_SIZE = 4;
         private const uint SYSTEMFLAG2_ELEMENT_SIZE = 4;     // Added :Modalita GPS, Ignora RF durante la prealarm
@@ -42,7 +42,7 @@ namespace GalleRex.Browsers.VilleggioV5
         private const uint AREA_FLAG_ELEMENT_SIZE = 1;
         private const uint RADIO_SIREN_ZONE_SIZE = 1;
         private const uint ACTUATOR_ZONE_SIZE = 1;
-        private const NibbleSizes THERMOSTATTIMESLOTS_ELEMENT_SIZE = NibbleSizes.Double;
+        private const NibbleSizes THERMOSTATTIMESLOTS_ELEMENT_SIZE = NibbleSizes.TwoBits;
         private const uint OUTPUTFUNCTION_ELEMENT_SIZE = 5;
         private const uint MACROOUTPUTFUNCTION_ELEMENT_SIZE = 4;
         private const uint KEYPAD_ELEMENT_SIZE = 3;
@@ -66,7 +66,7 @@ namespace GalleRex.Browsers.VilleggioV5
         public const uint AREANAME_ELEMENT_SIZE = 16;
         public const uint SECTORNAME_ELEMENT_SIZE = 16;
         public const uint WELCOMEMESSAGE_ELEMENT_SIZE = 16;
-        public const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.Quad;
+        public const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.FourBits;
 
         // Users Section
         public const uint USERPERMISSIONGROUP_ELEMENT_SIZE = 2;

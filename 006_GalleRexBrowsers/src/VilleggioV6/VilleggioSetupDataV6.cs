@@ -61,7 +61,7 @@ namespace GalleRex.Browsers.VilleggioV6
 
 		private const uint PHONENR_ELEMENT_SIZE = 10;
 
-		private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.Nibble;
+		private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.TwoBits;
 
 		private const uint CALLFLAG_ELEMENT_SIZE = 4;
 
@@ -85,7 +85,7 @@ namespace GalleRex.Browsers.VilleggioV6
 
 		private const uint ACTUATOR_ZONE_SIZE = 1;
 
-		private const NibbleSizes THERMOSTATTIMESLOTS_ELEMENT_SIZE = NibbleSizes.Nibble;
+		private const NibbleSizes THERMOSTATTIMESLOTS_ELEMENT_SIZE = NibbleSizes.TwoBits;
 
 		private const uint OUTPUTFUNCTION_ELEMENT_SIZE = 5;
 
@@ -95,7 +95,7 @@ namespace GalleRex.Browsers.VilleggioV6
 
 		private const uint CALENDAR_ELEMENT_SIZE = 6;
 
-		public const NibbleSizes EQUATIONMODE_ELEMENT_SIZE = NibbleSizes.HalfByte;
+		public const NibbleSizes EQUATIONMODE_ELEMENT_SIZE = NibbleSizes.FourBits;
 
 		public const uint EQUATIONMODE_COUNT = 8;
 
@@ -118,7 +118,7 @@ namespace GalleRex.Browsers.VilleggioV6
 
 		public const uint WELCOMEMESSAGE_ELEMENT_SIZE = 16;
 
-		public const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.HalfByte;
+		public const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.FourBits;
 
 		public const uint USERPERMISSIONGROUP_ELEMENT_SIZE = 2;
 

@@ -11,7 +11,7 @@ namespace GalleRex.Browsers.VilleggioV7
   {
     int _index;
     public Device485Wrapper(ISectionContainer array, uint elementSize, string name, int index)
-      : base(array, NibbleSizes.NibbleSize4, 2, name)
+      : base(array, NibbleSizes.FourBits, 2, name)
     {
       _index = index;
       // Four areas, matching the four bits of one nibble.

@@ -34,7 +34,7 @@ namespace GalleRex.Browsers.VilleggioV7
         private const uint THERMOSTATFLAG_ELEMENT_SIZE = 0x1;
         private const uint USERCODE_ELEMENT_SIZE = 0x3;
         private const uint PHONENR_ELEMENT_SIZE = 10;
-        private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.Two;
+        private const NibbleSizes CALLSTRATEGY_ELEMENT_SIZE = NibbleSizes.TwoBits;
         private const uint CALLFLAG_ELEMENT_SIZE = 4;
         private const uint SYSTEMFLAG_ELEMENT_SIZE = 4;
         private const uint SYSTEMFLAG2_ELEMENT_SIZE = 4;
@@ -46,12 +46,12 @@ namespace GalleRex.Browsers.VilleggioV7
         private const uint AREA_FLAG_ELEMENT_SIZE = 0x1;
         private const uint RADIO_SIREN_ZONE_SIZE = 0x1;
         private const uint ACTUATOR_ZONE_SIZE = 0x1;
-        private const NibbleSizes THERMOSTATTIMESLOTS_ELEMENT_SIZE = NibbleSizes.Two;
+        private const NibbleSizes THERMOSTATTIMESLOTS_ELEMENT_SIZE = NibbleSizes.TwoBits;
         private const uint OUTPUTFUNCTION_ELEMENT_SIZE = 0x5;
         public const uint LOGICFUNCTION_ELEMENT_SIZE = 0x6;
         private const uint KEYPAD_ELEMENT_SIZE = 0x3;
         private const uint CALENDAR_ELEMENT_SIZE = 0x6;
-        public const NibbleSizes EQUATIONMODE_ELEMENT_SIZE = NibbleSizes.Four;
+        public const NibbleSizes EQUATIONMODE_ELEMENT_SIZE = NibbleSizes.FourBits;
         public const uint EQUATIONMODE_COUNT = 8;
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace GalleRex.Browsers.VilleggioV7
         public const uint AREANAME_ELEMENT_SIZE = 16;
         public const uint SECTORNAME_ELEMENT_SIZE = 16;
         public const uint WELCOMEMESSAGE_ELEMENT_SIZE = 16;
-        public const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.Four;
+        public const NibbleSizes INPUTMAXALARM_ELEMENT_SIZE = NibbleSizes.FourBits;
         public const uint USERPERMISSIONGROUP_ELEMENT_SIZE = 0x2;
         public const uint USERPROPOSEDGROUP_ELEMENT_SIZE = 0x2;
         public const uint USER_FLAG_SLOW_SIZE = 0x1;
