@@ -755,12 +755,12 @@ namespace GalleRex.Browsers.Villeggio
 
 		public StringItem[] SupervisorIntervalNGTRX =
 		{
-			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalMinutesDefault", EnumSupervisorIntervalNGTRX.SupervisorIntervalMinutesDefault),
-			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalMinutes240WithACK", EnumSupervisorIntervalNGTRX.SupervisorIntervalMinutes240WithACK),
-			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalMinutes120WithACK", EnumSupervisorIntervalNGTRX.SupervisorIntervalMinutes120WithACK),
-			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalMinutes60WithACK", EnumSupervisorIntervalNGTRX.SupervisorIntervalMinutes60WithACK),
-			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalMinutes20WithACK", EnumSupervisorIntervalNGTRX.SupervisorIntervalMinutes20WithACK),
-			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalSeconds300WithACK", EnumSupervisorIntervalNGTRX.SupervisorIntervalSeconds300WithACK)
+			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalMinutesDefault", EnumSupervisorIntervalNGTRX.DefaultWarning),
+			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalMinutes240WithACK", EnumSupervisorIntervalNGTRX.Minutes240WithAck),
+			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalMinutes120WithACK", EnumSupervisorIntervalNGTRX.Minutes120WithAck),
+			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalMinutes60WithACK", EnumSupervisorIntervalNGTRX.Minutes60WithAck),
+			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalMinutes20WithACK", EnumSupervisorIntervalNGTRX.Minutes20WithAck),
+			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXIntervalSeconds300WithACK", EnumSupervisorIntervalNGTRX.Seconds300WithAck)
 		};
 		public StringItem[] ActivationIntervalNGTRX =
 		{

@@ -378,11 +378,11 @@ namespace GalleRex.Browsers.Villeggio
             _powerPerformanceNGTRX = new StringItem[]
                                           {
                                               new StringItem(VilleggioLocalization.getInstance().StringManager,
-                                                             "NGTRXPowersAutomatic", (EnumPowerPerformanceNGTRX)EnumPowerPerformanceNGTRX.Automatico),
+                                                             "NGTRXPowersAutomatic", (EnumPowerPerformanceNGTRX)EnumPowerPerformanceNGTRX.Automatic),
                                               new StringItem(VilleggioLocalization.getInstance().StringManager,
-                                                             "NGTRXPowersMinimum", (EnumPowerPerformanceNGTRX)EnumPowerPerformanceNGTRX.Minimo),
+                                                             "NGTRXPowersMinimum", (EnumPowerPerformanceNGTRX)EnumPowerPerformanceNGTRX.Minimum),
                                               new StringItem(VilleggioLocalization.getInstance().StringManager,
-                                                             "NGTRXPowersMaximum", (EnumPowerPerformanceNGTRX)EnumPowerPerformanceNGTRX.Massimo)
+                                                             "NGTRXPowersMaximum", (EnumPowerPerformanceNGTRX)EnumPowerPerformanceNGTRX.Maximum)
                                           };
         }
 

@@ -784,9 +784,9 @@ namespace GalleRex.Browsers.Villeggio
         private GalleRex.Localization.StringItem[] UserRemoteActionTypes = { new GalleRex.Localization.StringItem(VilleggioLocalization.getInstance().StringManager, "userRemoteActionArm", (byte)0),
                                                                            new GalleRex.Localization.StringItem(VilleggioLocalization.getInstance().StringManager, "userRemoteActionDisarm", (byte)1) };
 
-        public GalleRex.Localization.StringItem[] UserBuzzerNGTRX = { new GalleRex.Localization.StringItem(VilleggioLocalization.getInstance().StringManager, "userRemoteBuzzer0", Devices.Ngtrx.EnumRemoteNGTRXBuzzer.buzzerDisabled),
-                                                                   new GalleRex.Localization.StringItem(VilleggioLocalization.getInstance().StringManager, "userRemoteBuzzer1", Devices.Ngtrx.EnumRemoteNGTRXBuzzer.buzzerReducedVolume),
-                                                                   new GalleRex.Localization.StringItem(VilleggioLocalization.getInstance().StringManager, "userRemoteBuzzer2", Devices.Ngtrx.EnumRemoteNGTRXBuzzer.buzzerMaxVolume)};
+        public GalleRex.Localization.StringItem[] UserBuzzerNGTRX = { new GalleRex.Localization.StringItem(VilleggioLocalization.getInstance().StringManager, "userRemoteBuzzer0", Devices.Ngtrx.EnumRemoteNGTRXBuzzer.Disabled),
+                                                                   new GalleRex.Localization.StringItem(VilleggioLocalization.getInstance().StringManager, "userRemoteBuzzer1", Devices.Ngtrx.EnumRemoteNGTRXBuzzer.Buzzer_1_Beeps),
+                                                                   new GalleRex.Localization.StringItem(VilleggioLocalization.getInstance().StringManager, "userRemoteBuzzer2", Devices.Ngtrx.EnumRemoteNGTRXBuzzer.Buzzer_2_Beeps)};
         private System.Windows.Forms.PictureBox pictureBox5;
         private System.Windows.Forms.Label lblInformationTxBoostNGTRX;
         private System.Windows.Forms.PictureBox pictureBox4;

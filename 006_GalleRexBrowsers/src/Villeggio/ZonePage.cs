@@ -176,9 +176,9 @@ namespace GalleRex.Browsers.Villeggio
 		};
 		
 		public StringItem[] TypeChannelNGTRX = new StringItem[] { 	
-			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXTypeChannel0", EnumSensorTypeNGTRX.CH0), 
-			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXTypeChannel1", EnumSensorTypeNGTRX.CH1), 
-			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXTypeChannel2", EnumSensorTypeNGTRX.CH2)
+			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXTypeChannel0", EnumSensorTypeNGTRX.Nc), 
+			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXTypeChannel1", EnumSensorTypeNGTRX.TapparellaApre), 
+			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXTypeChannel2", EnumSensorTypeNGTRX.TapparellaChiude)
 		};
 		
 		/// <summary>
@@ -186,8 +186,8 @@ namespace GalleRex.Browsers.Villeggio
 		/// TypeChannelNGTRX.
 		/// </summary>
 		public StringItem[] TypeChannelCNGTRX = new StringItem[] { 	
-			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXTypeChannel0", EnumSensorTypeNGTRX.CH0), 
-			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXTypeChannel2", EnumSensorTypeNGTRX.CH2)
+			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXTypeChannel0", EnumSensorTypeNGTRX.Nc), 
+			new StringItem(VilleggioLocalization.getInstance().StringManager, "NGTRXTypeChannel2", EnumSensorTypeNGTRX.TapparellaChiude)
 		};
 
 		/// <summary>

@@ -668,7 +668,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 		/// </summary>
 		public string ReleMode {
 			get {
-				if (ReleSetting == ProgrammableRele.NotActive) {
+				if (ReleSetting == ProgrammableRele.Off) {
 					return new StringItem(VilleggioLocalization.getInstance().StringManager, "SOP_ReleNotActive").Text;
 				} else {
 					if (InvertProgrammableRele) {
@@ -1704,14 +1704,14 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 		}
 
 		public EnumOptionSupervisorIntervalNGTRX SupervisorIntervalNGTRX {
-			// Outside test mode, reading a 6, 20 or 22 minute interval throws.
+			// Outside test mode, reading one of the three test-mode intervals throws.
 			get {
 				// Test mode
 				if (!_testMode) {
 					switch (SetupData.OptionsNGTRXWrapper.SupervisorInterval) {
-						case EnumOptionSupervisorIntervalNGTRX.Minutes6:
-						case EnumOptionSupervisorIntervalNGTRX.Minutes20:
-						case EnumOptionSupervisorIntervalNGTRX.Minutes22:
+						case EnumOptionSupervisorIntervalNGTRX.IntervalMinutes240WithoutACK:
+						case EnumOptionSupervisorIntervalNGTRX.IntervalMinutes120WithoutACK:
+						case EnumOptionSupervisorIntervalNGTRX.IntervalSeconds100WithACK:
 							throw new Exception();
 					}
 				}

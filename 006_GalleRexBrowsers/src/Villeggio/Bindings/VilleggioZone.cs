@@ -456,7 +456,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 {
                     switch (RfBuzzerNGTRX)
                     {
-                        case EnumSensorNGTRXBuzzer.None:
+                        case EnumSensorNGTRXBuzzer.Disabled:
                             if (IsRfScorpioNGTRX || IsRfCondorNGTRX)
                             {
                                 return new StringItem(VilleggioLocalization.getInstance().StringManager, "SensorBuzzerScorpioNGTRXDisabled").Text;
@@ -472,7 +472,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                                 // a buzzer setting of None.
                                 throw new Exception("Dispositivo non previsto");
                             }
-                        case EnumSensorNGTRXBuzzer.AlarmOnly:
+                        case EnumSensorNGTRXBuzzer.Alarm:
                             if (IsRfScorpioNGTRX || IsRfCondorNGTRX)
                             {
                                 return new StringItem(VilleggioLocalization.getInstance().StringManager, "SensorBuzzerScorpioNGTRXAlarm").Text;
@@ -485,7 +485,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                             {
                                 throw new Exception("Dispositivo non previsto");
                             }
-                        case EnumSensorNGTRXBuzzer.AlarmAndReset:
+                        case EnumSensorNGTRXBuzzer.AlarmReset:
                             return new StringItem(VilleggioLocalization.getInstance().StringManager, "SensorBuzzerNGTRXAlarmReset").Text;
                         default:
                             throw new Exception("Tipo Buzzer non previsto");

@@ -1,0 +1,491 @@
+using System;
+using System.Drawing;
+using GalleRex.Browsers.Devices;
+using GalleRex.Browsers.Devices.ByteArraySections;
+
+namespace GalleRex.Browsers.Villeggio
+{
+    #region Flag wrappers
+
+    /// <summary>
+    /// One bitmap per user, indexed by UserFlagSlow.
+    /// </summary>
+    public class UserFlagSlowWrapper : BitmapSectionCollection
+    {
+        public UserFlagSlowWrapper(ISectionContainer array, uint bitmapSize, uint count, string name)
+            : base(array, bitmapSize, count, name)
+        {
+        }
+
+        public bool GetFlag(int index, UserFlagSlow flag)
+        {
+            return base[index][(byte)flag];
+        }
+
+        public void SetFlag(int index, UserFlagSlow flag, bool value)
+        {
+            base[index][(byte)flag] = value;
+        }
+    }
+
+    /// <summary>
+    /// One bitmap per user, indexed by UserFlagFast.
+    /// </summary>
+    public class UserFlagFastWrapper : BitmapSectionCollection
+    {
+        public UserFlagFastWrapper(ISectionContainer array, uint bitmapSize, uint count, string name)
+            : base(array, bitmapSize, count, name)
+        {
+        }
+
+        public bool GetFlag(int index, UserFlagFast flag)
+        {
+            return base[index][(byte)flag];
+        }
+
+        public void SetFlag(int index, UserFlagFast flag, bool value)
+        {
+            base[index][(byte)flag] = value;
+        }
+    }
+
+    /// <summary>
+    /// One bitmap per zone, indexed by InputFlag. A write raises OnElementModified with the zone
+    /// index.
+    /// </summary>
+    public class InputFlagWrapper : BitmapSectionCollection
+    {
+        public InputFlagWrapper(ISectionContainer array, uint bitmapSize, uint count, string name)
+            : base(array, bitmapSize, count, name)
+        {
+        }
+
+        public bool GetFlag(int index, InputFlag flag)
+        {
+            return base[index][(byte)flag];
+        }
+
+        public void SetFlag(int index, InputFlag flag, bool value)
+        {
+            base[index][(byte)flag] = value;
+        }
+    }
+
+    public class AreaFlagWrapper : BitmapSectionCollection
+    {
+        public AreaFlagWrapper(ISectionContainer array, uint bitmapSize, uint count, string name)
+            : base(array, bitmapSize, count, name)
+        {
+        }
+    }
+
+    public class SystemFlagWrapper : BitmapSection
+    {
+        public SystemFlagWrapper(ISectionContainer array, uint length, string name)
+            : base(array, length, name)
+        {
+        }
+
+        public bool this[SystemFlag flag]
+        {
+            get { return base[(byte)flag]; }
+            set { base[(byte)flag] = value; }
+        }
+    }
+
+    public class SystemFlag2Wrapper : BitmapSection
+    {
+        public SystemFlag2Wrapper(ISectionContainer array, uint length, string name)
+            : base(array, length, name)
+        {
+        }
+
+        public bool this[SystemFlag2 flag]
+        {
+            get { return base[(byte)flag]; }
+            set { base[(byte)flag] = value; }
+        }
+    }
+
+    public class CallFlagWrapper : BitmapSection
+    {
+        public CallFlagWrapper(ISectionContainer array, uint length, string name)
+            : base(array, length, name)
+        {
+        }
+
+        public bool this[CallFlag flag]
+        {
+            get { return base[(byte)flag]; }
+            set { base[(byte)flag] = value; }
+        }
+    }
+
+    public class EN50131FlagWrapper : BitmapSection
+    {
+        public EN50131FlagWrapper(ISectionContainer array, uint length, string name)
+            : base(array, length, name)
+        {
+        }
+
+        public bool this[EN50131Flag flag]
+        {
+            get { return base[(byte)flag]; }
+            set { base[(byte)flag] = value; }
+        }
+    }
+
+    public class BalanceCheckFlagWrapper : BitmapSection
+    {
+        public BalanceCheckFlagWrapper(ISectionContainer array, uint length, string name)
+            : base(array, length, name)
+        {
+        }
+    }
+
+    public class ThermostatFlagWrapper : BitmapSection
+    {
+        public ThermostatFlagWrapper(ISectionContainer array, uint length, string name)
+            : base(array, length, name)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Bitmap of the phone numbers an SMS is forwarded to: one bit per number, 16 numbers in 2
+    /// bytes.
+    /// </summary>
+    public class PhoneNumberBitmapWrapper : BitmapSection
+    {
+        private const uint CLASS_SIZE = 2;
+
+        public PhoneNumberBitmapWrapper(ISectionContainer array, string name)
+            : base(array, CLASS_SIZE, name)
+        {
+        }
+    }
+
+    /// <summary>
+    /// One 16-bit sector bitmap per zone. Sector i of area a is bit a * sectorPerArea + i, so with
+    /// 8 sectors per area only areas 0 and 1 exist, and with 16 only area 0.
+    /// </summary>
+    public class ZoneGroupWrapper : BitmapSectionCollection
+    {
+        public ZoneGroupWrapper(ISectionContainer array, uint bitmapSize, uint count, string name)
+            : base(array, bitmapSize, count, name)
+        {
+        }
+
+        /// <summary>
+        /// An area past the bitmap reads as all false.
+        /// </summary>
+        public bool[] GetAreaAsBool(int index, int area, int sectorPerArea)
+        {
+            bool[] returnVal = new bool[sectorPerArea];
+            if (sectorPerArea == 8 && area > 1)
+                return returnVal;
+            if (sectorPerArea == 16 && area > 0)
+                return returnVal;
+            for (int i = 0; i < sectorPerArea; i++)
+            {
+                returnVal[i] = base[index][area * sectorPerArea + i];
+            }
+            return returnVal;
+        }
+
+        /// <summary>
+        /// A value of the wrong length, or an area past the bitmap, writes nothing.
+        /// </summary>
+        public void SetAreaFromBool(int index, int area, bool[] value, int sectorPerArea)
+        {
+            if (value.Length != sectorPerArea)
+                return;
+            if (sectorPerArea == 8 && area > 1)
+                return;
+            if (sectorPerArea == 16 && area > 0)
+                return;
+            for (int i = 0; i < sectorPerArea; i++)
+            {
+                base[index][area * sectorPerArea + i] = value[i];
+            }
+        }
+    }
+
+    #endregion
+
+    #region Code wrappers
+
+    /// <summary>
+    /// The keypad codes of the users, 3 BCD bytes each. A code of all zeros means no code.
+    /// </summary>
+    public class UserCodeWrapper : ArrayIndexedSection
+    {
+        public UserCodeWrapper(ISectionContainer array, uint elementSize, uint count, string name)
+            : base(array, elementSize, count, name)
+        {
+        }
+
+        /// <summary>
+        /// False when another user already has this code.
+        /// </summary>
+        public bool VerifyUnique(byte[] code, int index)
+        {
+            for (int i = 0; i < Count; i++)
+            {
+                if (i != index && CodeExists(i) && SameCode(this[i], code))
+                    return false;
+            }
+            return true;
+        }
+
+        public bool CodeExists(int index)
+        {
+            return Array.Exists(this[index], b => b != 0);
+        }
+
+        public void DeleteCode(int index)
+        {
+            SetElement(index, new byte[Length / Count]);
+        }
+
+        private static bool SameCode(byte[] stored, byte[] code)
+        {
+            if (code == null || code.Length != stored.Length)
+                return false;
+            for (int i = 0; i < stored.Length; i++)
+            {
+                if (stored[i] != code[i])
+                    return false;
+            }
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// The learnt remote codes of the users, 8 bytes each. Bit 7 of byte 0 marks an NGTRX remote.
+    /// </summary>
+    public class PitCodeWrapper : ArrayIndexedSection
+    {
+        private const byte NGTRX_FLAG = 0x80;
+
+        public PitCodeWrapper(ISectionContainer array, uint elementSize, uint count, string name)
+            : base(array, elementSize, count, name)
+        {
+        }
+
+        public bool IsNGTRX(int index)
+        {
+            return (this[index][0] & NGTRX_FLAG) != 0;
+        }
+
+        /// <summary>
+        /// Writes zeros over the code at index.
+        /// </summary>
+        public void DeleteCode(int index)
+        {
+            SetElement(index, new byte[Length / Count]);
+        }
+    }
+
+    /// <summary>
+    /// The radio codes of the zones, 5 bytes each: byte 0 is the personalization byte, an
+    /// RfCodeTypes value whose bit 7 marks an NGTRX sensor, and bytes 1 to 4 are the code.
+    /// </summary>
+    public class InputRfCodeWrapper : ArrayIndexedSection
+    {
+        private const byte NGTRX_FLAG = 0x80;
+
+        public InputRfCodeWrapper(ISectionContainer array, uint elementSize, uint count, string name)
+            : base(array, elementSize, count, name)
+        {
+        }
+
+        public byte[] GetRfCode(int index)
+        {
+            byte[] returnVal = new byte[4];
+            Array.Copy(this[index], 1, returnVal, 0, 4);
+            return returnVal;
+        }
+
+        /// <summary>
+        /// The personalization byte cast to the enum, NGTRX flag included.
+        /// </summary>
+        public RfCodeTypes GetType(int index)
+        {
+            return (RfCodeTypes)this[index][0];
+        }
+
+        /// <summary>
+        /// Keeps the NGTRX flag, so an NGTRX sensor stays one when its channel gets a plain type.
+        /// </summary>
+        public void SetType(int index, RfCodeTypes type)
+        {
+            SetByte((uint)(index * (Length / Count)), (byte)((this[index][0] & NGTRX_FLAG) | (byte)type));
+        }
+
+        public bool IsNGTRX(int index)
+        {
+            return (this[index][0] & NGTRX_FLAG) != 0;
+        }
+
+        /// <summary>
+        /// The whole element: personalization byte and code.
+        /// </summary>
+        public byte[] GetRfConfig(int index)
+        {
+            return this[index];
+        }
+
+        public void SetRfConfig(int index, byte[] value)
+        {
+            SetElement(index, value);
+        }
+
+        public void DeleteCode(int index)
+        {
+            SetElement(index, new byte[Length / Count]);
+        }
+    }
+
+    /// <summary>
+    /// The radio code that sirens and actuators learn from the panel, 4 bytes.
+    /// </summary>
+    public class SirenAndActuatorCodeWrapper : ArrayElement
+    {
+        private const uint CLASS_SIZE = 4;
+        private static readonly Random _random = new Random();
+
+        public SirenAndActuatorCodeWrapper(ISectionContainer array, string name)
+            : base(array, CLASS_SIZE, name)
+        {
+        }
+
+        /// <summary>
+        /// Stores a new random code. A draw of all zeros, which reads as no code, is not stored
+        /// and gives false.
+        /// </summary>
+        public bool GenerateCode()
+        {
+            byte[] code = new byte[CLASS_SIZE];
+            _random.NextBytes(code);
+            if (!Array.Exists(code, b => b != 0))
+                return false;
+            Value = code;
+            return true;
+        }
+    }
+
+    #endregion
+
+    #region Element wrappers
+
+    /// <summary>
+    /// A keypad backlight colour, one byte each for red, green and blue.
+    /// </summary>
+    public class CustomBacklightWrapper : ArrayElement
+    {
+        private const uint CLASS_SIZE = 3;
+
+        public CustomBacklightWrapper(ISectionContainer array, string name)
+            : base(array, CLASS_SIZE, name)
+        {
+        }
+
+        public Color Color
+        {
+            get { return Color.FromArgb(GetByte(0), GetByte(1), GetByte(2)); }
+            set { SetBytes(0, value.R, value.G, value.B); }
+        }
+    }
+
+    /// <summary>
+    /// The fast inputs, two bytes each: sensibility, then integration.
+    /// </summary>
+    public class IndexedInputFast : ArrayIndexedSection
+    {
+        public const uint ELEMENT_SIZE = 2;
+
+        private InputFastElement[] _inputs;
+
+        public IndexedInputFast(ISectionContainer array, uint count, string name)
+            : base(array, ELEMENT_SIZE, count, name)
+        {
+            _inputs = new InputFastElement[count];
+            for (int i = 0; i < count; i++)
+            {
+                _inputs[i] = new InputFastElement(this, ELEMENT_SIZE, name + "_inputs" + i.ToString());
+            }
+        }
+
+        public InputFastElement this[int index]
+        {
+            get { return _inputs[index]; }
+        }
+    }
+
+    public class InputFastElement : ArrayElement
+    {
+        public InputFastElement(ISectionContainer array, uint elementSize, string name)
+            : base(array, elementSize, name)
+        {
+        }
+
+        public byte Sensibility
+        {
+            get { return GetByte(0); }
+            set { SetByte(0, value); }
+        }
+
+        public byte Integration
+        {
+            get { return GetByte(1); }
+            set { SetByte(1, value); }
+        }
+    }
+
+    /// <summary>
+    /// The phone or GSM dialer setting of each event, 3 bytes: with the 2-byte digital dialer
+    /// event, the three tables take the 8 bytes per event that the layout of every setup version
+    /// needs.
+    /// </summary>
+    public class IndexedDialerEvent : ArrayIndexedSection
+    {
+        public const uint ELEMENT_SIZE = 3;
+
+        public IndexedDialerEvent(ISectionContainer array, uint count, string name)
+            : base(array, ELEMENT_SIZE, count, name)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The digital dialer setting of each event, 2 bytes.
+    /// </summary>
+    public class IndexedDigitalDialerEvent : ArrayIndexedSection
+    {
+        public const uint ELEMENT_SIZE = 2;
+
+        public IndexedDigitalDialerEvent(ISectionContainer array, uint count, string name)
+            : base(array, ELEMENT_SIZE, count, name)
+        {
+        }
+    }
+
+    public class RadioSirenWrapper : ArrayIndexedSection
+    {
+        public RadioSirenWrapper(ISectionContainer array, uint elementSize, uint count, string name)
+            : base(array, elementSize, count, name)
+        {
+        }
+    }
+
+    public class ActuatorWrapper : ArrayIndexedSection
+    {
+        public ActuatorWrapper(ISectionContainer array, uint elementSize, uint count, string name)
+            : base(array, elementSize, count, name)
+        {
+        }
+    }
+
+    #endregion
+}
