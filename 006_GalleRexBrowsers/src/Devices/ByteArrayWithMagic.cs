@@ -7,7 +7,8 @@ namespace GalleRex.Browsers.Devices
     public class ByteArrayWithMagic : ByteArray
     {
         /// <summary>
-        /// Bytes of the magic at the end of the image.
+        /// Bytes of the magic at the end of the image. With 2, the sections of every Villeggio
+        /// setup version, V1 to V8, end exactly at OffsetOfMagic.
         /// </summary>
         public const uint MAGIC_SIZE = 2;
 
