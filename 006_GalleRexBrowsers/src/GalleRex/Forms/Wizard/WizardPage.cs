@@ -1,0 +1,65 @@
+using System.Windows.Forms;
+
+namespace GalleRex.Forms.Wizard
+{
+    /// <summary>
+    /// A step of a wizard: its title and subtitle stand in the wizard's header, ValidatePage
+    /// enables Next, GetNextPage chooses the following step.
+    /// </summary>
+    public class WizardPage : UserControl
+    {
+        private readonly WizardForm _wizard;
+        private bool _backButtonEnabled = true;
+
+        public WizardPage()
+        {
+        }
+
+        public WizardPage(WizardForm parent)
+        {
+            _wizard = parent;
+        }
+
+        public WizardForm Wizard
+        {
+            get { return _wizard; }
+        }
+
+        public string Title { get; set; }
+
+        public string Subtitle { get; set; }
+
+        /// <summary>
+        /// Whether Back may leave this page.
+        /// </summary>
+        public bool BackButtonEnabled
+        {
+            get { return _backButtonEnabled; }
+            set { _backButtonEnabled = value; }
+        }
+
+        /// <summary>
+        /// The page after this one in the wizard's list; null ends the wizard.
+        /// </summary>
+        public virtual WizardPage GetNextPage()
+        {
+            int index = _wizard.Pages.IndexOf(this);
+            return index + 1 < _wizard.Pages.Count ? _wizard.Pages[index + 1] : null;
+        }
+
+        /// <summary>
+        /// True when the page's input lets the wizard go on.
+        /// </summary>
+        public virtual bool ValidatePage()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Called when the page is shown.
+        /// </summary>
+        public virtual void OnEnterPage()
+        {
+        }
+    }
+}
