@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using GalleRex.Browsers.Villeggio;
+using GalleRex.Browsers.Villeggio.Supervisor;
 using GalleRex.Browsers.VilleggioCompactNGTRX;
 using GalleRex.Browsers.VilleggioDomoNGTRX;
 
@@ -40,6 +41,7 @@ namespace GalleRex
             _fileMenu.DropDownItems.Add("&Open...", null, (s, e) => AskOpenSetup());
             _fileMenu.DropDownItems.Add("&Save", null, (s, e) => AskSaveSetup(_fileName));
             _fileMenu.DropDownItems.Add("Save &as...", null, (s, e) => AskSaveSetup(null));
+            AddExportIniMenu();
             _fileMenu.DropDownItems.Add(new ToolStripSeparator());
             _fileMenu.DropDownItems.Add("E&xit", null, (s, e) => Close());
             _menu.Items.Add(_fileMenu);
@@ -149,6 +151,35 @@ namespace GalleRex
         private void UpdateTitle()
         {
             Text = "GalleRex - " + _module.VilleggioVersion + " - " + (_fileName == null ? "(new)" : Path.GetFileName(_fileName));
+        }
+
+        #endregion
+
+        #region INI export
+
+        private void AddExportIniMenu()
+        {
+            _fileMenu.DropDownItems.Add("Export &INI...", null, (s, e) => AskExportIni());
+        }
+
+        /// <summary>
+        /// Writes the INI sections of the current setup to the file.
+        /// </summary>
+        public void ExportIni(string fileName)
+        {
+            IniManager.Write(fileName, _module.Setup.GetIniSections());
+        }
+
+        private void AskExportIni()
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.FileName = _module.Setup.IniFileDefaultName;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    ExportIni(dialog.FileName);
+                }
+            }
         }
 
         #endregion

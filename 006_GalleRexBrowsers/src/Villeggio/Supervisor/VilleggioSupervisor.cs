@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using System.Text;
 using GalleRex.Browsers.Devices;
 using GalleRex.History;
-using GalleRex.Utilities;
 
 namespace GalleRex.Browsers.Villeggio.Supervisor
 {
@@ -21,7 +19,7 @@ namespace GalleRex.Browsers.Villeggio.Supervisor
         {
             { 'A', "Areas", 4 }, { 'Z', "Zones", 64 }, { 'U', "Users", 32 }, { 'O', "Outputs", 64 },
             { 'S', "Sirens", 15 }, { 'T', "Actuators", 15 }, { 'K', "Keypads", 16 }, { 'C', "Programs", 16 },
-            { 'V', "Scenarios", 4 }, { 'R', "AddressBook", 23 }
+            { 'V', "Scenarios", 4 }, { 'R', "AddressBook", 23 }, { 'D', "Devices485", 16 }
         };
 
         private readonly ByteArrayWithMagic _setup;
@@ -74,43 +72,5 @@ namespace GalleRex.Browsers.Villeggio.Supervisor
         }
 
         #endregion
-    }
-
-    /// <summary>
-    /// The sections of an INI export, and their writing through TextFileWriter.
-    /// </summary>
-    public class IniManager
-    {
-        private readonly List<FileIniSection> _sections = new List<FileIniSection>();
-
-        public FileIniSection AddSection(string name)
-        {
-            FileIniSection section = new FileIniSection(name);
-            _sections.Add(section);
-            return section;
-        }
-
-        public FileIniSection[] GetIniSections()
-        {
-            return _sections.ToArray();
-        }
-
-        /// <summary>
-        /// Writes the sections to an INI file, values in double quotes.
-        /// </summary>
-        public static void Write(string fileName, FileIniSection[] sections)
-        {
-            using (TextFileWriter writer = new TextFileWriter(fileName, Encoding.UTF8))
-            {
-                foreach (FileIniSection section in sections)
-                {
-                    writer.CreateSection(section.Name);
-                    foreach (KeyValuePair<string, string> value in section.Values)
-                    {
-                        writer.WriteStringParameter(value.Key, value.Value, true);
-                    }
-                }
-            }
-        }
     }
 }
