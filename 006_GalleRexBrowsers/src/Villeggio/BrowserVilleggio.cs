@@ -2,6 +2,7 @@ using System.IO;
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Modules;
 using GalleRex.Localization;
+using GalleRex.Utilities;
 
 namespace GalleRex.Browsers.Villeggio
 {
@@ -71,9 +72,40 @@ namespace GalleRex.Browsers.Villeggio
             Setup = LoadDefaultSetup();
         }
 
+        /// <summary>
+        /// Opens a setup file of any format, V1 to V8, converted to V8 by the converter of its
+        /// device's version; the result belongs to the V8 device. A file of another version is
+        /// refused.
+        /// </summary>
         public override void OpenSetup(string fileName)
         {
-            Setup = new VilleggioSetupV8(new FileDeviceSetup(fileName), _villeggioVersion);
+            FileDeviceSetup file = new FileDeviceSetup(fileName);
+            DeviceSetupConversion conversion = GetConversion(file.Device);
+            DeviceSetup converted = conversion.Convert(file);
+            converted.SetDevice(conversion.Destination, conversion.Destination.Class);
+            Setup = new VilleggioSetupV8(converted, _villeggioVersion);
+        }
+
+        /// <summary>
+        /// The converter from the source device's setup format to V8, whose fields new to the
+        /// source format come from the default setup.
+        /// </summary>
+        private DeviceSetupConversion GetConversion(Device source)
+        {
+            Device destination = new Device { Type = DeviceTypes.Villeggio, Class = 81, Version = new VersionData(8, 0, 0, 0), Name = "Villeggio", Description = "Villeggio" };
+            uint version = source == null ? 0 : source.Version.MajorVersion;
+            switch (version)
+            {
+                case 1: return new VilleggioDeviceSetupConversionV1ToV8(source, destination, _defaultSetup);
+                case 2: return new VilleggioDeviceSetupConversionV2ToV8(source, destination, _defaultSetup);
+                case 3: return new VilleggioDeviceSetupConversionV3ToV8(source, destination, _defaultSetup);
+                case 4: return new VilleggioDeviceSetupConversionV4ToV8(source, destination, _defaultSetup);
+                case 5: return new VilleggioDeviceSetupConversionV5ToV8(source, destination, _defaultSetup);
+                case 6: return new VilleggioDeviceSetupConversionV6ToV8(source, destination, _defaultSetup);
+                case 7: return new VilleggioDeviceSetupConversionV7ToV8(source, destination, _defaultSetup);
+                case 8: return new VilleggioDeviceSetupConversionV8(source, destination, _defaultSetup);
+                default: throw new InvalidDataException(StringManager.GetString("SETUP_VERSION_UNKNOWN", version));
+            }
         }
 
         #endregion

@@ -34,7 +34,7 @@ namespace GalleRex.Browsers.Villeggio
 
             ((VilleggioSetupDataV6)setup6.Setup).SectorPermissionMask.SetBytes(0, ((VilleggioSetupDataV6)_defaultSetup.Setup).SectorPermissionMask.GetBytes(0, 0x26));
             ((VilleggioSetupDataV6)setup6.Setup).SectorProposedMask.SetBytes(0, ((VilleggioSetupDataV6)_defaultSetup.Setup).SectorProposedMask.GetBytes(0, 0x2a));
-            ((VilleggioSetupDataV6)setup6.Setup).SystemFlag2[SystemFlag2.DisableAutoexclusionOnAnomaly] = ((VilleggioSetupDataV6)_defaultSetup.Setup).SystemFlag2[SystemFlag2.DisableAutoexclusionOnAnomaly];
+            ((VilleggioSetupDataV6)setup6.Setup).SystemFlag2[VilleggioV6.SystemFlag2.DisableAutoexclusionOnAnomaly] = ((VilleggioSetupDataV6)_defaultSetup.Setup).SystemFlag2[VilleggioV6.SystemFlag2.DisableAutoexclusionOnAnomaly];
             ((VilleggioSetupDataV6)setup6.Setup).SectorPerArea.Value = ((VilleggioSetupDataV6)_defaultSetup.Setup).SectorPerArea.Value;
             ((VilleggioSetupDataV6)setup6.Setup).SelectionSectorButtons.SetBytes(0, ((VilleggioSetupDataV6)_defaultSetup.Setup).SelectionSectorButtons.GetBytes(0, 0x8));
             ((VilleggioSetupDataV6)setup6.Setup).ControlDeviceFlag.SetBytes(0, ((VilleggioSetupDataV6)_defaultSetup.Setup).ControlDeviceFlag.GetBytes(0, 0x12));

@@ -50,8 +50,9 @@ namespace GalleRex.Browsers.Villeggio
     }
 
     /// <summary>
-    /// One bitmap per zone, indexed by InputFlag. A write raises OnElementModified with the zone
-    /// index.
+    /// One bitmap per zone, indexed by the InputFlag of the setup's version (the older setups
+    /// share this wrapper and pass their own enum). A write raises OnElementModified with the
+    /// zone index.
     /// </summary>
     public class InputFlagWrapper : BitmapSectionCollection
     {
@@ -60,14 +61,14 @@ namespace GalleRex.Browsers.Villeggio
         {
         }
 
-        public bool GetFlag(int index, InputFlag flag)
+        public bool GetFlag(int index, Enum flag)
         {
-            return base[index][(byte)flag];
+            return base[index][Convert.ToByte(flag)];
         }
 
-        public void SetFlag(int index, InputFlag flag, bool value)
+        public void SetFlag(int index, Enum flag, bool value)
         {
-            base[index][(byte)flag] = value;
+            base[index][Convert.ToByte(flag)] = value;
         }
     }
 
@@ -93,6 +94,9 @@ namespace GalleRex.Browsers.Villeggio
         }
     }
 
+    /// <summary>
+    /// Indexed by the SystemFlag2 of the setup's version (the older setups share this wrapper).
+    /// </summary>
     public class SystemFlag2Wrapper : BitmapSection
     {
         public SystemFlag2Wrapper(ISectionContainer array, uint length, string name)
@@ -100,10 +104,10 @@ namespace GalleRex.Browsers.Villeggio
         {
         }
 
-        public bool this[SystemFlag2 flag]
+        public bool this[Enum flag]
         {
-            get { return base[(byte)flag]; }
-            set { base[(byte)flag] = value; }
+            get { return base[Convert.ToByte(flag)]; }
+            set { base[Convert.ToByte(flag)] = value; }
         }
     }
 

@@ -3,7 +3,7 @@ using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Config;
 using MultiDRX.Devices485;
 using GalleRex.Browsers.Devices.ByteArraySections;
-using GalleRex.Browsers.Localization;
+using GalleRex.Browsers.Villeggio;
 
 namespace GalleRex.Browsers.VilleggioV1
 {

@@ -736,7 +736,7 @@ namespace GalleRex.Browsers.VilleggioV1
                     className = VilleggioLocalization.getInstance().StringManager.GetString("GNR_AddressBook");
                     // Phone numbers are stored as BCD. Each 10-byte element holds up to
                     // PHONE_NR_LENGTH = 20 digits, two per byte.
-                    name = BcdUtilities.BcdToString(_phoneNumber[elindex], PHONE_NR_LENGTH, BCDTextBoxMode.PhoneNumber);
+                    name = BcdUtilities.BcdToString(_phoneNumber[elindex], (int)PHONE_NR_LENGTH, BCDTextBoxMode.PhoneNumber);
                     break;
 
                 // An unknown class letter gives an empty string instead of a partial label.

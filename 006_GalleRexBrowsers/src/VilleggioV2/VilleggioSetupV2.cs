@@ -10,7 +10,6 @@ using MultiDRX.Devices485;
 using GalleRex.Browsers.Config;
 using GalleRex.Browsers.Villeggio;
 
-using Localization;
 
 
 namespace GalleRex.Browsers.VilleggioV2

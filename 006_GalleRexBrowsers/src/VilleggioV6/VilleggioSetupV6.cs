@@ -4,6 +4,7 @@ using System.Text;
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Devices.ByteArraySections;
 using Device485Setup = GalleRex.Browsers.Devices.Device485Setup;
+using ByteArraySections = GalleRex.Browsers.Devices.ByteArraySections;
 
 namespace GalleRex.Browsers.VilleggioV6
 {

@@ -1,6 +1,5 @@
 using GalleRex.Browsers.Devices.ByteArraySections;
 using GalleRex.Browsers.Devices;
-using GalleRex.Browsers.Localization;
 using GalleRex.Browsers.VilleggioV7.PublicClasses;
 
 namespace GalleRex.Browsers.VilleggioV7

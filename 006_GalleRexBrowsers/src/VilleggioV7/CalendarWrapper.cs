@@ -1,7 +1,6 @@
 using System;
 using GalleRex.Browsers.Devices.ByteArraySections;
 using GalleRex.Browsers.Devices;
-using GalleRex.Browsers.Localization;
 using GalleRex.Browsers.VilleggioV7.PublicClasses;
 using System.Collections.Generic;
 

@@ -1,11 +1,11 @@
 using System.Text;
 using GalleRex.Browsers.Devices.ByteArraySections;
 using GalleRex.Browsers.Devices;
-using GalleRex.Browsers.Localization;
 using GalleRex.Browsers.VilleggioV7.PublicClasses;
 
 namespace GalleRex.Browsers.VilleggioV7
 {
+#if V7_SHORT_CONTROLDEVICEFLAG // not built: the fuller ControlDeviceFlag of VilleggioV7Enums.cs is (README)
     /// <summary>
     /// Values are bit numbers in each device's bitmap, so SCENARIO_ACTIVE_1 needs at least 20 bytes
     /// per bitmap.
@@ -16,6 +16,7 @@ namespace GalleRex.Browsers.VilleggioV7
         SCENARIO_ACTIVE_0 = 154,
         SCENARIO_ACTIVE_1 = 155
     }
+#endif
 
     public class ControlDeviceFlagWrapper : BitmapSectionCollection
     {

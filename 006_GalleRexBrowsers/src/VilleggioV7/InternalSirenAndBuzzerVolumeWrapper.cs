@@ -1,8 +1,5 @@
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Devices.ByteArraySections;
-using GalleRex.Browsers.Devices.Bits;
-using GalleRex.History.Protocols;
-using GalleRex.Browsers.Devices.OptRlAcg;
 
 
 namespace GalleRex.Browsers.VilleggioV7

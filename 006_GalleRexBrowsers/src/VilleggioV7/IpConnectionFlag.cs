@@ -1,10 +1,10 @@
 using GalleRex.Browsers.Devices.ByteArraySections;
 using GalleRex.Browsers.Devices;
-using GalleRex.Browsers.Localization;
 using GalleRex.Browsers.VilleggioV7.PublicClasses;
 
 namespace GalleRex.Browsers.VilleggioV7
 {
+#if V7_SHORT_IPCONNECTIONFLAG // not built: the fuller IpConnectionFlag of VilleggioV7Enums.cs is (README)
     /// <summary>
     /// Values are bit numbers in the first flags byte, not a sequence.
     /// </summary>
@@ -15,6 +15,7 @@ namespace GalleRex.Browsers.VilleggioV7
         USE_DEFAULT_SERVER = 1 // The IP address of the Web Server is obtained via a DNS query of the default domain name
 
     }
+#endif
 
     public class IpConnectionFlagWrapper : BitmapSection
     {

@@ -1,7 +1,6 @@
 using System;
 using GalleRex.Browsers.Devices.ByteArraySections;
 using GalleRex.Browsers.Devices;
-using GalleRex.Browsers.Utilities;
 using GalleRex.Browsers.Config;
 
 namespace GalleRex.Browsers.VilleggioV7

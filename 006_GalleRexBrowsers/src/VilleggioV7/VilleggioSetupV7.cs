@@ -6,7 +6,6 @@ using MultiDRX.Devices485;
 using GalleRex.Browsers.VilleggioV7.PublicClasses;
 using GalleRex.Browsers.Villeggio;
 using GalleRex.Browsers.Villeggio.Supervisor;
-using GalleRex.Browsers.Villeggio.Native;
 using GalleRex.Browsers.Devices.Device485Setup;
 
 namespace GalleRex.Browsers.VilleggioV7

@@ -1,0 +1,13 @@
+namespace GalleRex.Browsers.VilleggioV7.PublicClasses
+{
+    /// <summary>
+    /// Counts shared by the V7 setup sections.
+    /// </summary>
+    public static class GlobalNames
+    {
+        /// <summary>
+        /// Days in a week: one bit per day in a calendar program.
+        /// </summary>
+        public const int WEEK = 7;
+    }
+}
