@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using GalleRex.Localization;
@@ -12,40 +11,11 @@ using GalleRex.Localization.Controls;
 using Xunit;
 using Xunit.Abstractions;
 
-// Xvfb resets when its last client leaves, and a connection opened in that moment fails; Mono's
-// System.Drawing opens and closes one just before Windows Forms opens its own. So this process holds
-// a display connection of its own (DisplayKeeper) before its first control, and the collections run
-// one at a time with the program start last, while that connection is held.
+// WinForms tests share one display and one message loop: they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
-[assembly: TestCollectionOrderer("GalleRex.Tests.ProgramStartLast", "GalleRex.Tests")]
 
 namespace GalleRex.Tests
 {
-    public class ProgramStartLast : ITestCollectionOrderer
-    {
-        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
-        {
-            return collections.OrderBy(c => c.DisplayName.Contains("ProgramStart"));
-        }
-    }
-
-    internal static class DisplayKeeper
-    {
-        [DllImport("libX11.so.6")]
-        private static extern IntPtr XOpenDisplay(IntPtr name);
-
-        private static IntPtr _display;
-
-        public static void Hold()
-        {
-            for (int i = 0; i < 50 && _display == IntPtr.Zero; i++)
-            {
-                try { _display = XOpenDisplay(IntPtr.Zero); } catch (Exception) { return; }
-                if (_display == IntPtr.Zero) Thread.Sleep(100);
-            }
-        }
-    }
-
     [Collection("GalleRex libraries")]
     public class LocalizationTests : IDisposable
     {
@@ -53,7 +23,6 @@ namespace GalleRex.Tests
 
         public LocalizationTests()
         {
-            DisplayKeeper.Hold();
             Directory.CreateDirectory(_dir);
         }
 
