@@ -1,5 +1,6 @@
 // Replacement for the maker's MultiDRX library: the modules of the RS485 bus as GalleRex
-// names them (product name and bus address), one class per family it tells apart.
+// names them (product name and bus address), one class per family it tells apart, and the
+// reads that reach them through the panel's session.
 using System;
 
 namespace MultiDRX.Devices485
@@ -18,6 +19,38 @@ namespace MultiDRX.Devices485
         public string ProductName { get; private set; }
 
         public uint Address { get; private set; }
+
+        /// <summary>
+        /// The panel session the module is reached through; null while the panel is offline.
+        /// </summary>
+        public Session Session { get; set; }
+
+        /// <summary>
+        /// Raised with the module's EEPROM once ReadEprom is answered.
+        /// </summary>
+        public event EventHandler<DataEventArgs> EPROMReadCompleted;
+
+        /// <summary>
+        /// Reads the module's EEPROM through the panel; without a session the read fails at once
+        /// with NotConnected.
+        /// </summary>
+        public void ReadEprom()
+        {
+            if (Session == null)
+            {
+                RaiseEPROMReadCompleted(new DataEventArgs(CommunicationErrorCode.NotConnected, null));
+                return;
+            }
+            Session.Devices485.ReadEprom(this);
+        }
+
+        internal void RaiseEPROMReadCompleted(DataEventArgs args)
+        {
+            if (EPROMReadCompleted != null)
+            {
+                EPROMReadCompleted(this, args);
+            }
+        }
 
         /// <summary>
         /// Creates the module of the family the product belongs to.
@@ -85,6 +118,47 @@ namespace MultiDRX.Devices485.Devices
         public RiverTH(string productName, uint address)
             : base(productName, address)
         {
+        }
+    }
+
+    /// <summary>
+    /// The NG-TRX radio gateway on the RS485 bus.
+    /// </summary>
+    public class GatewayNGTRX : Device485
+    {
+        public const string PRODUCT_NAME = "GatewayNGTRX";
+
+        public GatewayNGTRX(byte address)
+            : base(PRODUCT_NAME, address)
+        {
+        }
+
+        /// <summary>
+        /// Raised with the gateway's class, firmware version and description once ReadVersion is
+        /// answered.
+        /// </summary>
+        public event EventHandler<VersionEventArgs> VersionReadCompleted;
+
+        /// <summary>
+        /// Reads the gateway's identity through the panel; without a session it fails at once
+        /// with NotConnected.
+        /// </summary>
+        public void ReadVersion()
+        {
+            if (Session == null)
+            {
+                RaiseVersionReadCompleted(new VersionEventArgs(CommunicationErrorCode.NotConnected, 0, 0, 0, null));
+                return;
+            }
+            Session.Devices485.ReadVersion(this);
+        }
+
+        internal void RaiseVersionReadCompleted(VersionEventArgs args)
+        {
+            if (VersionReadCompleted != null)
+            {
+                VersionReadCompleted(this, args);
+            }
         }
     }
 }

@@ -8,9 +8,10 @@ using GalleRex.Browsers.VilleggioDomoNGTRX;
 namespace GalleRex
 {
     /// <summary>
-    /// Finestra principale: ospita il modulo della centrale e le sue pagine.
+    /// Finestra principale: ospita il modulo della centrale e le sue pagine. The link to the panel
+    /// is in MainForm.Panel.cs.
     /// </summary>
-    public class MainForm : Form
+    public partial class MainForm : Form
     {
         #region Fields
 
@@ -43,6 +44,7 @@ namespace GalleRex
             _fileMenu.DropDownItems.Add(new ToolStripSeparator());
             _fileMenu.DropDownItems.Add("E&xit", null, (s, e) => Close());
             _menu.Items.Add(_fileMenu);
+            CreatePanelMenu();
             MainMenuStrip = _menu;
             Controls.Add(_menu);
 
@@ -70,6 +72,7 @@ namespace GalleRex
         /// </summary>
         public void NewSetup(VilleggioVersion model)
         {
+            DisconnectPanel();
             string directoryPath = Path.GetDirectoryName(typeof(BrowserVilleggio).Assembly.Location);
             switch (model)
             {
@@ -84,6 +87,7 @@ namespace GalleRex
                     break;
             }
             _fileName = null;
+            ShowPanelPages();
             UpdateTitle();
         }
 

@@ -8,9 +8,9 @@ namespace GalleRex.Browsers.Modules
 {
     /// <summary>
     /// A panel module of the program: it owns the setup being edited and tells its pages when
-    /// the setup is replaced.
+    /// the setup is replaced. Its link to the panel is in BrowserModule.Panel.cs.
     /// </summary>
-    public abstract class BrowserModule
+    public abstract partial class BrowserModule
     {
         #region Fields
 
@@ -50,6 +50,7 @@ namespace GalleRex.Browsers.Modules
             protected set
             {
                 _setup = value;
+                OnSetupReplaced();
                 if (SetupChanged != null)
                 {
                     SetupChanged(this, EventArgs.Empty);

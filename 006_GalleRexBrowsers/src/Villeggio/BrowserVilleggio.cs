@@ -2,6 +2,7 @@ using System.IO;
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Modules;
 using GalleRex.Localization;
+using GalleRex.Utilities;
 
 namespace GalleRex.Browsers.Villeggio
 {
@@ -17,6 +18,11 @@ namespace GalleRex.Browsers.Villeggio
         /// File of the V8 default setup in the module's folder.
         /// </summary>
         public const string DEFAULT_SETUP_FILE_NAME = "Villeggio_v8x_default.setup";
+
+        /// <summary>
+        /// Device class of the V8 panels the module edits.
+        /// </summary>
+        public const uint PANEL_CLASS = 81;
 
         #endregion
 
@@ -35,7 +41,9 @@ namespace GalleRex.Browsers.Villeggio
             _villeggioVersion = villeggioVersion;
             VilleggioLocalization.LanguageID = languageID;
             _defaultSetup = LoadDefaultSetup();
+            Info = new ModuleInfo(new Device { Type = DeviceTypes.Villeggio, Class = PANEL_CLASS, Version = new VersionData(8, 0, 0, 0), Name = "Villeggio" });
             NewSetup();
+            CreatePanelPages();
         }
 
         #endregion
@@ -74,6 +82,39 @@ namespace GalleRex.Browsers.Villeggio
         public override void OpenSetup(string fileName)
         {
             Setup = new VilleggioSetupV8(new FileDeviceSetup(fileName), _villeggioVersion);
+        }
+
+        #endregion
+
+        #region Panel
+
+        /// <summary>
+        /// The pages that show the connected panel.
+        /// </summary>
+        private void CreatePanelPages()
+        {
+            Pages.Add(new StatusPage(this));
+        }
+
+        /// <summary>
+        /// 32 zones on a CompactNGTRX, 64 on the other models.
+        /// </summary>
+        public override uint GetZoneCount()
+        {
+            return _villeggioVersion == VilleggioVersion.CompactNGTRX ? VilleggioSetupDataV8.ZONE_COUNT_COMPACT : VilleggioSetupDataV8.ZONE_COUNT;
+        }
+
+        /// <summary>
+        /// The zones after the board's inputs: 2 on a CompactNGTRX, 8 on the other models.
+        /// </summary>
+        public override uint GetFirstSerialZoneIndex()
+        {
+            return _villeggioVersion == VilleggioVersion.CompactNGTRX ? VilleggioSetupDataV8.MAX_PHYSICAL_INPUT_INDEX_COMPACT : VilleggioSetupDataV8.MAX_PHYSICAL_INPUT_INDEX;
+        }
+
+        protected override DeviceSetup CreateSetupFromPanel(DeviceSetup readSetup)
+        {
+            return new VilleggioSetupV8(readSetup, _villeggioVersion);
         }
 
         #endregion

@@ -356,11 +356,11 @@ namespace GalleRex.Browsers.Villeggio
             _channelNGTRX = new StringItem[]
                                  {
                                      new StringItem(VilleggioLocalization.getInstance().StringManager,
-                                                    "userRemoteChannel1", (EnumChannelVilleggioNGTRX)EnumChannelVilleggioNGTRX.Channel1),
+                                                    "userRemoteChannel1", (EnumChannelVilleggioNGTRX)EnumChannelVilleggioNGTRX.CHANNEL_1),
                                      new StringItem(VilleggioLocalization.getInstance().StringManager,
-                                                    "userRemoteChannel2", (EnumChannelVilleggioNGTRX)EnumChannelVilleggioNGTRX.Channel2),
+                                                    "userRemoteChannel2", (EnumChannelVilleggioNGTRX)EnumChannelVilleggioNGTRX.CHANNEL_2),
                                      new StringItem(VilleggioLocalization.getInstance().StringManager,
-                                                    "userRemoteChannel3", (EnumChannelVilleggioNGTRX)EnumChannelVilleggioNGTRX.Channel3)
+                                                    "userRemoteChannel3", (EnumChannelVilleggioNGTRX)EnumChannelVilleggioNGTRX.CHANNEL_3)
                                  };
             _supervisorIntervalNGTRX = new StringItem[]
                                             {

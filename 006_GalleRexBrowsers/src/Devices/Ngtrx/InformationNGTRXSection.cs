@@ -1,4 +1,5 @@
 using GalleRex.Browsers.Devices.ByteArraySections;
+using GalleRex.Browsers.Forms;
 
 namespace GalleRex.Browsers.Devices.Ngtrx
 {
@@ -35,6 +36,11 @@ namespace GalleRex.Browsers.Devices.Ngtrx
         public InformationNGTRX(ISectionContainer array, uint size, string name)
             : base(array, size, name)
         {
+        }
+
+        public ModelNGTRX Model
+        {
+            get { return (ModelNGTRX)GetByte(0); }
         }
 
         public byte Version

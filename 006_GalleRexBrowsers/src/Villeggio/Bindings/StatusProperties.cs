@@ -3,7 +3,6 @@ using System.Text;
 using GalleRex.Browsers.Forms;
 using GalleRex.Browsers.Devices;
 using GalleRex.Localization;
-using GalleRex.Browsers.Devices.Gallerex;
 using GalleRex.Browsers.Devices.Ngtrx;
 using GalleRex.Browsers.Devices.ByteArraySections;
 using System.Globalization;
@@ -195,7 +194,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 
             //se memoria e valore sono bassi, spegni
             else
-                return LedColor.LedOff;
+                return LedColor.Off;
         }
 
         #region PROPRIETÀ PUBBLICHE

@@ -2,7 +2,6 @@ using System;
 using GalleRex.Browsers.Modules;
 using GalleRex.Browsers.Forms;
 using GalleRex.Browsers.Villeggio.Bindings;
-using GalleRex.Browsers.Villeggio.Pages.Query;
 using GalleRex.Browsers.Devices.ByteArraySections;
 using GalleRex.Browsers.Villeggio.Pages.CustomControls;
 using GalleRex.Browsers.Villeggio.Pages;

@@ -217,7 +217,7 @@ namespace GalleRex.Browsers.Villeggio.Wizards.FirmwareUpdate
 				if (args.Class != _wizard.Module.Info.SupportedDevice.Class && args.Class != 80
                     && args.Class != 81 && args.Class != 97 && args.Class != 82 && args.Class != 98)
 				{
-					Message = GetErrorString("WIZ_ERROR_DEVICE_NOT_SUPPORTED", CommunicationErrors.NotSupportedDevice);
+					Message = GetErrorString("WIZ_ERROR_DEVICE_NOT_SUPPORTED", CommunicationErrorCode.NotSupportedDevice);
 					EndWithError();
 				}
 				else
@@ -398,7 +398,7 @@ namespace GalleRex.Browsers.Villeggio.Wizards.FirmwareUpdate
 			return s;
 		}
 
-		string GetErrorString(string key, CommunicationErrors error)
+		string GetErrorString(string key, CommunicationErrorCode error)
 		{
 			string s = _wizard.StringManager.GetString(key);
 			s += " (Code " + ((int)error).ToString();

@@ -1,0 +1,43 @@
+// Replacement for the maker's MultiDRX library: the control that chooses the port of the panel
+// link.
+using System;
+using System.Drawing;
+using System.IO.Ports;
+using System.Windows.Forms;
+using MultiDRX.Settings;
+
+namespace MultiDRX.Controls
+{
+    /// <summary>
+    /// A port name to type or pick from the machine's serial ports; Settings holds the choice.
+    /// </summary>
+    public class SerialSettingsControl : UserControl
+    {
+        private readonly Label _label = new Label();
+        private readonly ComboBox _port = new ComboBox();
+        private readonly ConnectionSettings _settings = new ConnectionSettings();
+
+        public SerialSettingsControl()
+        {
+            _label.Text = "Port";
+            _label.Location = new Point(0, 3);
+            _label.AutoSize = true;
+            _port.Location = new Point(60, 0);
+            _port.Width = 200;
+            _port.Items.AddRange(SerialPort.GetPortNames());
+            _port.TextChanged += (sender, e) => _settings.COMPort = _port.Text;
+            Controls.Add(_label);
+            Controls.Add(_port);
+        }
+
+        /// <summary>
+        /// True to show only the port; the control offers nothing more.
+        /// </summary>
+        public bool SimpleMode { get; set; }
+
+        public ConnectionSettings Settings
+        {
+            get { return _settings; }
+        }
+    }
+}

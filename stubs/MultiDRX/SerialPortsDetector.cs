@@ -1,0 +1,72 @@
+// Replacement for the maker's MultiDRX library: watches for a serial port to appear.
+using System;
+using System.Collections.Generic;
+using System.IO.Ports;
+using System.Windows.Forms;
+
+namespace MultiDRX
+{
+    /// <summary>
+    /// Between Start and Stop, polls the machine's serial ports: PortChanged reports each port
+    /// that appears, TimeOut the end of the wait.
+    /// </summary>
+    public class SerialPortsDetector
+    {
+        private const int POLL_INTERVAL = 500;
+
+        private readonly Timer _timer = new Timer();
+        private List<string> _knownPorts = new List<string>();
+        private DateTime _deadline;
+
+        public SerialPortsDetector()
+        {
+            TimeOutInterval = 10000;
+            _timer.Interval = POLL_INTERVAL;
+            _timer.Tick += Timer_Tick;
+        }
+
+        /// <summary>
+        /// Milliseconds to wait for a port before TimeOut.
+        /// </summary>
+        public int TimeOutInterval { get; set; }
+
+        public event EventHandler<ComPortArgs> PortChanged;
+
+        public event EventHandler TimeOut;
+
+        public void Start()
+        {
+            _knownPorts = new List<string>(SerialPort.GetPortNames());
+            _deadline = DateTime.Now.AddMilliseconds(TimeOutInterval);
+            _timer.Start();
+        }
+
+        public void Stop()
+        {
+            _timer.Stop();
+        }
+
+        private void Timer_Tick(object sender, EventArgs e)
+        {
+            foreach (string port in SerialPort.GetPortNames())
+            {
+                if (!_knownPorts.Contains(port))
+                {
+                    _knownPorts.Add(port);
+                    if (PortChanged != null)
+                    {
+                        PortChanged(this, new ComPortArgs(port));
+                    }
+                }
+            }
+            if (_timer.Enabled && DateTime.Now >= _deadline)
+            {
+                _timer.Stop();
+                if (TimeOut != null)
+                {
+                    TimeOut(this, EventArgs.Empty);
+                }
+            }
+        }
+    }
+}
