@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
 using GalleRex.Localization;
 
@@ -33,19 +32,11 @@ namespace GalleRex.Forms.DataGridViewColumns
 
     public class DataGridViewCheckBoxListCell : DataGridViewTextBoxCell
     {
-        private const string UNCHECKED = "_";
-
-        private string Label(int index)
-        {
-            StringItem[] labels = ((DataGridViewCheckBoxListColumn)OwningColumn).Text;
-            return labels != null && index < labels.Length ? labels[index].Text : (index + 1).ToString();
-        }
-
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
             TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {
             bool[] values = value as bool[];
-            return values == null ? string.Empty : string.Join(" ", values.Select((set, i) => set ? Label(i) : UNCHECKED));
+            return values == null ? string.Empty : CheckBoxListControl.FormatValues(values, ((DataGridViewCheckBoxListColumn)OwningColumn).Text);
         }
 
         /// <summary>
@@ -54,13 +45,13 @@ namespace GalleRex.Forms.DataGridViewColumns
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
             TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
-            string[] items = ((string)formattedValue).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            bool[] values = CheckBoxListControl.ParseValues((string)formattedValue);
             bool[] current = Value as bool[];
-            if (current != null && items.Length != current.Length)
+            if (current != null && values.Length != current.Length)
             {
                 throw new FormatException("Expected " + current.Length + " items.");
             }
-            return items.Select(item => item != UNCHECKED).ToArray();
+            return values;
         }
     }
 }
