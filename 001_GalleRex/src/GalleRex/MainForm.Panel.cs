@@ -57,6 +57,7 @@ namespace GalleRex
             _disconnectMenu = new ToolStripMenuItem("&Disconnect", null, (s, e) => DisconnectPanel());
             _readSetupMenu = new ToolStripMenuItem("&Read setup from the panel", null, (s, e) => ReadSetupFromPanel());
             _panelMenu.DropDownItems.AddRange(new ToolStripItem[] { _connectMenu, _disconnectMenu, _readSetupMenu });
+            AddFirmwareUpdateMenu();
             _menu.Items.Add(_panelMenu);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -12,6 +13,15 @@ namespace GalleRex.Browsers.Devices
     /// </summary>
     public class DeviceSetup
     {
+        #region Constants
+
+        /// <summary>
+        /// The program's folder in the user's application data, where AutoSave writes.
+        /// </summary>
+        public const string AUTOSAVE_FOLDER = "GalleRex";
+
+        #endregion
+
         #region Fields
 
         private ByteArrayWithMagic _setup;
@@ -134,6 +144,18 @@ namespace GalleRex.Browsers.Devices
                     Convert.ToBase64String(d.Setup.Data)))))).Save(fileName);
 
             _isModified = false;
+        }
+
+        /// <summary>
+        /// Saves the setup in the program's folder of the user's application data, in a file
+        /// named by the time of the save (Setup_yyyyMMdd_HHmmss.setup), e.g. the setup read from
+        /// a panel before its firmware is updated.
+        /// </summary>
+        public void AutoSave()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), AUTOSAVE_FOLDER);
+            Directory.CreateDirectory(folder);
+            Save(Path.Combine(folder, "Setup_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".setup"));
         }
 
         #endregion

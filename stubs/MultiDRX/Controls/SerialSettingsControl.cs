@@ -15,7 +15,7 @@ namespace MultiDRX.Controls
     {
         private readonly Label _label = new Label();
         private readonly ComboBox _port = new ComboBox();
-        private readonly ConnectionSettings _settings = new ConnectionSettings();
+        private ConnectionSettings _settings = new ConnectionSettings();
 
         public SerialSettingsControl()
         {
@@ -35,9 +35,17 @@ namespace MultiDRX.Controls
         /// </summary>
         public bool SimpleMode { get; set; }
 
+        /// <summary>
+        /// The settings the control shows and edits.
+        /// </summary>
         public ConnectionSettings Settings
         {
             get { return _settings; }
+            set
+            {
+                _settings = value;
+                _port.Text = value.COMPort;
+            }
         }
     }
 }

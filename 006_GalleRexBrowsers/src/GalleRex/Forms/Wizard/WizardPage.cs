@@ -39,7 +39,8 @@ namespace GalleRex.Forms.Wizard
         }
 
         /// <summary>
-        /// The page after this one in the wizard's list; null ends the wizard.
+        /// The page after this one in the wizard's list; null ends the wizard. The wizard asks it
+        /// once, as it leaves the page for the next.
         /// </summary>
         public virtual WizardPage GetNextPage()
         {

@@ -3,11 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using GalleRex.Browsers.Tools.FirmwareUpdate;
-using GalleRex.Browsers.Tools.FirmwareUpdate.Import;
 using GalleRex.Forms.Wizard;
 using GalleRex.Localization;
 
-using Tx.Windows;
 
 namespace GalleRex.Browsers.Villeggio.Wizards.FirmwareUpdate
 {

@@ -5,8 +5,6 @@ namespace GalleRex.Browsers.Villeggio.Wizards.FirmwareUpdate
     using System.Windows.Forms;
     using GalleRex.Localization;
     using GalleRex.Forms.Wizard;
-    using GalleRex.History.Vars;
-    using GalleRex.Browsers.Villeggio.DemotedQueue;
     
 		public class GetAudioUpdateSettingPage : WizardPage, IStringManaged
         {

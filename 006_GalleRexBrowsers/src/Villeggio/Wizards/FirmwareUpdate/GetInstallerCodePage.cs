@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using GalleRex.Forms.Wizard;
 using GalleRex.Localization;
 using System.IO.Ports;
-using GalleRex.Browsers.Devices.Drivers;
 using GalleRex.Browsers.Devices;
 
 namespace GalleRex.Browsers.Villeggio.Wizards.FirmwareUpdate
