@@ -20,6 +20,23 @@ namespace MultiDRX.Devices485
         public uint Address { get; private set; }
 
         /// <summary>
+        /// Raised when a ReadEprom ends, read or not.
+        /// </summary>
+        public event EventHandler<EPROMReadCompletedEventArgs> EPROMReadCompleted;
+
+        /// <summary>
+        /// Reads the module's memory through the panel it is wired to. No panel is connected in
+        /// this replacement, so the read always ends unsuccessful at once.
+        /// </summary>
+        public void ReadEprom()
+        {
+            if (EPROMReadCompleted != null)
+            {
+                EPROMReadCompleted(this, new EPROMReadCompletedEventArgs(false, null));
+            }
+        }
+
+        /// <summary>
         /// Creates the module of the family the product belongs to.
         /// </summary>
         public static Device485 CreateDevice(string productName, uint address)
@@ -40,6 +57,25 @@ namespace MultiDRX.Devices485
                     return new Device485(productName, address);
             }
         }
+    }
+}
+
+namespace MultiDRX.Devices485
+{
+    /// <summary>
+    /// The end of a read of a module's memory: whether it was read, and the bytes read.
+    /// </summary>
+    public class EPROMReadCompletedEventArgs : EventArgs
+    {
+        public EPROMReadCompletedEventArgs(bool isSuccessful, byte[] data)
+        {
+            IsSuccessful = isSuccessful;
+            Data = data;
+        }
+
+        public bool IsSuccessful { get; private set; }
+
+        public byte[] Data { get; private set; }
     }
 }
 

@@ -10,7 +10,7 @@ namespace GalleRex
     /// <summary>
     /// Finestra principale: ospita il modulo della centrale e le sue pagine.
     /// </summary>
-    public class MainForm : Form
+    public partial class MainForm : Form
     {
         #region Fields
 
@@ -43,6 +43,7 @@ namespace GalleRex
             _fileMenu.DropDownItems.Add(new ToolStripSeparator());
             _fileMenu.DropDownItems.Add("E&xit", null, (s, e) => Close());
             _menu.Items.Add(_fileMenu);
+            AddPageMenus();
             MainMenuStrip = _menu;
             Controls.Add(_menu);
 
@@ -84,6 +85,7 @@ namespace GalleRex
                     break;
             }
             _fileName = null;
+            ShowModulePages();
             UpdateTitle();
         }
 

@@ -12,6 +12,11 @@ namespace GalleRex
     static class Program
     {
         /// <summary>
+        /// Start switch of the test mode.
+        /// </summary>
+        public const string TEST_MODE_SWITCH = "/test";
+
+        /// <summary>
         /// Folder of the user's data; the error log is kept here.
         /// </summary>
         public static string UserDataPath
@@ -26,17 +31,21 @@ namespace GalleRex
 
         /// <summary>
         /// Arguments: the panel model (a VilleggioVersion name, Domo when absent) and the
-        /// language ID (en when absent).
+        /// language ID (en when absent); the switch /test, anywhere, starts in test mode.
         /// </summary>
         [STAThread]
         static void Main(string[] args)
         {
             ErrorLogManager.Init(Path.Combine(UserDataPath, "GalleRex_errors.log"));
+            bool testMode = Array.IndexOf(args, TEST_MODE_SWITCH) >= 0;
+            args = Array.FindAll(args, arg => arg != TEST_MODE_SWITCH);
             VilleggioVersion model = args.Length > 0 ? (VilleggioVersion)Enum.Parse(typeof(VilleggioVersion), args[0], true) : VilleggioVersion.Domo;
             string languageID = args.Length > 1 ? args[1] : StringManager.DEFAULT_LANGUAGE;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainForm(model, languageID));
+            MainForm form = new MainForm(model, languageID);
+            form.TestMode = testMode;
+            Application.Run(form);
         }
     }
 }

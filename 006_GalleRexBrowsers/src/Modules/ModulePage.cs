@@ -86,11 +86,27 @@ namespace GalleRex.Browsers.Modules
         #region Methods
 
         /// <summary>
-        /// Builds the page's controls; runs once per page.
+        /// Builds the page's controls; runs once per page. From then on the page's texts follow
+        /// the language.
         /// </summary>
         public virtual void InitPage()
         {
             StringManager.SetControlText(this);
+            StringManager.LanguadeIDChanged += StringManager_LanguageChanged;
+        }
+
+        private void StringManager_LanguageChanged(object sender, EventArgs e)
+        {
+            StringManager.SetControlText(this);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _module != null)
+            {
+                StringManager.LanguadeIDChanged -= StringManager_LanguageChanged;
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>

@@ -392,7 +392,7 @@ namespace GalleRex.Browsers.Villeggio
         /// </summary>
         protected override void SetModificationSource(Control sender)
         {
-            ModificationSource = new SysOptionModuleEditSource(this, sender, tabControl1);
+            ModificationSource = new ThermostatModuleEditSource(this, sender, tabControl1);
         }
 
         /// <summary>

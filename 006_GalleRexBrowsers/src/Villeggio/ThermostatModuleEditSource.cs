@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using GalleRex.Browsers.Modules;
 using GalleRex.Browsers.Modules.Pages;
-using GalleRex.Browsers.Classes;
 using GalleRex.Localization.Controls;
 using GalleRex.Browsers.Villeggio;
 

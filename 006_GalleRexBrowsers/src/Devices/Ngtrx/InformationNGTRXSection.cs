@@ -37,6 +37,11 @@ namespace GalleRex.Browsers.Devices.Ngtrx
         {
         }
 
+        public GalleRex.Browsers.Forms.ModelNGTRX Model
+        {
+            get { return (GalleRex.Browsers.Forms.ModelNGTRX)GetByte(0); }
+        }
+
         public byte Version
         {
             get { return GetByte(1); }

@@ -71,4 +71,88 @@ namespace GalleRex.Browsers.Devices.Ngtrx
         IntervalMinutes120WithoutACK,
         IntervalSeconds100WithACK
     }
+
+    /// <summary>
+    /// Range of a Blade sensor (2 bits of the sensor setting).
+    /// </summary>
+    public enum EnumBladeNGTRXRange
+    {
+        Low,
+        Medium,
+        High
+    }
+
+    /// <summary>
+    /// Impulses that make a Blade sensor signal.
+    /// </summary>
+    public enum EnumBladeNGTRXSensibility
+    {
+        Sensibility1,
+        Sensibility2
+    }
+
+    /// <summary>
+    /// Impulses that make a Scorpio sensor signal.
+    /// </summary>
+    public enum EnumScorpioNGTRXSensibility
+    {
+        Sensibility1,
+        Sensibility2,
+        Sensibility3
+    }
+
+    public enum EnumScorpioNGTRXRange
+    {
+        Min,
+        Max
+    }
+
+    public enum EnumCondorNGTRXSensibility
+    {
+        Sensibility1,
+        Sensibility2
+    }
+
+    /// <summary>
+    /// Range of a Condor sensor, as a share of its full range.
+    /// </summary>
+    public enum EnumCondorNGTRXRange
+    {
+        Percentage_25,
+        Percentage_50,
+        Percentage_75,
+        Percentage_100
+    }
+
+    /// <summary>
+    /// Impulses that make a fast channel of a multi-channel sensor signal: 1, 2, 4 or 8.
+    /// </summary>
+    public enum EnumFastChannelNGTRXSensibility
+    {
+        Sensibility1,
+        Sensibility2,
+        Sensibility4,
+        Sensibility8
+    }
+
+    /// <summary>
+    /// Impulse time of a fast channel of a multi-channel sensor.
+    /// </summary>
+    public enum EnumFastTimeNGTRX
+    {
+        Fast_20ms,
+        Fast_30ms,
+        Fast_40ms,
+        Fast_50ms
+    }
+
+    /// <summary>
+    /// Integration of the piezo channel of a Volans sensor.
+    /// </summary>
+    public enum EnumIntegrationNGTRX
+    {
+        LowRange,
+        MediumRange,
+        HighRange
+    }
 }

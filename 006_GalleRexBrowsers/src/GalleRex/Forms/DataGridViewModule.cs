@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GalleRex.Forms.DataGridViewColumns;
+using GalleRex.Localization;
 
 namespace GalleRex.Forms
 {
@@ -64,6 +66,7 @@ namespace GalleRex.Forms
         public DataGridViewColumn AddComboBoxColumn(string key)
         {
             DataGridViewComboBoxColumn column = new DataGridViewComboBoxColumn();
+            column.CellTemplate = new DataGridViewStringItemComboBoxCell();
             column.ValueMember = "Data";
             column.DisplayMember = "Text";
             column.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
@@ -139,6 +142,41 @@ namespace GalleRex.Forms
                     new Rectangle(e.RowBounds.Left, e.RowBounds.Top, RowHeadersWidth, e.RowBounds.Height), RowHeadersDefaultCellStyle.ForeColor,
                     TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
             }
+        }
+    }
+
+    /// <summary>
+    /// A combo cell whose items are StringItems: it shows the Text of the item whose Data is the
+    /// cell's value, and a chosen Text gives back that item's Data.
+    /// </summary>
+    public class DataGridViewStringItemComboBoxCell : DataGridViewComboBoxCell
+    {
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+            TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            foreach (object item in Items)
+            {
+                StringItem stringItem = item as StringItem;
+                if (stringItem != null && Equals(stringItem.Data, value))
+                {
+                    return stringItem.Text;
+                }
+            }
+            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            foreach (object item in Items)
+            {
+                StringItem stringItem = item as StringItem;
+                if (stringItem != null && Equals(stringItem.Text, formattedValue))
+                {
+                    return stringItem.Data;
+                }
+            }
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 }

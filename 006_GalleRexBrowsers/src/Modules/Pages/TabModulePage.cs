@@ -87,6 +87,16 @@ namespace GalleRex.Browsers.Modules.Pages
                         OnValidateComboBox(index, (ComboBox)e.Control, grids[index].CurrentCell.ColumnIndex, grids[index].CurrentCell.RowIndex);
                     }
                 };
+                grids[i].DataError += (sender, e) =>
+                {
+                    // A value the grid or the setup refuses is shown as the page shows refusals;
+                    // a value that can't be shown leaves its cell as it is.
+                    e.ThrowException = false;
+                    if ((e.Context & (DataGridViewDataErrorContexts.Parsing | DataGridViewDataErrorContexts.Commit)) != 0)
+                    {
+                        OnDataError(e.Exception);
+                    }
+                };
                 splitContainer.Panel1.Controls.Add(grids[i]);
             }
             AddColumns();

@@ -3680,21 +3680,21 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 
             //Anche il RiverFast puo' essere variato con la modifica del CustomValue
             int actualRiverFastPos = (int)(this.Index - (River8Address * 8));
-            River8 r8 = Setup.GetRiver8((uint)(River8Address + 1));
+            Device485Item r8 = Setup.GetRiver8((uint)(River8Address + 1));
             RiverFastInput r8Fast = ((RiverFastSetup)r8.Setup)[actualRiverFastPos];
             
             r8Fast.SensibilityChanged += new EventHandler(VilleggioZone_SensibilityChanged);
             r8Fast.IntegrationChanged += new EventHandler(VilleggioZone_IntegrationChanged);
 
             int actualRiver4FastPos = (int)Index - (River4Address * 4);
-            River4 r4 = Setup.GetRiver4((uint)(River4Address + 1));
+            Device485Item r4 = Setup.GetRiver4((uint)(River4Address + 1));
             RiverFastInput r4Fast = ((RiverFastSetup)r4.Setup)[actualRiver4FastPos];
 
             r4Fast.SensibilityChanged += new EventHandler(VilleggioZone_SensibilityChanged);
             r4Fast.IntegrationChanged += new EventHandler(VilleggioZone_IntegrationChanged);
 
             int actualRiver2FastPos = (int)Index - (River2Address * 2);
-            River2 r2 = Setup.GetRiver2((uint)(River2Address + 1));
+            Device485Item r2 = Setup.GetRiver2((uint)(River2Address + 1));
             RiverFastInput r2Fast = ((RiverFastSetup)r2.Setup)[actualRiver2FastPos];
 
             r2Fast.SensibilityChanged += new EventHandler(VilleggioZone_SensibilityChanged);

@@ -1,0 +1,17 @@
+using GalleRex.Browsers.Modules;
+
+namespace GalleRex.Browsers.Villeggio.Bindings
+{
+    /// <summary>
+    /// Binding source of the eight technological names of the zone page.
+    /// </summary>
+    internal class TecnologicalPropertiesBindingSource : VilleggioBindingSource
+    {
+        public TecnologicalPropertiesBindingSource(BrowserModule module) : base(module) { }
+
+        protected override IVilleggioSetupItem CreateDataSource()
+        {
+            return new TecnologicalProperties((VilleggioSetupV8)Module.Setup);
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System.ComponentModel;
+
+namespace GalleRex.Browsers.Villeggio.Bindings
+{
+    /// <summary>
+    /// A row of a setup list, or a single object of setup options: its properties read and write
+    /// the setup's bytes and tell the bound controls when they change.
+    /// </summary>
+    public abstract class VilleggioBindingItem : INotifyPropertyChanged, IVilleggioSetupItem
+    {
+        private VilleggioSetupV8 _setup;
+        private readonly int _index;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// A single object, not a row of a list.
+        /// </summary>
+        protected VilleggioBindingItem(VilleggioSetupV8 data)
+            : this(data, -1)
+        {
+        }
+
+        /// <summary>
+        /// The row at index of a list. Index is set before the setup, so OnSetupChanged can read it.
+        /// </summary>
+        protected VilleggioBindingItem(VilleggioSetupV8 data, int index)
+        {
+            _index = index;
+            Setup = data;
+        }
+
+        /// <summary>
+        /// Index of the row in its list; -1 for a single object.
+        /// </summary>
+        public int Index
+        {
+            get { return _index; }
+        }
+
+        /// <summary>
+        /// The setup read and written. Setting it calls OnSetupChanged.
+        /// </summary>
+        public VilleggioSetupV8 Setup
+        {
+            get { return _setup; }
+            set
+            {
+                _setup = value;
+                OnSetupChanged();
+            }
+        }
+
+        public VilleggioSetupDataV8 SetupData
+        {
+            get { return (VilleggioSetupDataV8)Setup.Setup; }
+        }
+
+        /// <summary>
+        /// True when the options that only advanced mode shows hold their default; setting true
+        /// puts them back to the default, false does nothing. Without advanced options: always
+        /// true.
+        /// </summary>
+        public virtual bool IsBaseOperationModeCompatible
+        {
+            get { return true; }
+            set { }
+        }
+
+        /// <summary>
+        /// Runs when the setup is set: overrides subscribe the sections they show. Every bound
+        /// property is read again.
+        /// </summary>
+        public virtual void OnSetupChanged()
+        {
+            OnNotifyPropertyChanged(string.Empty);
+        }
+
+        public void OnNotifyPropertyChanged(string propertyName)
+        {
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using GalleRex.Browsers.Devices;
+using GalleRex.Localization;
+
+namespace GalleRex.Browsers.Villeggio.Bindings
+{
+    /// <summary>
+    /// The zones of the setup, one row per zone of the model: 32 on Compact and CompactNGTRX,
+    /// 64 on the other models. Rows cannot be added or removed. The list tells the rows when the
+    /// zone sections change, raises the page's events for the sections that change its choices,
+    /// and passes on the events of the rows.
+    /// </summary>
+    public class ZoneList : VilleggioBinding<VilleggioZone>
+    {
+        #region Events
+
+        public event EventHandler InputTypeChanged;
+        public event EventHandler InputNameChanged;
+        public event EventHandler InputFlagChanged;
+        public event EventHandler RiverPropertyChanged;
+        public event EventHandler UserNameChanged;
+        public event EventHandler KeyZonePropertyChanged;
+        public event EventHandler SectorPerAreaChanged;
+        public event EventHandler SensorOptionNGTRXChanged;
+        public event EventHandler<DeviceIndexEventArgs> DeviceToReadEvent;
+        public event EventHandler<DeviceIndexEventArgs> DeviceToChooseEvent;
+        public event EventHandler<ZoneIndexEventArgs> ZoneSelected;
+        public event EventHandler<ZoneNameMovedEventArgs> ZoneNameChangeEvent;
+
+        #endregion
+
+        public ZoneList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData, VilleggioVersion villeggioVersion)
+            : base(data)
+        {
+            uint zoneCount = villeggioVersion == VilleggioVersion.Compact || villeggioVersion == VilleggioVersion.CompactNGTRX
+                ? VilleggioSetupDataV8.ZONE_COUNT_COMPACT
+                : VilleggioSetupDataV8.ZONE_COUNT;
+            for (int i = 0; i < zoneCount; i++)
+            {
+                VilleggioZone zone = new VilleggioZone(data, defaultData, i, villeggioVersion);
+                zone.DeviceToReadEvent += (sender, e) => Raise(DeviceToReadEvent, e);
+                zone.DeviceToChooseEvent += (sender, e) => Raise(DeviceToChooseEvent, e);
+                zone.ZoneSelected += (sender, e) => Raise(ZoneSelected, e);
+                zone.ZoneNameChangeEvent += (sender, e) => Raise(ZoneNameChangeEvent, e);
+                zone.KeyZonePropertyChanged += (sender, e) => Raise(KeyZonePropertyChanged);
+                zone.SensorOptionNGTRXChanged += (sender, e) => Raise(SensorOptionNGTRXChanged);
+                zone.RiverFastPropertyChanged += (sender, e) => Raise(RiverPropertyChanged);
+                Add(zone);
+            }
+            AllowNew = false;
+            AllowRemove = false;
+        }
+
+        #region Properties
+
+        /// <summary>
+        /// Outside advanced mode the rows show only the events of base mode.
+        /// </summary>
+        public bool IsAdvancedOperationMode
+        {
+            set
+            {
+                foreach (VilleggioZone zone in Items)
+                {
+                    zone.IsAdvancedOperationMode = value;
+                }
+            }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// The zones as choices of a zone combo: the zone's name, with its 1-based number as data.
+        /// </summary>
+        public object[] ZoneNameListToArray()
+        {
+            List<object> items = new List<object>();
+            for (int i = 0; i < Count; i++)
+            {
+                items.Add(new StringItem(this[i].Name, (byte)(i + 1)));
+            }
+            return items.ToArray();
+        }
+
+        /// <summary>
+        /// The users as choices of a user combo: the user's name, with its 1-based number as data.
+        /// </summary>
+        public object[] UserNameListToArray()
+        {
+            List<object> items = new List<object>();
+            for (int i = 0; i < SetupData.UserName.Count; i++)
+            {
+                items.Add(new StringItem(SetupData.UserName[i].Value, (byte)(i + 1)));
+            }
+            return items.ToArray();
+        }
+
+        /// <summary>
+        /// Subscribes the zone sections of the new setup, then raises the list's events so the
+        /// page fills its choices again from it.
+        /// </summary>
+        protected override void OnSetupChanged()
+        {
+            base.OnSetupChanged();
+
+            SetupData.InputName.OnElementModified += InputName_OnElementModified;
+            SetupData.InputType.OnElementModified += InputType_OnElementModified;
+            SetupData.InputFlag.OnElementModified += InputFlag_OnElementModified;
+            SetupData.InputEvent.OnElementModified += Zone_OnElementModified;
+            SetupData.InputTimer.OnElementModified += Zone_OnElementModified;
+            SetupData.InputMaxAlarm.OnElementModified += Zone_OnElementModified;
+            SetupData.InputGroup.OnElementModified += Zone_OnElementModified;
+            SetupData.InputRfCode.OnElementModified += Zone_OnElementModified;
+            SetupData.InputAnd.OnElementModified += Zone_OnElementModified;
+            SetupData.InputAssociatedUser.OnElementModified += Zone_OnElementModified;
+            SetupData.UserName.OnSectionModified += UserName_OnSectionModified;
+            SetupData.SectorPerArea.OnSectionModified += SectorPerArea_OnSectionModified;
+
+            if (Count > 0)
+            {
+                Raise(InputTypeChanged);
+                Raise(InputNameChanged);
+                Raise(InputFlagChanged);
+                Raise(UserNameChanged);
+                Raise(SectorPerAreaChanged);
+            }
+        }
+
+        private void Zone_OnElementModified(ByteArraySection section, int index)
+        {
+            if (index < Count)
+            {
+                this[index].OnNotifyPropertyChanged(string.Empty);
+            }
+        }
+
+        private void InputName_OnElementModified(ByteArraySection section, int index)
+        {
+            Zone_OnElementModified(section, index);
+            Raise(InputNameChanged);
+        }
+
+        private void InputType_OnElementModified(ByteArraySection section, int index)
+        {
+            Zone_OnElementModified(section, index);
+            Raise(InputTypeChanged);
+        }
+
+        private void InputFlag_OnElementModified(ByteArraySection section, int index)
+        {
+            Zone_OnElementModified(section, index);
+            Raise(InputFlagChanged);
+        }
+
+        private void UserName_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            Raise(UserNameChanged);
+        }
+
+        private void SectorPerArea_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            Raise(SectorPerAreaChanged);
+        }
+
+        private void Raise(EventHandler handler)
+        {
+            if (handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+
+        private void Raise<T>(EventHandler<T> handler, T e) where T : EventArgs
+        {
+            if (handler != null)
+            {
+                handler(this, e);
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using GalleRex.Localization.Controls;
+
+namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
+{
+    /// <summary>
+    /// A number box that shows a text in place of 0 (e.g. "no limit") and "-" in place of -1,
+    /// the value of a setting that does not apply, as VoltageNumericUpDown does.
+    /// </summary>
+    public class CustomNumericUpDown : ExtendedNumericUpDown
+    {
+        #region Constructor
+        private string _tag = string.Empty;
+
+        public CustomNumericUpDown()
+        {
+            // The shared localization instance raises this on each language switch.
+            VilleggioLocalization.getInstance().StringManager.LanguadeIDChanged += StringManager_LanguadeIDChanged;
+        }
+        #endregion
+
+        #region methods
+        private void StringManager_LanguadeIDChanged(object sender, EventArgs e)
+        {
+            UpdateEditText();
+        }
+
+        protected override void UpdateEditText()
+        {
+            if (Value == -1)
+                Text = "-";
+            else if (Value == 0 && _tag != string.Empty)
+                Text = VilleggioLocalization.getInstance().StringManager.GetString(_tag);
+            else
+                base.UpdateEditText();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                VilleggioLocalization.getInstance().StringManager.LanguadeIDChanged -= StringManager_LanguadeIDChanged;
+            base.Dispose(disposing);
+        }
+        #endregion
+
+        #region Properties
+        /// <summary>
+        /// Key of the text shown in place of 0; empty shows the number.
+        /// </summary>
+        public string TagToShow
+        {
+            get { return _tag; }
+            set
+            {
+                _tag = value ?? string.Empty;
+                UpdateEditText();
+            }
+        }
+
+        new public decimal Value
+        {
+            get
+            {
+                return base.Value;
+            }
+            set
+            {
+                // Values outside Minimum..Maximum are ignored instead of throwing, so a stored
+                // value the box can't show leaves the box as it is.
+                if (value >= Minimum && value <= Maximum)
+                    base.Value = value;
+            }
+        }
+        #endregion
+    }
+}
