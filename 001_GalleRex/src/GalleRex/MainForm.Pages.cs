@@ -34,6 +34,14 @@ namespace GalleRex
         }
 
         /// <summary>
+        /// The Language menu.
+        /// </summary>
+        public ToolStripMenuItem LanguageMenu
+        {
+            get { return _languageMenu; }
+        }
+
+        /// <summary>
         /// The tabs of the module's pages.
         /// </summary>
         public TabControl PagesTab
@@ -119,12 +127,13 @@ namespace GalleRex
         }
 
         /// <summary>
-        /// Lists the languages whose .lang files the module finds, the current one checked.
+        /// Lists the languages whose .lang files the module finds now, the current one checked.
         /// </summary>
-        private void FillLanguageMenu()
+        public void FillLanguageMenu()
         {
             _languageMenu.DropDownItems.Clear();
             StringManager strings = _module.StringManager;
+            strings.LoadAvailableLanguages();
             foreach (LanguageInfo language in strings.Languages)
             {
                 string id = language.ID;

@@ -117,11 +117,11 @@ namespace GalleRex.Browsers.Modules
         }
 
         /// <summary>
-        /// Shows a value the page refused.
+        /// Shows a value the page refused, through the module's message boxes.
         /// </summary>
         protected virtual void OnDataError(Exception ex)
         {
-            MessageBox.Show(this, ex.Message, Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            Module.ManagedMsgBox.ShowMessage(this, ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         protected virtual void SetModificationSource(Control sender)

@@ -30,9 +30,17 @@ namespace GalleRex.Forms
         /// <summary>
         /// The text is the key's string formatted with the arguments.
         /// </summary>
-        public virtual DialogResult ShowMessageFromKey(IWin32Window owner, string key, MessageBoxButtons buttons, MessageBoxIcon icon, params object[] args)
+        public DialogResult ShowMessageFromKey(IWin32Window owner, string key, MessageBoxButtons buttons, MessageBoxIcon icon, params object[] args)
         {
-            return MessageBox.Show(owner, _stringManager.GetString(key, args), Application.ProductName, buttons, icon);
+            return ShowMessage(owner, _stringManager.GetString(key, args), buttons, icon);
+        }
+
+        /// <summary>
+        /// Shows a text already in the user's language; every message of this box goes through here.
+        /// </summary>
+        public virtual DialogResult ShowMessage(IWin32Window owner, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(owner, text, Application.ProductName, buttons, icon);
         }
     }
 }

@@ -104,11 +104,15 @@ namespace GalleRex.Browsers.Modules.Pages
             base.InitPage();
         }
 
+        /// <summary>
+        /// Brings the grid of the selected tab to the front. The grids stay visible under it, so
+        /// they all keep following the position of the binding source they may share.
+        /// </summary>
         private void ShowCurrentGrid()
         {
-            for (int i = 0; i < grids.Length; i++)
+            if (CurrentGridIndex >= 0 && CurrentGridIndex < grids.Length)
             {
-                grids[i].Visible = i == CurrentGridIndex;
+                grids[CurrentGridIndex].BringToFront();
             }
         }
 

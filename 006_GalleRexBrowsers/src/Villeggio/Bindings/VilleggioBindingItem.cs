@@ -68,12 +68,11 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         }
 
         /// <summary>
-        /// Runs when the setup is set: overrides subscribe the sections they show. Every bound
-        /// property is read again.
+        /// Runs when the setup is set: overrides subscribe the sections they show. The binding
+        /// source reads every bound property again afterwards.
         /// </summary>
         public virtual void OnSetupChanged()
         {
-            OnNotifyPropertyChanged(string.Empty);
         }
 
         public void OnNotifyPropertyChanged(string propertyName)

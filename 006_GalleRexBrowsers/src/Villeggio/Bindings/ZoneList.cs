@@ -109,13 +109,13 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             SetupData.InputName.OnElementModified += InputName_OnElementModified;
             SetupData.InputType.OnElementModified += InputType_OnElementModified;
             SetupData.InputFlag.OnElementModified += InputFlag_OnElementModified;
-            SetupData.InputEvent.OnElementModified += Zone_OnElementModified;
-            SetupData.InputTimer.OnElementModified += Zone_OnElementModified;
-            SetupData.InputMaxAlarm.OnElementModified += Zone_OnElementModified;
-            SetupData.InputGroup.OnElementModified += Zone_OnElementModified;
-            SetupData.InputRfCode.OnElementModified += Zone_OnElementModified;
-            SetupData.InputAnd.OnElementModified += Zone_OnElementModified;
-            SetupData.InputAssociatedUser.OnElementModified += Zone_OnElementModified;
+            SetupData.InputEvent.OnElementModified += (section, index) => OnZoneChanged(index, "Event");
+            SetupData.InputTimer.OnElementModified += (section, index) => OnZoneChanged(index, "Timer");
+            SetupData.InputMaxAlarm.OnElementModified += (section, index) => OnZoneChanged(index, "MaxAlarm");
+            SetupData.InputGroup.OnElementModified += (section, index) => OnZoneChanged(index, "Area1");
+            SetupData.InputRfCode.OnElementModified += (section, index) => OnZoneChanged(index, "RfCodeTypeAsString");
+            SetupData.InputAnd.OnElementModified += (section, index) => OnZoneChanged(index, "InputAnd");
+            SetupData.InputAssociatedUser.OnElementModified += (section, index) => OnZoneChanged(index, "AssociatedUser");
             SetupData.UserName.OnSectionModified += UserName_OnSectionModified;
             SetupData.SectorPerArea.OnSectionModified += SectorPerArea_OnSectionModified;
 
@@ -129,29 +129,33 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             }
         }
 
-        private void Zone_OnElementModified(ByteArraySection section, int index)
+        /// <summary>
+        /// Tells the list's users that the zone changed, under the property the section holds:
+        /// one change of a row refreshes the whole row in the grids and the editors bound to it.
+        /// </summary>
+        private void OnZoneChanged(int index, string propertyName)
         {
             if (index < Count)
             {
-                this[index].OnNotifyPropertyChanged(string.Empty);
+                this[index].OnNotifyPropertyChanged(propertyName);
             }
         }
 
         private void InputName_OnElementModified(ByteArraySection section, int index)
         {
-            Zone_OnElementModified(section, index);
+            OnZoneChanged(index, "Name");
             Raise(InputNameChanged);
         }
 
         private void InputType_OnElementModified(ByteArraySection section, int index)
         {
-            Zone_OnElementModified(section, index);
+            OnZoneChanged(index, "Type");
             Raise(InputTypeChanged);
         }
 
         private void InputFlag_OnElementModified(ByteArraySection section, int index)
         {
-            Zone_OnElementModified(section, index);
+            OnZoneChanged(index, "Connected");
             Raise(InputFlagChanged);
         }
 
