@@ -11,6 +11,7 @@ namespace GalleRex.Localization.Controls {
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+        public event EventHandler SelectedDataChanged;
 
         public virtual object SelectedData {
             get {
@@ -110,11 +111,15 @@ namespace GalleRex.Localization.Controls {
                 this.invalidated = false;
             }
 
-            // While invalidated, neither PropertyChanged nor SelectedIndexChanged is raised.
+            // While invalidated, neither PropertyChanged, SelectedDataChanged nor SelectedIndexChanged is raised.
             if(!this.invalidated) {
                 if(this.PropertyChanged != null)
                 {
                     this.PropertyChanged(this, new PropertyChangedEventArgs("SelectedData"));
+                }
+                if(this.SelectedDataChanged != null)
+                {
+                    this.SelectedDataChanged(this, e);
                 }
                 base.OnSelectedIndexChanged(e);
             }

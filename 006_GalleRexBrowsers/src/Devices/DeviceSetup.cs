@@ -69,7 +69,7 @@ namespace GalleRex.Browsers.Devices
         }
 
         /// <summary>
-        /// True once the image has been written since it was loaded or saved.
+        /// True once a write has changed the image since it was loaded or saved.
         /// </summary>
         public bool IsModified
         {

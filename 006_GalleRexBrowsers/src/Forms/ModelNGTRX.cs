@@ -1,19 +1,20 @@
 namespace GalleRex.Browsers.Forms
 {
     /// <summary>
-    /// NG-TRX radio devices: the device models, numbered by the model byte the panel learns
-    /// (InformationNGTRX byte 0), and the kinds of device the statistics window lists.
+    /// NG-TRX devices: the kinds the statistics tell apart, and the model each device reports to
+    /// the panel (byte 0 of its information). The model codes are this program's own numbering:
+    /// 0 is no model.
     /// </summary>
-    public enum ModelNGTRX
+    public enum ModelNGTRX : byte
     {
-        Blade = 1,
-        Condor = 2,
-        Lupus = 3,
-        LupusC = 4,
-        Scorpio = 5,
-        Virgo = 6,
-        Volans = 7,
-        VolansC = 8,
+        Condor = 1,
+        Virgo = 2,
+        Scorpio = 3,
+        Lupus = 4,
+        LupusC = 5,
+        Volans = 6,
+        VolansC = 7,
+        Blade = 8,
         X_BPT_60_00_03 = 9,
         Z_BPT_60_00_05 = 10,
 

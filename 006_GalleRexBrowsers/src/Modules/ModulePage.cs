@@ -86,11 +86,27 @@ namespace GalleRex.Browsers.Modules
         #region Methods
 
         /// <summary>
-        /// Builds the page's controls; runs once per page.
+        /// Builds the page's controls; runs once per page. From then on the page's texts follow
+        /// the language.
         /// </summary>
         public virtual void InitPage()
         {
             StringManager.SetControlText(this);
+            StringManager.LanguadeIDChanged += StringManager_LanguageChanged;
+        }
+
+        private void StringManager_LanguageChanged(object sender, EventArgs e)
+        {
+            StringManager.SetControlText(this);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _module != null)
+            {
+                StringManager.LanguadeIDChanged -= StringManager_LanguageChanged;
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -101,11 +117,11 @@ namespace GalleRex.Browsers.Modules
         }
 
         /// <summary>
-        /// Shows a value the page refused.
+        /// Shows a value the page refused, through the module's message boxes.
         /// </summary>
         protected virtual void OnDataError(Exception ex)
         {
-            MessageBox.Show(this, ex.Message, Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            Module.ManagedMsgBox.ShowMessage(this, ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         protected virtual void SetModificationSource(Control sender)

@@ -87,6 +87,16 @@ namespace GalleRex.Browsers.Modules.Pages
                         OnValidateComboBox(index, (ComboBox)e.Control, grids[index].CurrentCell.ColumnIndex, grids[index].CurrentCell.RowIndex);
                     }
                 };
+                grids[i].DataError += (sender, e) =>
+                {
+                    // A value the grid or the setup refuses is shown as the page shows refusals;
+                    // a value that can't be shown leaves its cell as it is.
+                    e.ThrowException = false;
+                    if ((e.Context & (DataGridViewDataErrorContexts.Parsing | DataGridViewDataErrorContexts.Commit)) != 0)
+                    {
+                        OnDataError(e.Exception);
+                    }
+                };
                 splitContainer.Panel1.Controls.Add(grids[i]);
             }
             AddColumns();
@@ -94,11 +104,15 @@ namespace GalleRex.Browsers.Modules.Pages
             base.InitPage();
         }
 
+        /// <summary>
+        /// Brings the grid of the selected tab to the front. The grids stay visible under it, so
+        /// they all keep following the position of the binding source they may share.
+        /// </summary>
         private void ShowCurrentGrid()
         {
-            for (int i = 0; i < grids.Length; i++)
+            if (CurrentGridIndex >= 0 && CurrentGridIndex < grids.Length)
             {
-                grids[i].Visible = i == CurrentGridIndex;
+                grids[CurrentGridIndex].BringToFront();
             }
         }
 

@@ -1,8 +1,8 @@
 namespace GalleRex.Browsers.Villeggio.Bindings
 {
     /// <summary>
-    /// The data source of a setup binding source: it shows the setup and follows a new one when
-    /// given it.
+    /// Data source of a setup binding source: a list of rows or a single object that reads and
+    /// writes the setup it is given. A binding source hands it the module's new setup.
     /// </summary>
     public interface IVilleggioSetupItem
     {

@@ -1,22 +1,24 @@
-using System;
 using System.ComponentModel;
 
 namespace GalleRex.Browsers.Villeggio.Bindings
 {
     /// <summary>
-    /// A list of setup rows: a new setup is handed to every row, then OnSetupChanged runs.
+    /// A setup list of rows with a fixed count: the rows read and write the list's setup.
     /// </summary>
     public class VilleggioBinding<T> : BindingList<T>, IVilleggioSetupItem where T : VilleggioBindingItem
     {
-        private VilleggioSetupV8 _setup;
-
-        public event EventHandler SetupChanged;
+        VilleggioSetupV8 _setup;
 
         public VilleggioBinding(VilleggioSetupV8 data)
         {
+            // The rows are added by the derived constructor, so only the list's own sections are
+            // subscribed here.
             Setup = data;
         }
 
+        /// <summary>
+        /// The setup of the list and of every row. Setting it calls OnSetupChanged.
+        /// </summary>
         public VilleggioSetupV8 Setup
         {
             get { return _setup; }
@@ -31,21 +33,38 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             }
         }
 
-        public VilleggioSetupDataV8 SetupData
-        {
-            get { return (VilleggioSetupDataV8)Setup.Setup; }
-        }
+        public VilleggioSetupDataV8 SetupData { get { return (VilleggioSetupDataV8)Setup.Setup; } }
 
+        /// <summary>
+        /// True when every row is; setting true makes every row compatible, false does nothing.
+        /// </summary>
         public virtual bool IsBaseOperationModeCompatible
         {
-            get { return true; }
-            set { }
+            get
+            {
+                foreach (T item in Items)
+                {
+                    if (!item.IsBaseOperationModeCompatible)
+                        return false;
+                }
+                return true;
+            }
+            set
+            {
+                if (!value) return;
+                foreach (T item in Items)
+                {
+                    if (!item.IsBaseOperationModeCompatible)
+                        item.IsBaseOperationModeCompatible = true;
+                }
+            }
         }
 
+        /// <summary>
+        /// Runs when the setup is set, after the rows have it.
+        /// </summary>
         protected virtual void OnSetupChanged()
         {
-            if (SetupChanged != null)
-                SetupChanged(this, EventArgs.Empty);
         }
     }
 }
