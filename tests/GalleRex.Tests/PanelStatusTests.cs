@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Forms;
@@ -105,14 +106,16 @@ namespace GalleRex.Tests
         }
 
         /// <summary>
-        /// Shows the tab the control is on, as the user does before using it.
+        /// Shows the tabs the control is on, the page's and the main window's, as the user does
+        /// before using it.
         /// </summary>
         private static void ShowTab(Control control)
         {
-            Control parent = control.Parent;
-            while (!(parent is TabPage))
-                parent = parent.Parent;
-            ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+            for (Control parent = control.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is TabPage)
+                    ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+            }
         }
 
         private void SelectRows(string grid, params int[] rows)
@@ -152,12 +155,18 @@ namespace GalleRex.Tests
         [Fact]
         public void ConnectingShowsTheStatusAndDisconnectingTurnsThePageOff()
         {
+            // The status page is one of the module's pages in the window's tabs.
+            Assert.Equal(new[] { "Zones", "Status" }, _form.PagesTab.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
+            Assert.Same(Page, _form.PagesTab.TabPages[1].Controls[0]);
+            ZonePage zones = _form.Module.Pages.OfType<ZonePage>().Single();
             Assert.False(Page.Connected);
+            Assert.False(zones.Connected);
             Assert.False(Grid("dataGridAreaStatus").Enabled);
 
             _form.ConnectPanel(INSTALLER_CODE);
 
             Assert.True(Page.Connected);
+            Assert.True(zones.Connected);
             Assert.NotNull(_form.Module.Session);
             Assert.True(Grid("dataGridAreaStatus").Enabled);
             Assert.True(Find<Button>("btnStatusArm").Enabled);
@@ -167,6 +176,7 @@ namespace GalleRex.Tests
             _form.DisconnectPanel();
 
             Assert.False(Page.Connected);
+            Assert.False(zones.Connected);
             Assert.Null(_form.Module.Session);
             Assert.False(Grid("dataGridZoneStatus").Enabled);
             Assert.False(Find<LedLabelControl>("ledStatusAreaPowerFailure").Enabled);

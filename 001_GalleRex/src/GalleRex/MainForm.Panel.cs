@@ -12,7 +12,7 @@ namespace GalleRex
 {
     /// <summary>
     /// The main window's link to the panel: the Panel menu (connect, disconnect, read the setup
-    /// from the panel) and the module's status page.
+    /// from the panel), the module's status page and the zone page's Connected.
     /// </summary>
     public partial class MainForm
     {
@@ -62,22 +62,12 @@ namespace GalleRex
         }
 
         /// <summary>
-        /// Shows the status page of the module just created, in place of the previous module's,
-        /// and follows the module's link to the panel.
+        /// Joins the status page of the module just created, shown among its pages' tabs, to the
+        /// module's link to the panel.
         /// </summary>
         private void ShowPanelPages()
         {
-            if (_statusPage != null)
-            {
-                Controls.Remove(_statusPage);
-                _statusPage.Dispose();
-            }
-
             _statusPage = _module.Pages.OfType<StatusPage>().First();
-            _statusPage.InitPage();
-            _statusPage.Dock = DockStyle.Fill;
-            Controls.Add(_statusPage);
-            _statusPage.BringToFront();
             _statusPage.OnReadSetupRequired += (s, e) => _module.ReadSetup();
 
             _module.ConnectCompleted += Module_ConnectCompleted;
@@ -159,6 +149,10 @@ namespace GalleRex
         private void Module_SessionChanged(object sender, EventArgs e)
         {
             _statusPage.InitDevice485AnalogValuesForm(_module.Session != null ? _module.Session.Devices485 : null);
+            foreach (ZonePage page in _module.Pages.OfType<ZonePage>())
+            {
+                page.Connected = _module.Session != null;
+            }
             UpdatePanelMenu();
         }
 

@@ -9,8 +9,8 @@ using GalleRex.Browsers.VilleggioDomoNGTRX;
 namespace GalleRex
 {
     /// <summary>
-    /// Finestra principale: ospita il modulo della centrale e le sue pagine. The link to the panel
-    /// is in MainForm.Panel.cs.
+    /// Finestra principale: ospita il modulo della centrale e le sue pagine. The pages' tabs are
+    /// in MainForm.Pages.cs, the link to the panel in MainForm.Panel.cs.
     /// </summary>
     public partial class MainForm : Form
     {
@@ -46,6 +46,7 @@ namespace GalleRex
             _fileMenu.DropDownItems.Add(new ToolStripSeparator());
             _fileMenu.DropDownItems.Add("E&xit", null, (s, e) => Close());
             _menu.Items.Add(_fileMenu);
+            AddPageMenus();
             CreatePanelMenu();
             MainMenuStrip = _menu;
             Controls.Add(_menu);
@@ -89,6 +90,7 @@ namespace GalleRex
                     break;
             }
             _fileName = null;
+            ShowModulePages();
             ShowPanelPages();
             UpdateTitle();
         }

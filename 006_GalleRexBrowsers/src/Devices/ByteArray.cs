@@ -61,7 +61,8 @@ namespace GalleRex.Browsers.Devices
         #region Events
 
         /// <summary>
-        /// Raised after any write to the image.
+        /// Raised after a write that changed the image: writing the bytes it holds (as a binding
+        /// does when it writes back the value it has just shown) is no change.
         /// </summary>
         public event EventHandler Modified;
 
@@ -100,6 +101,11 @@ namespace GalleRex.Browsers.Devices
         /// </summary>
         public void SetBytes(uint offset, params byte[] values)
         {
+            bool changed = false;
+            for (int i = 0; i < values.Length && !changed; i++)
+            {
+                changed = _data[offset + i] != values[i];
+            }
             Array.Copy(values, 0, _data, offset, values.Length);
             uint end = offset + (uint)values.Length;
 
@@ -112,7 +118,7 @@ namespace GalleRex.Browsers.Devices
                 }
             }
 
-            if (Modified != null)
+            if (changed && Modified != null)
             {
                 Modified(this, EventArgs.Empty);
             }

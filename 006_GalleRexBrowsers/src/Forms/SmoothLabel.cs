@@ -5,21 +5,16 @@ using System.Windows.Forms;
 namespace GalleRex.Browsers.Forms
 {
     /// <summary>
-    /// A label drawn with the chosen text rendering hint (anti-aliased by default).
+    /// A label drawn with the text rendering chosen, e.g. ClearType on a grid-fitted layout.
     /// </summary>
     public class SmoothLabel : Label
     {
-        public SmoothLabel()
-        {
-            TextRenderingHint = TextRenderingHint.AntiAlias;
-        }
-
         public SmoothLabel(IContainer container)
-            : this()
         {
             container.Add(this);
         }
 
+        [DefaultValue(TextRenderingHint.SystemDefault)]
         public TextRenderingHint TextRenderingHint { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)

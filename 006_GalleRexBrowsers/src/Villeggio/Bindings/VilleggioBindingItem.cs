@@ -3,40 +3,44 @@ using System.ComponentModel;
 namespace GalleRex.Browsers.Villeggio.Bindings
 {
     /// <summary>
-    /// A row of a setup list (the element of Index), or a single setup object: it reads and writes
-    /// the setup and tells the bound controls which property changed.
+    /// A row of a setup list, or a single object of setup options: its properties read and write
+    /// the setup's bytes and tell the bound controls when they change.
     /// </summary>
     public abstract class VilleggioBindingItem : INotifyPropertyChanged, IVilleggioSetupItem
     {
-        #region Fields
-
         private VilleggioSetupV8 _setup;
         private readonly int _index;
 
-        #endregion
+        public event PropertyChangedEventHandler PropertyChanged;
 
-        #region Constructors
-
+        /// <summary>
+        /// A single object, not a row of a list.
+        /// </summary>
         protected VilleggioBindingItem(VilleggioSetupV8 data)
-            : this(data, 0)
+            : this(data, -1)
         {
         }
 
+        /// <summary>
+        /// The row at index of a list. Index is set before the setup, so OnSetupChanged can read it.
+        /// </summary>
         protected VilleggioBindingItem(VilleggioSetupV8 data, int index)
         {
             _index = index;
             Setup = data;
         }
 
-        #endregion
-
-        #region Properties
-
+        /// <summary>
+        /// Index of the row in its list; -1 for a single object.
+        /// </summary>
         public int Index
         {
             get { return _index; }
         }
 
+        /// <summary>
+        /// The setup read and written. Setting it calls OnSetupChanged.
+        /// </summary>
         public VilleggioSetupV8 Setup
         {
             get { return _setup; }
@@ -49,12 +53,13 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 
         public VilleggioSetupDataV8 SetupData
         {
-            get { return (VilleggioSetupDataV8)_setup.Setup; }
+            get { return (VilleggioSetupDataV8)Setup.Setup; }
         }
 
         /// <summary>
-        /// True when nothing only the advanced mode shows differs from the default; setting true
-        /// brings those values back to the default.
+        /// True when the options that only advanced mode shows hold their default; setting true
+        /// puts them back to the default, false does nothing. Without advanced options: always
+        /// true.
         /// </summary>
         public virtual bool IsBaseOperationModeCompatible
         {
@@ -62,18 +67,9 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             set { }
         }
 
-        #endregion
-
-        #region Events
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        #endregion
-
-        #region Methods
-
         /// <summary>
-        /// Called when the setup is replaced; derived classes subscribe to its sections here.
+        /// Runs when the setup is set: overrides subscribe the sections they show. The binding
+        /// source reads every bound property again afterwards.
         /// </summary>
         public virtual void OnSetupChanged()
         {
@@ -86,7 +82,5 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
-
-        #endregion
     }
 }
