@@ -43,6 +43,7 @@ namespace GalleRex
             _fileMenu.DropDownItems.Add("&Save", null, (s, e) => AskSaveSetup(_fileName));
             _fileMenu.DropDownItems.Add("Save &as...", null, (s, e) => AskSaveSetup(null));
             AddExportIniMenu();
+            AddPrintPreviewMenu();
             _fileMenu.DropDownItems.Add(new ToolStripSeparator());
             _fileMenu.DropDownItems.Add("E&xit", null, (s, e) => Close());
             _menu.Items.Add(_fileMenu);

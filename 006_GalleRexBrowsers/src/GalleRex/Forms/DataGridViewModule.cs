@@ -57,7 +57,10 @@ namespace GalleRex.Forms
 
         public DataGridViewColumn AddCheckBoxColumn(string key)
         {
-            return AddColumn(new DataGridViewCheckBoxColumn(), key, false);
+            // The pages print a column of this value type as yes or no.
+            DataGridViewCheckBoxColumn column = new DataGridViewCheckBoxColumn();
+            column.ValueType = typeof(bool);
+            return AddColumn(column, key, false);
         }
 
         /// <summary>
