@@ -155,9 +155,10 @@ namespace GalleRex.Tests
         [Fact]
         public void ConnectingShowsTheStatusAndDisconnectingTurnsThePageOff()
         {
-            // The status page is one of the module's pages in the window's tabs.
-            Assert.Equal(new[] { "Zones", "Status" }, _form.PagesTab.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
-            Assert.Same(Page, _form.PagesTab.TabPages[1].Controls[0]);
+            // The status page is the last of the module's pages in the window's tabs.
+            TabPage statusTab = _form.PagesTab.TabPages[_form.PagesTab.TabPages.Count - 1];
+            Assert.Equal("Status", statusTab.Text);
+            Assert.Same(Page, statusTab.Controls[0]);
             ZonePage zones = _form.Module.Pages.OfType<ZonePage>().Single();
             Assert.False(Page.Connected);
             Assert.False(zones.Connected);

@@ -278,7 +278,7 @@ namespace GalleRex.Tests
             RecordingMessageBox messages;
             using (MainForm form = Show(VilleggioVersion.DomoNGTRX, out messages))
             {
-                Control setupText = form.Controls.Find("tbDeviceSetupNGTRX", true).Single();
+                Control setupText = Page(form).Controls.Find("tbDeviceSetupNGTRX", true).Single();
                 TabControl tabs = Tabs(Page(form));
                 tabs.SelectedIndex = tabs.TabPages.Count - 1;
                 Application.DoEvents();

@@ -92,6 +92,9 @@ namespace GalleRex.Browsers.Villeggio
         private void CreatePages()
         {
             Pages.Add(new ZonePage(this));
+            Pages.Add(new UserPage(this));
+            Pages.Add(new ActuatorPage(this));
+            Pages.Add(new SirenPage(this));
             Pages.Add(new StatusPage(this));
         }
 

@@ -7,7 +7,6 @@ using GalleRex.Browsers.Devices.Ngtrx;
 using GalleRex.Browsers.Modules.Pages;
 using GalleRex.Browsers.Villeggio.Bindings;
 using GalleRex.Browsers.Villeggio.Pages;
-using GalleRex.Browsers.Villeggio.Pages.Grids;
 using GalleRex.Browsers.Villeggio.Pages.CustomControls;
 using GalleRex.Forms;
 using GalleRex.Localization;

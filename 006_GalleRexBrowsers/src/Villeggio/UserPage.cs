@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using GalleRex.Browsers.Devices.ByteArraySections;
-using GalleRex.Browsers.Devices.Formats;
 using GalleRex.Browsers.Forms;
 using GalleRex.Browsers.Modules.Pages;
 using GalleRex.Browsers.Printing;
@@ -379,7 +378,7 @@ namespace GalleRex.Browsers.Villeggio
                 chkUserEnablePart.DataBindings.Add("Checked", _sourceUser, "EnablePartialization", true, DataSourceUpdateMode.OnPropertyChanged);
                 chkUserEnablePit.DataBindings.Add("Checked", _sourceUser, "EnablePit", true, DataSourceUpdateMode.OnPropertyChanged);
                 chkUserMaintenance.DataBindings.Add("Checked", _sourceUser, "BasicMaintenance", true, DataSourceUpdateMode.OnPropertyChanged);
-                chkUserNoSms.DataBindings.Add("Checked", _sourceUser, "NoSms", true, DataSourceUpdateMode.OnPropertyChanged);
+                chkUserNoSms.DataBindings.Add("Checked", _sourceUser, "NoSMS", true, DataSourceUpdateMode.OnPropertyChanged);
                 lblUserPit.DataBindings.Add("Text", _sourceUser, "PitCodeTypeAsString", true, DataSourceUpdateMode.OnPropertyChanged);
 
                 //Check relativi alla gestione parzializzazioni da parte degli utenti e gestione avanzata inserimenti

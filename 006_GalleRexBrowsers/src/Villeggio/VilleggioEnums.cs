@@ -230,6 +230,18 @@ namespace GalleRex.Browsers.Villeggio
     }
 
     /// <summary>
+    /// What a user has learnt, as the user page shows it; read from the user's flags and learnt
+    /// code, not stored itself.
+    /// </summary>
+    public enum PitCodeTypes
+    {
+        NotAcquired,
+        Pit,
+        Keypad,
+        KeypadNGTRX
+    }
+
+    /// <summary>
     /// Gaps at 13, 15 and 22 must stay; EcoArmAndDisarmOnSiren is 31, the highest bit of a 32-bit
     /// field.
     /// </summary>

@@ -475,19 +475,75 @@ namespace GalleRex.Browsers.Villeggio
         }
     }
 
+    /// <summary>
+    /// The radio sirens, one byte each: bit 7 is set while the siren is learnt (connected), bits 0
+    /// to 3 are the areas 1 to 4 the siren sounds for.
+    /// </summary>
     public class RadioSirenWrapper : ArrayIndexedSection
     {
+        private const byte CONNECTED_FLAG = 0x80;
+
         public RadioSirenWrapper(ISectionContainer array, uint elementSize, uint count, string name)
             : base(array, elementSize, count, name)
         {
         }
+
+        public bool GetConnected(int index)
+        {
+            return (this[index][0] & CONNECTED_FLAG) != 0;
+        }
+
+        public void SetConnected(int index, bool value)
+        {
+            SetFlags((uint)(index * (Length / Count)), CONNECTED_FLAG, value);
+        }
+
+        /// <summary>
+        /// Whether the siren sounds for the area, 0 to 3.
+        /// </summary>
+        public bool GetArea(int index, int area)
+        {
+            return (this[index][0] & (1 << area)) != 0;
+        }
+
+        public void SetArea(int index, int area, bool value)
+        {
+            SetFlags((uint)(index * (Length / Count)), (byte)(1 << area), value);
+        }
     }
 
+    /// <summary>
+    /// The radio actuators, one byte each: bit 7 is set while the actuator is learnt (connected),
+    /// bits 0 to 2 are its area: 0 to 3 for the areas 1 to 4, 4 for a system actuator.
+    /// </summary>
     public class ActuatorWrapper : ArrayIndexedSection
     {
+        private const byte CONNECTED_FLAG = 0x80;
+        private const byte AREA_MASK = 0x07;
+
         public ActuatorWrapper(ISectionContainer array, uint elementSize, uint count, string name)
             : base(array, elementSize, count, name)
         {
+        }
+
+        public bool GetConnected(int index)
+        {
+            return (this[index][0] & CONNECTED_FLAG) != 0;
+        }
+
+        public void SetConnected(int index, bool value)
+        {
+            SetFlags((uint)(index * (Length / Count)), CONNECTED_FLAG, value);
+        }
+
+        public byte GetArea(int index)
+        {
+            return (byte)(this[index][0] & AREA_MASK);
+        }
+
+        public void SetArea(int index, byte area)
+        {
+            SetByte((uint)(index * (Length / Count)), (byte)((this[index][0] & ~AREA_MASK) | (area & AREA_MASK)));
         }
     }
 
