@@ -2,7 +2,7 @@ using GalleRex.Browsers.Modules;
 
 namespace GalleRex.Browsers.Villeggio.Bindings
 {
-	class ZoneBindingSource : VilleggioBindingSource
+	class ZoneBindingSource : VilleggioListBindingSource
 	{
 		public ZoneBindingSource(BrowserModule module)
 			: base(module)
