@@ -91,14 +91,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             }
         }
 
-        private void Raise(EventHandler handler)
-        {
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
-            }
-        }
-
         #endregion
     }
 }

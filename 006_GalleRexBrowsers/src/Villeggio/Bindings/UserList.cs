@@ -95,14 +95,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             Raise(SectorPerAreaChanged);
         }
 
-        private void Raise(EventHandler handler)
-        {
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
-            }
-        }
-
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 
 namespace GalleRex.Browsers.Villeggio.Bindings
@@ -65,6 +66,17 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         /// </summary>
         protected virtual void OnSetupChanged()
         {
+        }
+
+        /// <summary>
+        /// Raises a list event.
+        /// </summary>
+        protected void Raise(EventHandler handler)
+        {
+            if (handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
         }
     }
 }

@@ -169,14 +169,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             Raise(SectorPerAreaChanged);
         }
 
-        private void Raise(EventHandler handler)
-        {
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
-            }
-        }
-
         private void Raise<T>(EventHandler<T> handler, T e) where T : EventArgs
         {
             if (handler != null)
