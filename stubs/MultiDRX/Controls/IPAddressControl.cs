@@ -1,17 +1,23 @@
 // Replacement for the maker's MultiDRX library: the control that edits an IPv4 address.
 using System;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace MultiDRX.Controls
 {
     /// <summary>
     /// An IPv4 address as dotted text, framed in BorderColor. IP is bindable: IPChanged follows
-    /// every edit.
+    /// every edit that makes a whole address (four groups of one to three digits); the value of
+    /// each group is left to the owner. A text that is no whole address is refused: typed, it goes
+    /// back to IP when the control is left; set through IP, it throws FormatException.
     /// </summary>
     public class IPAddressControl : UserControl
     {
+        private static readonly Regex ADDRESS = new Regex(@"^\d{1,3}(\.\d{1,3}){3}$");
+
         private readonly TextBox _text = new TextBox();
+        private string _ip = string.Empty;
 
         public IPAddressControl()
         {
@@ -19,13 +25,22 @@ namespace MultiDRX.Controls
             Padding = new Padding(1);
             _text.BorderStyle = BorderStyle.None;
             _text.Dock = DockStyle.Fill;
+            _text.KeyPress += (sender, e) =>
+            {
+                e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && !char.IsControl(e.KeyChar);
+            };
             _text.TextChanged += (sender, e) =>
             {
-                if (IPChanged != null)
+                if (ADDRESS.IsMatch(_text.Text) && _text.Text != _ip)
                 {
-                    IPChanged(this, EventArgs.Empty);
+                    _ip = _text.Text;
+                    if (IPChanged != null)
+                    {
+                        IPChanged(this, EventArgs.Empty);
+                    }
                 }
             };
+            _text.Leave += (sender, e) => _text.Text = _ip;
             Controls.Add(_text);
         }
 
@@ -33,8 +48,16 @@ namespace MultiDRX.Controls
 
         public string IP
         {
-            get { return _text.Text; }
-            set { _text.Text = value; }
+            get { return _ip; }
+            set
+            {
+                if (value == null || !ADDRESS.IsMatch(value))
+                {
+                    throw new FormatException("Not an IPv4 address: " + value);
+                }
+                _ip = value;
+                _text.Text = value;
+            }
         }
 
         public event EventHandler IPChanged;
