@@ -1,7 +1,8 @@
 namespace GalleRex.Browsers.Villeggio
 {
     /// <summary>
-    /// The V8 sets keep the V7 values member for member. V8 adds
+    /// The V8 sets keep the V7 values member for member (ControlDeviceTypes has no V7 set: V7
+    /// compares the keypad type byte). V8 adds
     /// IpConnectionFlag.EnableWifiToGallerexConnect, the NGTRX RfCodeTypes and WifiFlagsEnum.
     /// </summary>
     public enum CalendarFlag
@@ -61,6 +62,19 @@ namespace GalleRex.Browsers.Villeggio
         NoSmsForArmFast
     }
 
+    /// <summary>
+    /// The type byte of a keypad: SYSTEM is KeypadWrapper.SYSTEM_KEYPAD_CODE, and an I8 (3) has
+    /// no area map of its own.
+    /// </summary>
+    public enum ControlDeviceTypes
+    {
+        None,
+        ETRZenith,
+        NirvaMidas,
+        I8,
+        SYSTEM
+    }
+
     public enum ControlDeviceFlag
     {
         ShowPartialArm,
@@ -102,6 +116,13 @@ namespace GalleRex.Browsers.Villeggio
         Equation6,
         Equation7,
         Equation8
+    }
+
+    public enum ScenarioModeEnum
+    {
+        PanelLevel,
+        AreaLevel,
+        SectorLevel
     }
 
     public enum ScenarioEnum
@@ -196,6 +217,25 @@ namespace GalleRex.Browsers.Villeggio
         EnableCustomMobileGallerexURL
     }
 
+    public enum PitMode
+    {
+        ModeOff,
+        ModeOn,
+        ModeOnForKeyboardOperation
+    }
+
+    public enum ProgrammableRele
+    {
+        Off,
+        GeneralAlarm,
+        Tamper,
+        FollowProgrammableOut1,
+        MaxTemperature,
+        MinTemperature,
+        Thermostat,
+        FollowProgrammableOut63
+    }
+
     /// <summary>
     /// The NGTRX types are the plain ones with bit 7 set, the NGTRX flag of the personalization
     /// byte.
@@ -207,6 +247,16 @@ namespace GalleRex.Browsers.Villeggio
         H24 = 0x50,
         AlarmResetNGTRX = 0xC0,
         H24NGTRX = 0xD0
+    }
+
+    public enum RfSupervision
+    {
+        RfSupervisionOff,
+        RfSupervision30min,
+        RfSupervision90min,
+        RfSupervision3h,
+        RfSupervision12h,
+        RfSupervision24h
     }
 
     public enum UserFlagFast

@@ -440,6 +440,17 @@ namespace GalleRex.Browsers.Villeggio
         {
             return this[0].ToString() + "." + this[1].ToString() + "." + this[2].ToString() + "." + this[3].ToString();
         }
+
+        /// <summary>
+        /// Writes a dotted address such as "192.168.1.10"; anything else throws FormatException
+        /// (OverflowException for a part over 255) and leaves the bytes.
+        /// </summary>
+        public void FromString(string value)
+        {
+            string[] parts = value.Split('.');
+            if (parts.Length != NETWORK_ADDRESS_SIZE) throw new FormatException(value);
+            SetBytes(0, Array.ConvertAll(parts, byte.Parse));
+        }
     }
     public class TempSensorRfCodeWrapper : ArrayIndexedSection
     {

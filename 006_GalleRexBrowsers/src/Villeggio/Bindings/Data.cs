@@ -1,7 +1,6 @@
 using GalleRex.Browsers.Villeggio.Bindings;
 using GalleRex.Browsers.Villeggio.Pages;
 using GalleRex.Localization;
-using GalleRex.Browsers.Villeggio.Pages.Query;
 using GalleRex.Browsers.Modules;
 using GalleRex.Browsers.Devices.ByteArraySections;
 

@@ -2,7 +2,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 {
     using GalleRex.Browsers.Devices;
     using GalleRex.Browsers.Devices.ByteArraySections;
-    using GalleRex.Browsers.V8.Devices.Configurations.ByteSections;
     using System;
 
     /// <summary>
