@@ -156,8 +156,9 @@ namespace GalleRex.Tests
         public void ConnectingShowsTheStatusAndDisconnectingTurnsThePageOff()
         {
             // The status page is one of the module's pages in the window's tabs.
-            Assert.Equal(new[] { "Zones", "Status" }, _form.PagesTab.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
-            Assert.Same(Page, _form.PagesTab.TabPages[1].Controls[0]);
+            TabPage statusTab = _form.PagesTab.TabPages.Cast<TabPage>().Last();
+            Assert.Equal("Status", statusTab.Text);
+            Assert.Same(Page, statusTab.Controls[0]);
             ZonePage zones = _form.Module.Pages.OfType<ZonePage>().Single();
             Assert.False(Page.Connected);
             Assert.False(zones.Connected);

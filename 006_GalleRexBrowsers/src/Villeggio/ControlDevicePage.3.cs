@@ -4,27 +4,19 @@ using System.Text;
 using System.Windows.Forms;
 
 using GalleRex.Localization;
-using GalleRex.Localization.Browsers;
-using GalleRex.Localization.Setup;
 using GalleRex.Localization.Controls;
-using GalleRex.Localization.DataModel;
 using GalleRex.Browsers;
 using GalleRex.Browsers.Modules;
 using GalleRex.Browsers.Modules.Pages;
-using GalleRex.Browsers.Modules.Wizard;
 using GalleRex.Browsers.Villeggio.Bindings;
-using GalleRex.Browsers.Villeggio.Cards;
 using GalleRex.Browsers.Villeggio.Pages;
 using GalleRex.Browsers.Villeggio.Pages.CustomControls;
-using GalleRex.Browsers.Localization;
 
 using System.Drawing;
 using System.Data;
 
 using GalleRex.Utilities;
-using GalleRex.Utilities.Interface;
 using System.ComponentModel;
-using GalleRex.Browsers.Villeggio.UserControls;
 
 namespace GalleRex.Browsers.Villeggio
 {

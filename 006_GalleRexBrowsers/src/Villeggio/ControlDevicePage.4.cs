@@ -1,4 +1,3 @@
-using GalleRex.Browsers.Modules.Forms;
 using GalleRex.Browsers.Modules.Pages;
 using GalleRex.Browsers.PlantManagement;
 using GalleRex.Browsers.PlantManagement.Users;

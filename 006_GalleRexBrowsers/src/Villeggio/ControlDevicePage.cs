@@ -9,7 +9,6 @@ using GalleRex.Forms;
 using GalleRex.Localization;
 using GalleRex.Localization.Controls;
 using GalleRex.Browsers.Villeggio.Bindings;
-using GalleRex.Localization.Collections;
 using System.IO.Ports;
 using GalleRex.Browsers.Villeggio.Pages.CustomControls;
 using GalleRex.Forms.DataGridViewColumns;

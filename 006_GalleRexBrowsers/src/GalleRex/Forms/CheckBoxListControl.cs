@@ -69,16 +69,19 @@ namespace GalleRex.Forms
         public int FocusRectangleBorderSize { get; set; }
 
         /// <summary>
-        /// The state of the boxes; setting it raises ValuesChanged.
+        /// The state of the boxes; setting another state raises ValuesChanged (the same state
+        /// again does not, so a binding that writes back what it shows stops there).
         /// </summary>
         public bool[] Values
         {
             get { return _values; }
             set
             {
-                _values = value == null ? new bool[0] : (bool[])value.Clone();
+                bool[] values = value == null ? new bool[0] : (bool[])value.Clone();
+                bool changed = !values.SequenceEqual(_values);
+                _values = values;
                 Invalidate();
-                if (ValuesChanged != null)
+                if (changed && ValuesChanged != null)
                 {
                     ValuesChanged(this, EventArgs.Empty);
                 }

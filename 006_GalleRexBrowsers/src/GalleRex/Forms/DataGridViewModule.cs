@@ -16,6 +16,7 @@ namespace GalleRex.Forms
     public class DataGridViewModule : DataGridView
     {
         private readonly HashSet<DataGridViewColumn> _notPrinted = new HashSet<DataGridViewColumn>();
+        private bool _inSelectionChanged;
 
         public DataGridViewModule()
         {
@@ -130,6 +131,28 @@ namespace GalleRex.Forms
         {
             int[] rows = GetSelectedRows();
             return rows.Length == 0 ? -1 : rows[rows.Length - 1];
+        }
+
+        /// <summary>
+        /// SelectionChanged is raised as .NET raises it, where Mono differs: a selection made while
+        /// the grid's own SelectionChanged is handled is not raised again (Mono raises it even for
+        /// the current cell set again, so two grids that follow each other's selection would call
+        /// each other for ever), nor is one with cells still selected but no current cell (Mono
+        /// raises it for each row it deselects after dropping the current cell).
+        /// </summary>
+        protected override void OnSelectionChanged(System.EventArgs e)
+        {
+            if (_inSelectionChanged || (CurrentCell == null && SelectedCells.Count > 0))
+                return;
+            _inSelectionChanged = true;
+            try
+            {
+                base.OnSelectionChanged(e);
+            }
+            finally
+            {
+                _inSelectionChanged = false;
+            }
         }
 
         protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
