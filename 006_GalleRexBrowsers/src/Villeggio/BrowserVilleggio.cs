@@ -95,6 +95,7 @@ namespace GalleRex.Browsers.Villeggio
             Pages.Add(new UserPage(this));
             Pages.Add(new ActuatorPage(this));
             Pages.Add(new SirenPage(this));
+            Pages.Add(new ControlDevicePage(this));
             Pages.Add(new StatusPage(this));
         }
 
