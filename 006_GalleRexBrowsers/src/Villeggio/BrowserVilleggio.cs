@@ -93,6 +93,7 @@ namespace GalleRex.Browsers.Villeggio
         {
             Pages.Add(new ZonePage(this));
             Pages.Add(new ControlDevicePage(this));
+            Pages.Add(new SysOptionPage(this));
             Pages.Add(new StatusPage(this));
         }
 

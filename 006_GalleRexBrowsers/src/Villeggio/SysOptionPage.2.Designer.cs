@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using GalleRex.Forms.Wizard;
-using Data = GalleRex.Browsers.Controls.Data;
 
 namespace GalleRex.Browsers.Villeggio
 {

@@ -2,15 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GalleRex.Browsers.Forms.Utilities;
 using GalleRex.Browsers.Modules;
-using GalleRex.Browsers.Villeggio.DX;
 using GalleRex.Browsers.Villeggio.Pages;
-using GalleRex.Browsers.Villeggio.Resources;
-using GalleRex.Browsers.Modules.Forms;
-using GalleRex.Browsers.Villeggio.Modules.Edit;
 using GalleRex.Localization.Controls;
-using GalleRex.Browsers.Villeggio.DX.Miscellaneous;
 using GalleRex.Browsers.Villeggio.Pages.CustomControls;
 
 namespace GalleRex.Browsers.Villeggio

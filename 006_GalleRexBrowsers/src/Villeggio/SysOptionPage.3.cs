@@ -6,9 +6,6 @@ using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using GalleRex.Browsers.Modules;
-using GalleRex.Browsers.Utilities;
-using GalleRex.Browsers.Villeggio.Configuration;
-using GalleRex.Browsers.Villeggio.Localization;
 using GalleRex.Browsers.Villeggio.Pages;
 
 namespace GalleRex.Browsers.Villeggio

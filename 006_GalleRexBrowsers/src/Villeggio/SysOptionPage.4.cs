@@ -3,38 +3,11 @@ using System.Threading;
 using System.Drawing;
 using System.Net.Mime;
 using System.Windows.Forms;
-using GalleRex.Browsers.CommonSystem;
 using GalleRex.Browsers.Modules;
-using GalleRex.Browsers.Notifications.Voice;
-using GalleRex.Browsers.Shared;
-using GalleRex.Browsers.SystemOptions;
-using GalleRex.Browsers.Villeggio.Configuration;
-using GalleRex.Browsers.Villeggio.EmergencyScenarios;
-using GalleRex.Browsers.Villeggio.MultiDrx;
 using GalleRex.Browsers.Villeggio.Pages.CustomControls;
-using GalleRex.Browsers.Villeggio.Pages.CustomControls.Main;
-using GalleRex.Browsers.Villeggio.Pages.Diagnostic;
-using GalleRex.Browsers.Villeggio.Pages.QuickButton;
-using GalleRex.Browsers.Villeggio.Pages.System;
-using GalleRex.Browsers.Villeggio.Pages.System.Ascom;
-using GalleRex.Browsers.Villeggio.Pages.System.Audio;
-using GalleRex.Browsers.Villeggio.Pages.System.Custom_Language;
-using GalleRex.Browsers.Villeggio.Pages.System.Ngtrx;
-using GalleRex.Browsers.Villeggio.Pages.System.OdisseyVoice;
-using GalleRex.Browsers.Villeggio.Pages.System.RsVoice;
-using GalleRex.Browsers.Villeggio.Pages.System.Voice;
 using GalleRex.Localization;
 using GalleRex.Localization.Controls;
-using GalleRex.Browsers.Villeggio.Pages.Menu;
-using GalleRex.Browsers.Devices.TCCS;
-using GalleRex.Drx.Communications;
 using Timer = System.Windows.Forms.Timer;
-using GalleRex.Browsers.Villeggio.Pages.System.GpsGsm;
-using GalleRex.Browsers.Villeggio.Pages.System.Northstar;
-using GalleRex.Browsers.Villeggio.HostNotifications;
-using GalleRex.Browsers.Devices.Rs485;
-using GalleRex.Browsers.LogEntries;
-using GalleRex.Browsers.MQTTIOT;
 
 namespace GalleRex.Browsers.Villeggio
 {

@@ -3,16 +3,9 @@ using System.Windows.Forms;
 using System.Reflection;
 
 using GalleRex;
-using GalleRex.FactoryManager;
-using GalleRex.Browsers.Devices.I66;
-using GalleRex.Configurations.Browsers;
-using GalleRex.Configurations.Devices;
-using GalleRex.Devices.Vills;
 using GalleRex.Localization;
-using GalleRex.Tags;
 
 using GalleRex.Browsers.Modules;
-using GalleRex.Browsers.Modules.Help;
 
 using GalleRex.Browsers.Villeggio.Bindings;
 using GalleRex.Browsers.Villeggio.Pages;

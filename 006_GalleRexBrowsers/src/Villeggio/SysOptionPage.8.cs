@@ -9,8 +9,6 @@ using GalleRex.Browsers.Printing;
 using GalleRex.Browsers.Villeggio.Pages;
 using GalleRex.Browsers.Villeggio.Bindings;
 using GalleRex.Browsers.Devices.ByteArraySections;
-using GalleRex.Browsers.Devices.CustomTypeConverter;
-using GalleRex.Browsers.Villeggio.Controls;
 using GalleRex.Browsers.PlantManagement.Users;
 using GalleRex.Browsers.Villeggio.Pages.CustomControls;
 
@@ -295,14 +293,14 @@ namespace GalleRex.Browsers.Villeggio
 
         #region IPermissionPage Members
 
-        public override Users.Permission PermissionToView
+        public override Permission PermissionToView
         {
-            get { return Users.Permission.SystemOptionsView; }
+            get { return Permission.SystemOptionsView; }
         }
 
-        public override Users.Permission PermissionToEdit
+        public override Permission PermissionToEdit
         {
-            get { return Users.Permission.SystemOptionsEdit; }
+            get { return Permission.SystemOptionsEdit; }
         }
 
         #endregion

@@ -8,13 +8,13 @@ namespace MultiDRX.Controls
 {
     /// <summary>
     /// An IPv4 address as dotted text, framed in BorderColor. IP is bindable: IPChanged follows
-    /// every edit that makes a whole address (four groups of one to three digits); the value of
-    /// each group is left to the owner. A text that is no whole address is refused: typed, it goes
-    /// back to IP when the control is left; set through IP, it throws FormatException.
+    /// every edit that makes a whole address (four numbers from 0 to 255). A text that is no such
+    /// address is refused: typed, it is not passed on and goes back to IP when the control is left;
+    /// set through IP, it throws FormatException.
     /// </summary>
     public class IPAddressControl : UserControl
     {
-        private static readonly Regex ADDRESS = new Regex(@"^\d{1,3}(\.\d{1,3}){3}$");
+        private static readonly Regex ADDRESS = new Regex(@"^(25[0-5]|2[0-4]\d|1?\d?\d)(\.(25[0-5]|2[0-4]\d|1?\d?\d)){3}$");
 
         private readonly TextBox _text = new TextBox();
         private string _ip = string.Empty;
