@@ -96,6 +96,7 @@ namespace GalleRex.Browsers.Villeggio
             Pages.Add(new ActuatorPage(this));
             Pages.Add(new SirenPage(this));
             Pages.Add(new ControlDevicePage(this));
+            Pages.Add(new SysOptionPage(this));
             Pages.Add(new StatusPage(this));
         }
 
