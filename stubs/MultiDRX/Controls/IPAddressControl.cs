@@ -62,6 +62,15 @@ namespace MultiDRX.Controls
 
         public event EventHandler IPChanged;
 
+        /// <summary>
+        /// The address, as a page prints it.
+        /// </summary>
+        public override string Text
+        {
+            get { return _ip; }
+            set { base.Text = value; }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

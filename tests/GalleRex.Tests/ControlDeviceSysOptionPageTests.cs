@@ -1,0 +1,329 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GalleRex.Browsers.Villeggio;
+using GalleRex.Browsers.Villeggio.Bindings;
+using GalleRex.Browsers.Villeggio.Pages.CustomControls;
+using GalleRex.Forms;
+using MultiDRX.Controls;
+using Xunit;
+
+namespace GalleRex.Tests
+{
+    /// <summary>
+    /// The control devices and system options pages in the main window, as the program shows
+    /// them: the tabs of each model, edits reaching the setup and coming back after Save and
+    /// Open, refusals; then the rules they rest on.
+    /// </summary>
+    public class ControlDeviceSysOptionPageTests
+    {
+        /// <summary>
+        /// Records every message of the module instead of showing it.
+        /// </summary>
+        private class RecordingMessageBox : MessageBoxManaged
+        {
+            public readonly List<string> Messages = new List<string>();
+
+            public RecordingMessageBox(BrowserVilleggio module) : base(null, module.StringManager) { }
+
+            public override DialogResult ShowMessage(IWin32Window owner, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
+            {
+                Messages.Add(text);
+                return DialogResult.OK;
+            }
+        }
+
+        private static MainForm Show(VilleggioVersion model, out RecordingMessageBox messages)
+        {
+            MainForm form = new MainForm(model, "en");
+            form.Show();
+            Application.DoEvents();
+            messages = new RecordingMessageBox(form.Module);
+            form.Module.ManagedMsgBox = messages;
+            return form;
+        }
+
+        private static T Page<T>(MainForm form)
+        {
+            return form.Module.Pages.OfType<T>().Single();
+        }
+
+        private static T Find<T>(Control page, string name) where T : Control
+        {
+            return (T)page.Controls.Find(name, true).Single();
+        }
+
+        private static TabControl Tabs(ControlDevicePage page)
+        {
+            return ((SplitContainer)page.Controls[0]).Panel2.Controls.OfType<TabControl>().Single();
+        }
+
+        /// <summary>
+        /// The keypad grid, the one with the pertinence sector column; null on the models without it.
+        /// </summary>
+        private static DataGridViewModule KeypadGrid(ControlDevicePage page)
+        {
+            return ((SplitContainer)page.Controls[0]).Panel1.Controls.OfType<DataGridViewModule>().SingleOrDefault(g => g.Columns.Contains("MapI8"));
+        }
+
+        /// <summary>
+        /// Shows the page and its tab holding the control, as the user does before editing it.
+        /// </summary>
+        private static T ShowControl<T>(MainForm form, Control page, string name) where T : Control
+        {
+            T control = Find<T>(page, name);
+            form.PagesTab.SelectedTab = (TabPage)page.Parent;
+            Control parent = control.Parent;
+            while (!(parent is TabPage) || parent.Parent == form.PagesTab)
+            {
+                parent = parent.Parent;
+            }
+            ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+            Application.DoEvents();
+            return control;
+        }
+
+        private static VilleggioSetupDataV8 Data(MainForm form)
+        {
+            return (VilleggioSetupDataV8)form.Module.Setup.Setup;
+        }
+
+        /// <summary>
+        /// Shows each tab in turn and gives back their titles.
+        /// </summary>
+        private static string[] OpenEach(MainForm form, Control page, TabControl tabs)
+        {
+            form.PagesTab.SelectedTab = (TabPage)page.Parent;
+            foreach (TabPage tab in tabs.TabPages)
+            {
+                tabs.SelectedTab = tab;
+                Application.DoEvents();
+            }
+            return tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray();
+        }
+
+        /// <summary>
+        /// The rows the page prints, as "property: value".
+        /// </summary>
+        private static string[] Printed(GalleRex.Browsers.Modules.ModulePage page)
+        {
+            return page.GetPrintData().Sections.SelectMany(s => s.Items).Select(i => i.SubItems[0].Text + ": " + i.SubItems[1].Text).ToArray();
+        }
+
+        [Theory]
+        [InlineData(VilleggioVersion.Domo, true, "GPS", null)]
+        [InlineData(VilleggioVersion.DomoNGTRX, true, "GPS", "NG-TRX options")]
+        [InlineData(VilleggioVersion.Basic, false, "GPS", null)]
+        [InlineData(VilleggioVersion.Compact, false, null, null)]
+        [InlineData(VilleggioVersion.CompactNGTRX, false, "GPS", "NG-TRX options")]
+        public void BothPagesStandAfterTheZonesWithTheTabsOfTheModelAndEveryTabOpens(VilleggioVersion model, bool keypads, string gps, string ngtrx)
+        {
+            RecordingMessageBox messages;
+            using (MainForm form = Show(model, out messages))
+            {
+                Assert.Equal(new[] { "Zones", "Control devices", "System options" }, form.PagesTab.TabPages.Cast<TabPage>().Take(3).Select(t => t.Text));
+                ControlDevicePage devices = Page<ControlDevicePage>(form);
+                string[] deviceTabs = keypads
+                    ? new[] { "Keypads", "Scenarios", "Board keypad", "Remote controls", "SMS commands" }
+                    : new[] { "Board keypad", "Remote controls", "SMS commands" };
+                Assert.Equal(deviceTabs, OpenEach(form, devices, Tabs(devices)));
+                Assert.Equal(keypads, KeypadGrid(devices) != null && KeypadGrid(devices).Rows.Count == 16);
+
+                SysOptionPage options = Page<SysOptionPage>(form);
+                string[] optionTabs = new[] { "General", "Sector buttons", "Timers", "Sirens", "Display", "Network", gps, "Scenarios", ngtrx }
+                    .Where(t => t != null).ToArray();
+                Assert.Equal(optionTabs, OpenEach(form, options, Find<TabControl>(options, "tabControl1")));
+                Assert.Empty(messages.Messages);
+            }
+        }
+
+        [Fact]
+        public void AKeypadNameAndTheSectorsOfAScenarioReachTheSetupAndComeBackAfterSaveAndOpen()
+        {
+            string file = Path.GetTempFileName();
+            RecordingMessageBox messages;
+            using (MainForm form = Show(VilleggioVersion.Domo, out messages))
+            {
+                ControlDevicePage page = Page<ControlDevicePage>(form);
+                int sectors = Data(form).SectorPerAreaValue;
+                bool[] chosen = Enumerable.Range(0, sectors).Select(i => i == 1).ToArray();
+
+                ShowControl<TextBox>(form, page, "txtControlDeviceName").Text = "Hall";
+                ShowControl<CustomCheckBoxListControl>(form, page, "chkPermRcArea1").Values = chosen;
+                ShowControl<CustomCheckBoxListControl>(form, page, "chkPropBkArea2").Values = chosen;
+
+                Assert.Empty(messages.Messages);
+                Assert.Equal("Hall", Data(form).KeypadName[0]);
+                // The remote controls' permission mask is mask 17, the board keypad's proposal mask 0;
+                // sector s of area a is bit a * sectors + s.
+                Assert.True(Data(form).SectorPermissionMask[17][1]);
+                Assert.True(Data(form).SectorProposedMask[0][sectors + 1]);
+
+                form.SaveSetup(file);
+                form.NewSetup(VilleggioVersion.Domo);
+                page = Page<ControlDevicePage>(form);
+                Assert.Equal(string.Empty, Data(form).KeypadName[0].Trim());
+                Assert.True(form.OpenSetup(file));
+
+                Assert.Equal("Hall", KeypadGrid(page).Rows[0].Cells["Name"].FormattedValue);
+                Assert.Equal(chosen, Find<CustomCheckBoxListControl>(page, "chkPermRcArea1").Values);
+                Assert.Equal(chosen, Find<CustomCheckBoxListControl>(page, "chkPropBkArea2").Values);
+                Assert.Contains(Printed(page), row => row == "Area 2: " + Find<CustomCheckBoxListControl>(page, "chkPropBkArea2").CheckBoxValues);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void AnIpAddressATimerAndTheWifiReachTheSetupAndComeBackAfterSaveAndOpen()
+        {
+            string file = Path.GetTempFileName();
+            RecordingMessageBox messages;
+            using (MainForm form = Show(VilleggioVersion.Domo, out messages))
+            {
+                SysOptionPage page = Page<SysOptionPage>(form);
+
+                ShowControl<IPAddressControl>(form, page, "ipcSysOptIpAddress").Controls[0].Text = "192.168.1.10";
+                Find<NumericTextBox>(page, "txtSysOptPort1").Text = "8080";
+                Find<RadioButton>(page, "rbWifiProtectionWPA").Checked = true;
+                Find<TextBox>(page, "txtWifiSSID").Text = "ThisIsASSID";
+                Find<TextBox>(page, "txtWifiKey").Text = "ThisIsAPassword";
+                ShowControl<NumericUpDown>(form, page, "numSysOptAlarm").Value = 90;
+
+                Assert.Empty(messages.Messages);
+                Assert.Equal(new byte[] { 192, 168, 1, 10 }, Data(form).Ethernet.IpAddress.GetBytes(0, 4));
+                Assert.Equal(90, Data(form).AlarmTimer.Value);
+                Assert.Equal(8080, Data(form).Ethernet.Port1.Value);
+                Assert.Equal("ThisIsASSID", Data(form).WifiSsid.Value);
+                // WPA: PBKDF2-HMAC-SHA1 of the passphrase salted with the SSID, 4096 rounds, 32
+                // bytes (the IEEE 802.11i test vector).
+                Assert.Equal("0DC0D6EB90555ED6419756B9A15EC3E3209B63DF707DD508D14581F8982721AF", BitConverter.ToString(Data(form).WifiKey.Key.Value).Replace("-", ""));
+                Assert.Equal(32, Data(form).WifiKey.KeyLength.Value);
+
+                form.SaveSetup(file);
+                form.NewSetup(VilleggioVersion.Domo);
+                page = Page<SysOptionPage>(form);
+                Assert.True(form.OpenSetup(file));
+
+                Assert.Equal("192.168.1.10", Find<IPAddressControl>(page, "ipcSysOptIpAddress").IP);
+                Assert.Equal(90, Find<NumericUpDown>(page, "numSysOptAlarm").Value);
+                Assert.Equal(8080, Find<NumericTextBox>(page, "txtSysOptPort1").Value);
+                Assert.True(Find<RadioButton>(page, "rbWifiProtectionWPA").Checked);
+                Assert.Equal("ThisIsASSID", Find<TextBox>(page, "txtWifiSSID").Text);
+                Assert.Equal("ThisIsAPassword", Find<TextBox>(page, "txtWifiKey").Text);
+                string[] printed = Printed(page);
+                Assert.Contains("Channel 1 port: 8080", printed);
+                Assert.Contains("Gateway: 0.0.0.0", printed);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void AMalformedIpAWrongPortAndATimerOutOfRangeAreRefusedAndLeaveTheSetup()
+        {
+            RecordingMessageBox messages;
+            using (MainForm form = Show(VilleggioVersion.Domo, out messages))
+            {
+                SysOptionPage page = Page<SysOptionPage>(form);
+                IPAddressControl ip = ShowControl<IPAddressControl>(form, page, "ipcSysOptIpAddress");
+                NumericTextBox port = Find<NumericTextBox>(page, "txtSysOptPort1");
+                string address = Data(form).Ethernet.IpAddress.AsString();
+
+                // Not four numbers from 0 to 255: not passed on, and the address comes back when
+                // the control is left.
+                ip.Controls[0].Focus();
+                ip.Controls[0].Text = "192.168.1";
+                ip.Controls[0].Text = "192.168.1.300";
+                port.Focus();
+                Application.DoEvents();
+                Assert.Equal(address, ip.Controls[0].Text);
+                Assert.Equal(address, Data(form).Ethernet.IpAddress.AsString());
+                Assert.Throws<FormatException>(() => ip.IP = "192.168.1");
+
+                port.Text = "70000";
+                port.Text = "80a";
+                Assert.Equal("0", port.Text);
+                Assert.Equal(0, Data(form).Ethernet.Port1.Value);
+
+                NumericUpDown alarm = ShowControl<NumericUpDown>(form, page, "numSysOptAlarm");
+                Assert.Throws<ArgumentOutOfRangeException>(() => alarm.Value = 200);
+                Assert.Equal(0, Data(form).AlarmTimer.Value);
+                Assert.Empty(messages.Messages);
+            }
+        }
+
+        private static BrowserVilleggio NewModule()
+        {
+            BrowserVilleggio module = new BrowserVilleggio(Path.GetDirectoryName(typeof(BrowserVilleggio).Assembly.Location), "en", VilleggioVersion.Domo);
+            module.NewSetup();
+            return module;
+        }
+
+        [Fact]
+        public void TheSetupTakesADottedAddressAndRefusesAnyOther()
+        {
+            SysOptionProperties options = new SysOptionProperties((VilleggioSetupV8)NewModule().Setup);
+
+            options.IpAddress = "10.0.0.1";
+            Assert.Throws<OverflowException>(() => options.IpAddress = "10.0.0.256");
+            Assert.Throws<FormatException>(() => options.IpAddress = "10.0.0");
+            Assert.Throws<FormatException>(() => options.IpAddress = "10.0.0.1.2");
+            Assert.Equal("10.0.0.1", options.IpAddress);
+        }
+
+        [Fact]
+        public void AWepKeyIsItsHexDigitsAndOnlyTenOrTwentySixOfThemAreValid()
+        {
+            VilleggioSetupV8 setup = (VilleggioSetupV8)NewModule().Setup;
+            SysOptionProperties options = new SysOptionProperties(setup);
+            WifiKeySection key = ((VilleggioSetupDataV8)setup.Setup).WifiKey;
+
+            options.WifiProtectionWEP = true;
+            options.WifiKey = "0123456789";
+            Assert.Equal(new byte[] { 0x01, 0x23, 0x45, 0x67, 0x89 }.Concat(new byte[27]), key.Key.Value);
+            Assert.Equal(5, key.KeyLength.Value);
+            Assert.False(options.WifiKeyWEPInvalid);
+
+            options.WifiKey = "01234567";
+            Assert.True(options.WifiKeyWEPInvalid);
+            Assert.Equal(4, key.KeyLength.Value);
+        }
+
+        [Fact]
+        public void CustomSmsTextsArePackedInTheirOrderAndSurviveSaveAndOpenAndOthersAreRefused()
+        {
+            string file = Path.GetTempFileName();
+            BrowserVilleggio module = NewModule();
+            // No page shows the custom texts yet: they are edited through their binding source, as a
+            // bound control would.
+            BindingSource source = (BindingSource)Activator.CreateInstance(
+                typeof(BrowserVilleggio).Assembly.GetType("GalleRex.Browsers.Villeggio.Bindings.DialerCustomSmsListBindingSource"), module);
+            Action<int, string> write = (row, text) => System.ComponentModel.TypeDescriptor.GetProperties(source[row])["Message"].SetValue(source[row], text);
+            CustomSmsMessageWrapper texts = ((VilleggioSetupDataV8)module.Setup.Setup).CustomSmsMessage;
+
+            write(0, "HELLO");
+            write(2, "OK");
+            // A map of start offsets plus one (0: no text), then the texts, each ended by a 0.
+            Assert.Equal(new byte[] { 0, 1, 0, 0, 0, 7 }, texts.GetBytes(0, 6));
+            Assert.Equal(System.Text.Encoding.ASCII.GetBytes("HELLO\0OK\0"), texts.GetBytes(128, 9));
+
+            Assert.ThrowsAny<Exception>(() => write(1, "50% @ home"));
+            for (int row = 3; row < 19; row++)
+            {
+                write(row, new string('x', 64));
+            }
+            // 1033 of the 1088 bytes are taken: 60 more characters and their end do not fit.
+            Assert.ThrowsAny<Exception>(() => write(19, new string('y', 60)));
+            Assert.Equal(string.Empty, texts[1]);
+            Assert.Equal(string.Empty, texts[19]);
+
+            module.SaveSetup(file);
+            module.NewSetup();
+            module.OpenSetup(file);
+            Assert.Equal("OK", ((VilleggioSetupDataV8)module.Setup.Setup).CustomSmsMessage[2]);
+            Assert.Equal("OK", System.ComponentModel.TypeDescriptor.GetProperties(source[2])["Message"].GetValue(source[2]));
+            File.Delete(file);
+        }
+    }
+}
