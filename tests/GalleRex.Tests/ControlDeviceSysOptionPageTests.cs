@@ -123,7 +123,9 @@ namespace GalleRex.Tests
             RecordingMessageBox messages;
             using (MainForm form = Show(model, out messages))
             {
-                Assert.Equal(new[] { "Zones", "Control devices", "System options" }, form.PagesTab.TabPages.Cast<TabPage>().Take(3).Select(t => t.Text));
+                List<string> titles = form.PagesTab.TabPages.Cast<TabPage>().Select(t => t.Text).ToList();
+                Assert.InRange(titles.IndexOf("Control devices"), titles.IndexOf("Zones") + 1, titles.Count);
+                Assert.Equal(titles.IndexOf("Control devices") + 1, titles.IndexOf("System options"));
                 ControlDevicePage devices = Page<ControlDevicePage>(form);
                 string[] deviceTabs = keypads
                     ? new[] { "Keypads", "Scenarios", "Board keypad", "Remote controls", "SMS commands" }

@@ -151,7 +151,8 @@ namespace GalleRex.Tests
                 Assert.Equal("Anna", Cell(grids[0], 4, "Name"));
                 Assert.Equal("No", Cell(grids[0], 4, "UserCodeExistsAsString"));
                 Assert.Equal("Not learnt", Cell(grids[0], 4, "PitCodeTypeAsString"));
-                Assert.Equal("_ 2 _ _", Cell(grids[1], 4, "PermittedArea1"));
+                // The default setup has 2 areas of 8 sectors.
+                Assert.Equal("_ 2 _ _ _ _ _ _", Cell(grids[1], 4, "PermittedArea1"));
                 Assert.Empty(messages.Messages);
             }
         }
@@ -284,7 +285,7 @@ namespace GalleRex.Tests
                 Assert.True(Find<GroupBox>(page, "gbSirenNGTRXoptions").Enabled);
 
                 Edit(grid, 0, "Name", "Garden");
-                Edit(grid, 0, "Areas", "1 _ 3 _");
+                Edit(grid, 0, "Areas", "1 _");
                 ExtendedComboBox interval = Find<ExtendedComboBox>(page, "cmbSupervisorIntervalNGTRX");
                 interval.SelectedIndex = interval.FindDataIndex(EnumSupervisorIntervalNGTRX.Minutes60WithAck);
                 CheckBox delay = Find<CheckBox>(page, "chkDelaySupervisorAnomalyNGTRX");
@@ -294,7 +295,7 @@ namespace GalleRex.Tests
 
                 Assert.Empty(messages.Messages);
                 Assert.Equal("Garden", Data(form).RadioSirenName[0]);
-                Assert.Equal(new[] { true, false, true, false }, Enumerable.Range(0, 4).Select(a => Data(form).RadioSirenZone.GetArea(0, a)));
+                Assert.Equal(new[] { true, false }, Enumerable.Range(0, 2).Select(a => Data(form).RadioSirenZone.GetArea(0, a)));
                 Assert.Equal(EnumSupervisorIntervalNGTRX.Minutes60WithAck, Data(form).PeripheralNGTRXConfig[0].SupervisorInterval);
                 Assert.True(Data(form).PeripheralNGTRXConfig[0].DelaySupervisorAnomaly);
                 Assert.Equal(5, Data(form).PeripheralNGTRXConfig[0].ActivationVolume);
