@@ -37,6 +37,30 @@ namespace GalleRex.Tests
             }
         }
 
+        [Theory]
+        [InlineData("Users", "Anna")]
+        [InlineData("Control devices", "Hall")]
+        [InlineData("System options", "Welcome")]
+        public void ThePreviewOfTheOtherPrintablePagesShowsTheirSetupValues(string title, string value)
+        {
+            using (MainForm form = new MainForm(VilleggioVersion.Domo, "en"))
+            {
+                form.Show();
+                Application.DoEvents();
+                VilleggioSetupDataV8 data = (VilleggioSetupDataV8)form.Module.Setup.Setup;
+                data.UserName[0].Value = "Anna";
+                data.KeypadName[0] = "Hall";
+                data.WelcomeMessage.Value = "Welcome";
+                form.PagesTab.SelectedTab = form.PagesTab.TabPages.Cast<TabPage>().Single(t => t.Text == title);
+                Application.DoEvents();
+
+                ModulePagePrintDocument document = form.RenderPrintPreview();
+
+                Assert.True(form.PreviewPages.Count > 0);
+                Assert.Contains(document.PageItems.SelectMany(p => p).SelectMany(r => r.SubItems), s => s.Text == value);
+            }
+        }
+
         [Fact]
         public void RowsGoOnOnANewPageWhenThePageIsFull()
         {
