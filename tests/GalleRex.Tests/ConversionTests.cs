@@ -2,6 +2,7 @@ using System.IO;
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Devices.Ngtrx;
 using GalleRex.Browsers.Villeggio;
+using GalleRex.Browsers.VilleggioV7;
 using GalleRex.Utilities;
 using Xunit;
 using V1 = GalleRex.Browsers.VilleggioV1;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Villeggio;
+using GalleRex.Browsers.VilleggioV7;
 using GalleRex.Utilities;
 using Xunit;
 

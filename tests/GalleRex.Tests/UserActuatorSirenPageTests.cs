@@ -7,6 +7,7 @@ using GalleRex.Browsers.Devices.Ngtrx;
 using GalleRex.Browsers.Forms;
 using GalleRex.Browsers.Modules;
 using GalleRex.Browsers.Villeggio;
+using GalleRex.Browsers.VilleggioV7;
 using GalleRex.Forms;
 using GalleRex.Localization.Controls;
 using Xunit;

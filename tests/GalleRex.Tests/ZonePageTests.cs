@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GalleRex.Browsers.Villeggio;
+using GalleRex.Browsers.VilleggioV7;
 using GalleRex.Forms;
 using GalleRex.Localization.Controls;
 using Xunit;

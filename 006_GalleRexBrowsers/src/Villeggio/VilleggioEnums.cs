@@ -1,67 +1,27 @@
+// The V8 setup uses these V7 enums unchanged: the same names, members and values.
+global using CalendarFlag = GalleRex.Browsers.VilleggioV7.CalendarFlag;
+global using CalendarFunction = GalleRex.Browsers.VilleggioV7.CalendarFunction;
+global using CallFlag = GalleRex.Browsers.VilleggioV7.CallFlag;
+global using ControlDeviceFlag = GalleRex.Browsers.VilleggioV7.ControlDeviceFlag;
+global using ScenarioType = GalleRex.Browsers.VilleggioV7.ScenarioType;
+global using ScenarioFlag = GalleRex.Browsers.VilleggioV7.ScenarioFlag;
+global using LogicEquation = GalleRex.Browsers.VilleggioV7.LogicEquation;
+global using ScenarioModeEnum = GalleRex.Browsers.VilleggioV7.ScenarioModeEnum;
+global using ScenarioEnum = GalleRex.Browsers.VilleggioV7.ScenarioEnum;
+global using EN50131Flag = GalleRex.Browsers.VilleggioV7.EN50131Flag;
+global using InputFlag = GalleRex.Browsers.VilleggioV7.InputFlag;
+global using InputType = GalleRex.Browsers.VilleggioV7.InputType;
+global using PitMode = GalleRex.Browsers.VilleggioV7.PitMode;
+global using ProgrammableRele = GalleRex.Browsers.VilleggioV7.ProgrammableRele;
+global using RfSupervision = GalleRex.Browsers.VilleggioV7.RfSupervision;
+global using UserFlagFast = GalleRex.Browsers.VilleggioV7.UserFlagFast;
+global using UserFlagSlow = GalleRex.Browsers.VilleggioV7.UserFlagSlow;
+global using SystemFlag = GalleRex.Browsers.VilleggioV7.SystemFlag;
+global using SystemFlag2 = GalleRex.Browsers.VilleggioV7.SystemFlag2;
+global using TempRfCodeTypes = GalleRex.Browsers.VilleggioV7.TempRfCodeTypes;
+
 namespace GalleRex.Browsers.Villeggio
 {
-    /// <summary>
-    /// The V8 sets keep the V7 values member for member (ControlDeviceTypes has no V7 set: V7
-    /// compares the keypad type byte). V8 adds
-    /// IpConnectionFlag.EnableWifiToGallerexConnect, the NGTRX RfCodeTypes and WifiFlagsEnum.
-    /// </summary>
-    public enum CalendarFlag
-    {
-        Enabled,
-        EditableByUser
-    }
-
-    /// <summary>
-    /// ArmScenario1 to ArmScenario4 take 16 to 19.
-    /// </summary>
-    public enum CalendarFunction
-    {
-        Arm,
-        Disarm,
-        EnableOut,
-        DisableOut,
-        EnablePresenceSimulation,
-        DisablePresenceSimulation,
-        ArmAuthSuspend,
-        ArmAuthRestore,
-        DisarmAuthSuspend,
-        DisarmAuthRestore,
-        TotalAuthSuspend,
-        TotalAuthRestore,
-        ArmMaxSecurity,
-        DisrmMaxSecurity,
-        SetMaxSecurity,
-        ResetMaxSecurity,
-        ArmScenario1, // V6 added
-        ArmScenario2, // V6 added
-        ArmScenario3, // V6 added
-        ArmScenario4 // V6 added
-    }
-
-    /// <summary>
-    /// Members take 0 to 16 in declaration order.
-    /// </summary>
-    public enum CallFlag
-    {
-        PhoneDialerActive,
-        BypassPBX,
-        CheckPBXFreeTone,
-        CheckUrbanFreeTone,
-        DecadicComposition,
-        CheckPstnLine,
-        SendVoiceHeader,
-        DigitalDialerActive,
-        TwinNotifyActive,
-        GsmDialerActive,
-        DigitalProtocol,
-        ContactIdType,
-        SmsOnDigitalPriority,
-        NoSmsForArmAndDisarmCalendar,
-        FreeToneNTP,
-        NoSmsForArmAndDisarmControlPoint,
-        NoSmsForArmFast
-    }
-
     /// <summary>
     /// The type byte of a keypad: SYSTEM is KeypadWrapper.SYSTEM_KEYPAD_CODE, and an I8 (3) has
     /// no area map of its own.
@@ -75,64 +35,6 @@ namespace GalleRex.Browsers.Villeggio
         SYSTEM
     }
 
-    public enum ControlDeviceFlag
-    {
-        ShowPartialArm,
-        EnableFastInsert,
-        ReduceArmTime,
-        EnableOutputsFastActivation,
-        Flag5,
-        EnablePredefinedScenario,
-        Flag7,
-        Flag8
-    }
-
-    public enum ScenarioType
-    {
-        Area4Sector4,
-        Area2Sector8,
-        Area1Sector16
-    }
-
-    public enum ScenarioFlag
-    {
-        DisableZoneInTime,
-        DisableAlarmSwitchAndInternalSiren,
-        DisableExternSiren,
-        DisableDialerSMSGeneralAlarm,
-        Flag5,
-        Flag6,
-        Flag7,
-        Flag8
-    }
-
-    public enum LogicEquation
-    {
-        Equation1,
-        Equation2,
-        Equation3,
-        Equation4,
-        Equation5,
-        Equation6,
-        Equation7,
-        Equation8
-    }
-
-    public enum ScenarioModeEnum
-    {
-        PanelLevel,
-        AreaLevel,
-        SectorLevel
-    }
-
-    public enum ScenarioEnum
-    {
-        Scenario1,
-        Scenario2,
-        Scenario3,
-        Scenario4
-    }
-
     /// <summary>
     /// NoDevice is 0, so a zero stored value means no device on that slot.
     /// </summary>
@@ -141,66 +43,6 @@ namespace GalleRex.Browsers.Villeggio
         NoDevice,
         Siren485,
         PowerSupply485
-    }
-
-    public enum EN50131Flag
-    {
-        ProtectVisualization,
-        EnableGeneralAlarmIfPlantArmed,
-        EnableArmingStopping,
-        LimitHistoryEventNumber,
-        ExceededLoginAttempts,
-        DialerDelayOnPrealarm,
-        DetectI66Tamper
-    }
-
-    /// <summary>
-    /// KeySetReset occupies 10, so OutputPort is 11 without an explicit number.
-    /// </summary>
-    public enum InputFlag
-    {
-        Connected,
-        Transponder,
-        Delayed,
-        H24,
-        OutputPath,
-        PreAlarm,
-        AutoExclusion,
-        MultiGroup,
-        DinDon,
-        WalkTest,
-        KeySetReset,
-        OutputPort,
-        FollowOn,
-        Dual,
-        Anomaly,
-        NoOutputHistory
-    }
-
-    public enum InputType
-    {
-        NormallyOpened,
-        NormallyClosed,
-        Balanced,
-        TripleBalance,
-        Split,
-        ExtendedSplit,
-        Fast,
-        Radio,
-        TransponderRadio,
-        River2Na,
-        River2Nc,
-        River2Bal,
-        River4Na,
-        River4Nc,
-        River4Bal,
-        River8Na,
-        River8Nc,
-        River8Bal,
-        Tres,
-        OutputStatus,
-        TransponderCable = 254,
-        NotAcquired
     }
 
     /// <summary>
@@ -217,25 +59,6 @@ namespace GalleRex.Browsers.Villeggio
         EnableCustomMobileGallerexURL
     }
 
-    public enum PitMode
-    {
-        ModeOff,
-        ModeOn,
-        ModeOnForKeyboardOperation
-    }
-
-    public enum ProgrammableRele
-    {
-        Off,
-        GeneralAlarm,
-        Tamper,
-        FollowProgrammableOut1,
-        MaxTemperature,
-        MinTemperature,
-        Thermostat,
-        FollowProgrammableOut63
-    }
-
     /// <summary>
     /// The NGTRX types are the plain ones with bit 7 set, the NGTRX flag of the personalization
     /// byte.
@@ -249,36 +72,6 @@ namespace GalleRex.Browsers.Villeggio
         H24NGTRX = 0xD0
     }
 
-    public enum RfSupervision
-    {
-        RfSupervisionOff,
-        RfSupervision30min,
-        RfSupervision90min,
-        RfSupervision3h,
-        RfSupervision12h,
-        RfSupervision24h
-    }
-
-    public enum UserFlagFast
-    {
-        EnableLearnedCode,
-        LearnedCodeFlag,
-        CodeSelection,
-        DenyArmAuth,
-        DenyDisarmAuth,
-        SimplyArmFor6ButtonKeypad,
-        EnableMaxSecurity,
-    }
-
-    public enum UserFlagSlow
-    {
-        KeyboardCodeOn,
-        BasicMaintenance,
-        NoSmsForArmAndDisarmEvent,
-        EnablePartialFromPit,
-        EnableUserAuthManagement,
-    }
-
     /// <summary>
     /// What a user has learnt, as the user page shows it; read from the user's flags and learnt
     /// code, not stored itself.
@@ -289,79 +82,6 @@ namespace GalleRex.Browsers.Villeggio
         Pit,
         Keypad,
         KeypadNGTRX
-    }
-
-    /// <summary>
-    /// Gaps at 13, 15 and 22 must stay; EcoArmAndDisarmOnSiren is 31, the highest bit of a 32-bit
-    /// field.
-    /// </summary>
-    public enum SystemFlag
-    {
-        DisableKeypadTamper,
-        ResetPeriodicCallTime,
-        BlockDialerAtShutdown,
-        SilenceKeyboard,
-        RepeatTamperOnGeneralAlarm,
-        DisablePhoneNumberEdit,
-        InternalSirenDisabled,
-        SupervisedSiren,
-        AntiscrambleKeyboard,
-        DetectRfInterference,
-        InvertProgrammableRele,
-        TemperatureEventToHistory,
-        DisableAutoDaylightSavingTime,
-        CustomBacklightEnabled = 14,
-        TeleAssistanceActive = 16,
-        InvertSendLogic = 17, //  VilEEPROM.h
-        SendAllInsDisinsArea = 18,
-        ShowTemperature = 19,
-        PanicOnSiren = 20,
-        FireGasFloodingOnSiren = 21,
-        YellowLedOffIfNoAnomalies = 23,
-        AntiscrambleOnTamper = 24,
-        RfInterferenceOnTamper = 25,
-        KeyOffForInactivity = 26,
-        ArmLedOffForInactivity = 27,
-        DisableSmsTeleinterrogation = 28,//  VilEEPROM.h
-        EnablePhysicalOut = 29,//  VilEEPROM.h
-        SirenEnabled24h = 30,//  VilEEPROM.h
-        EcoArmAndDisarmOnSiren = 31
-    }
-
-    /// <summary>
-    /// Numbered 0 to 19; adding past 19 continues the count.
-    /// </summary>
-    public enum SystemFlag2
-    {
-        HideDistanceOnGpsStatus,
-        ThermostatInSummerMode,
-        EnableFastArming,
-        DisableEchoOnRadioSirens,
-        GPSAlarmOnSiren,
-        AutoRestoreTemperatureControl,
-        EnableTempAB,
-        FastArmPressingSectorKeyTwice,
-        DisableInputTimeOnBuzzer,
-        HideTempIfRadioSens,
-        SendGpsCoordinates,
-        DoNotDisarmMaxSecurity,
-        OnBoardTempPriority,
-        SingleDinDon,
-        CancelAutoExclusionAtZoneReset, // 14
-        ShowOnLCDForActiveScenario, // 15
-        DisableAutoexclusionOnAnomaly, // 16
-        EnableGPRSInRoaming, // 17
-        DisableGreenLedForNotIntrusionAlarm, // 18
-        ExcludingTamper, // 19
-    }
-
-    /// <summary>
-    /// EnvironmentTempSensor is 0x70 (112).
-    /// </summary>
-    public enum TempRfCodeTypes
-    {
-        NotAcquired,
-        EnvironmentTempSensor = 0x70
     }
 
     /// <summary>
