@@ -1,8 +1,5 @@
 using GalleRex.Browsers.Modules.Pages;
 using GalleRex.Browsers.Villeggio;
-using GalleRex.Browsers.Modules.Pages.Settings.Modules;
-using GalleRex.Browsers.Dialogs.Villeggio;
-using GalleRex.Browsers.Properties;
 
 // Current zone configurations
 public class ZoneInfo

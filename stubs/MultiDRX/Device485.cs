@@ -69,6 +69,8 @@ namespace MultiDRX.Devices485
                     return new Devices.RiverTH(productName, address);
                 case "RiverRF":
                     return new Devices.River(productName, address);
+                case "Leda485":
+                    return new Devices.Siren485(productName, address);
                 default:
                     return new Device485(productName, address);
             }
@@ -116,6 +118,17 @@ namespace MultiDRX.Devices485.Devices
     public class RiverTH : River
     {
         public RiverTH(string productName, uint address)
+            : base(productName, address)
+        {
+        }
+    }
+
+    /// <summary>
+    /// A siren on the RS485 bus.
+    /// </summary>
+    public class Siren485 : Device485
+    {
+        public Siren485(string productName, uint address)
             : base(productName, address)
         {
         }

@@ -24,8 +24,8 @@ namespace GalleRex.Tests
             Assert.IsType<RiverTHSetup>(Add("RiverTH").Setup);
             Assert.IsType<River8RFSetup>(Add("RiverRF").Setup);
             Assert.IsType<SensoroneSetup>(Add("Tres").Setup);
-            Assert.IsType<ByteArray>(Add("Leda485").Setup);
-            Assert.IsType<ByteArray>(Add("PowerSupply485").Setup);
+            Assert.IsType<Siren485Setup>(Add("Leda485").Setup);
+            Assert.IsType<PowerSupply485Setup>(Add("PowerSupply485").Setup);
             Assert.Equal(8, ((RiverFastSetup)Add("RiverFastPlus").Setup).InputCount);
             Assert.Equal(4, ((RiverTHSetupBase)Add("RiverTH").Setup).InputCount);
         }

@@ -156,8 +156,8 @@ namespace GalleRex.Tests
         public void ConnectingShowsTheStatusAndDisconnectingTurnsThePageOff()
         {
             // The status page is one of the module's pages in the window's tabs.
-            Assert.Equal(new[] { "Zones", "Status" }, _form.PagesTab.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
-            Assert.Same(Page, _form.PagesTab.TabPages[1].Controls[0]);
+            Assert.Equal(new[] { "Zones", "RS485 modules", "Status" }, _form.PagesTab.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
+            Assert.Same(Page, _form.PagesTab.TabPages[_form.PagesTab.TabPages.Count - 1].Controls[0]);
             ZonePage zones = _form.Module.Pages.OfType<ZonePage>().Single();
             Assert.False(Page.Connected);
             Assert.False(zones.Connected);

@@ -12,7 +12,7 @@ namespace GalleRex
 {
     /// <summary>
     /// The main window's link to the panel: the Panel menu (connect, disconnect, read the setup
-    /// from the panel), the module's status page and the zone page's Connected.
+    /// from the panel), the module's status page and the Connected of the zone and RS485 pages.
     /// </summary>
     public partial class MainForm
     {
@@ -58,6 +58,7 @@ namespace GalleRex
             _readSetupMenu = new ToolStripMenuItem("&Read setup from the panel", null, (s, e) => ReadSetupFromPanel());
             _panelMenu.DropDownItems.AddRange(new ToolStripItem[] { _connectMenu, _disconnectMenu, _readSetupMenu });
             AddFirmwareUpdateMenu();
+            AddTresTestMenu();
             _menu.Items.Add(_panelMenu);
         }
 
@@ -150,6 +151,10 @@ namespace GalleRex
         {
             _statusPage.InitDevice485AnalogValuesForm(_module.Session != null ? _module.Session.Devices485 : null);
             foreach (ZonePage page in _module.Pages.OfType<ZonePage>())
+            {
+                page.Connected = _module.Session != null;
+            }
+            foreach (Device485Page page in _module.Pages.OfType<Device485Page>())
             {
                 page.Connected = _module.Session != null;
             }

@@ -29,8 +29,7 @@ namespace GalleRex.Browsers.Devices
         }
 
         /// <summary>
-        /// Types the module's setup bytes by its product; the siren and the power supply keep
-        /// plain bytes.
+        /// Types the module's setup bytes by its product.
         /// </summary>
         private static ByteArray CreateSetup(string productName, byte[] setup)
         {
@@ -48,6 +47,10 @@ namespace GalleRex.Browsers.Devices
                     return new RiverTHSetup(setup);
                 case "Tres":
                     return new SensoroneSetup(setup);
+                case "Leda485":
+                    return new Siren485Setup(setup);
+                case "PowerSupply485":
+                    return new PowerSupply485Setup(setup);
                 default:
                     return new ByteArray(setup);
             }

@@ -92,6 +92,7 @@ namespace GalleRex.Browsers.Villeggio
         private void CreatePages()
         {
             Pages.Add(new ZonePage(this));
+            Pages.Add(new Device485Page(this));
             Pages.Add(new StatusPage(this));
         }
 

@@ -6,10 +6,8 @@ using GalleRex.Browsers.Villeggio.Pages.CustomControls;
 using GalleRex.Localization;
 using MultiDRX;
 using MultiDRX.Devices485.Devices;
-using MultiDRX.FrameComponents;
 using GalleRex.Browsers.Modules;
 using GalleRex.Browsers.Modules.Pages;
-using GalleRex.Browsers.Plant;
 using GalleRex.Browsers.PlantManagement.Users;
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Villeggio.Bindings;
@@ -19,7 +17,6 @@ using GalleRex.Localization.Controls;
 using GalleRex.Forms;
 using GalleRex.Browsers.Villeggio.Properties;
 using System.Text;
-using GalleRex.Logging;
 
 namespace GalleRex.Browsers.Villeggio
 {

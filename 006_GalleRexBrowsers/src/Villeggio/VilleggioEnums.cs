@@ -113,13 +113,15 @@ namespace GalleRex.Browsers.Villeggio
     }
 
     /// <summary>
-    /// NoDevice is 0, so a zero stored value means no device on that slot.
+    /// NoDevice is 0, so a zero stored value means no device on that slot. RadioHeadNGTRX (3),
+    /// the NG-TRX radio gateway, is offered on DomoNGTRX panels only.
     /// </summary>
     public enum Device485Type
     {
         NoDevice,
         Siren485,
-        PowerSupply485
+        PowerSupply485,
+        RadioHeadNGTRX
     }
 
     public enum EN50131Flag

@@ -4,8 +4,10 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 {
     /// <summary>
     /// A row of a setup list, or a single object of setup options: its properties read and write
-    /// the setup's bytes and tell the bound controls when they change.
+    /// the setup's bytes and tell the bound controls when they change. Bindings write a value only
+    /// when it differs from the property's (ChangedValueTypeDescriptionProvider).
     /// </summary>
+    [TypeDescriptionProvider(typeof(ChangedValueTypeDescriptionProvider))]
     public abstract class VilleggioBindingItem : INotifyPropertyChanged, IVilleggioSetupItem
     {
         private VilleggioSetupV8 _setup;

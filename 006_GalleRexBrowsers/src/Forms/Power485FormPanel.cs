@@ -1,0 +1,169 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using GalleRex.Browsers.Devices;
+using GalleRex.Browsers.Devices.Device485Setup;
+using GalleRex.Browsers.Villeggio;
+
+namespace GalleRex.Browsers.Forms
+{
+    /// <summary>
+    /// The options of a power supply of the RS485 bus, written into its setup as they are changed.
+    /// Copy hands the power supply's setup to the page, which keeps it; Paste asks the page for
+    /// the setup copied, which it writes in with PasteConfiguration.
+    /// </summary>
+    public class Power485FormPanel : Form
+    {
+        #region Fields
+
+        private readonly Device485Item _device485;
+        private readonly CheckBox _batteryTest = new CheckBox();
+        private readonly CheckBox _signalMainsFailure = new CheckBox();
+        private readonly CheckBox _signalLowBattery = new CheckBox();
+        private readonly NumericUpDown _mainsFailureDelay = new NumericUpDown();
+        private bool _showing;
+
+        #endregion
+
+        #region Constructors
+
+        /// <param name="outputName">The name of the panel output the power supply follows.</param>
+        public Power485FormPanel(Device485Item device485, string outputName)
+        {
+            _device485 = device485;
+
+            Label outputLabel = new Label();
+            Label delayLabel = new Label();
+            Button copy = new Button();
+            Button paste = new Button();
+            Button close = new Button();
+
+            outputLabel.Location = new Point(12, 12);
+            outputLabel.Size = new Size(300, 20);
+            outputLabel.Text = VilleggioLocalization.getInstance().StringManager.GetString("P485_Output", outputName);
+            _batteryTest.Tag = "P485_BatteryTest";
+            _batteryTest.Location = new Point(12, 38);
+            _batteryTest.Size = new Size(300, 20);
+            _signalMainsFailure.Tag = "P485_SignalMainsFailure";
+            _signalMainsFailure.Location = new Point(12, 62);
+            _signalMainsFailure.Size = new Size(300, 20);
+            _signalLowBattery.Tag = "P485_SignalLowBattery";
+            _signalLowBattery.Location = new Point(12, 86);
+            _signalLowBattery.Size = new Size(300, 20);
+            delayLabel.Tag = "P485_MainsFailureDelay";
+            delayLabel.Location = new Point(12, 115);
+            delayLabel.Size = new Size(160, 20);
+            _mainsFailureDelay.Location = new Point(180, 112);
+            _mainsFailureDelay.Size = new Size(60, 20);
+            _mainsFailureDelay.Maximum = PowerSupply485Setup.MAINS_FAILURE_DELAY_MAXIMUM;
+            copy.Tag = "DV_CopySetup";
+            copy.Location = new Point(12, 149);
+            copy.Size = new Size(100, 23);
+            copy.Click += (sender, e) => OnCopySetup();
+            paste.Tag = "DV_PasteSetup";
+            paste.Location = new Point(118, 149);
+            paste.Size = new Size(100, 23);
+            paste.Click += (sender, e) => OnPasteSetup();
+            close.Tag = "GNR_Ok";
+            close.Text = "OK";
+            close.Location = new Point(247, 149);
+            close.Size = new Size(75, 23);
+            close.DialogResult = DialogResult.OK;
+
+            _batteryTest.CheckedChanged += (sender, e) => Write(() => Setup.BatteryTest = _batteryTest.Checked);
+            _signalMainsFailure.CheckedChanged += (sender, e) => Write(() => Setup.SignalMainsFailure = _signalMainsFailure.Checked);
+            _signalLowBattery.CheckedChanged += (sender, e) => Write(() => Setup.SignalLowBattery = _signalLowBattery.Checked);
+            _mainsFailureDelay.ValueChanged += (sender, e) => Write(() => Setup.MainsFailureDelay = (byte)_mainsFailureDelay.Value);
+
+            Tag = "P485_Title";
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new Size(334, 184);
+            AcceptButton = close;
+            Controls.AddRange(new Control[] { outputLabel, _batteryTest, _signalMainsFailure, _signalLowBattery, delayLabel, _mainsFailureDelay, copy, paste, close });
+            VilleggioLocalization.getInstance().StringManager.SetControlText(this);
+            Text += " " + device485.Device.Address;
+            ShowSetup();
+        }
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// The user copied the power supply's setup.
+        /// </summary>
+        public event EventHandler<CopySetupEventArgs> CopySetup;
+
+        /// <summary>
+        /// The user asked to paste the setup copied before.
+        /// </summary>
+        public event EventHandler PasteSetup;
+
+        #endregion
+
+        #region Methods
+
+        private PowerSupply485Setup Setup
+        {
+            get { return (PowerSupply485Setup)_device485.Setup; }
+        }
+
+        /// <summary>
+        /// Writes a power supply setup copied before into this one; null (nothing copied) does
+        /// nothing.
+        /// </summary>
+        public void PasteConfiguration(byte[] setup)
+        {
+            if (setup == null)
+            {
+                return;
+            }
+            _device485.Setup.SetBytes(0, setup);
+            ShowSetup();
+        }
+
+        private void OnCopySetup()
+        {
+            if (CopySetup != null)
+            {
+                CopySetup(this, new CopySetupEventArgs((byte[])_device485.Setup.Data.Clone()));
+            }
+        }
+
+        private void OnPasteSetup()
+        {
+            if (PasteSetup != null)
+            {
+                PasteSetup(this, EventArgs.Empty);
+            }
+        }
+
+        private void ShowSetup()
+        {
+            _showing = true;
+            _batteryTest.Checked = Setup.BatteryTest;
+            _signalMainsFailure.Checked = Setup.SignalMainsFailure;
+            _signalLowBattery.Checked = Setup.SignalLowBattery;
+            _mainsFailureDelay.Value = Setup.MainsFailureDelay;
+            _showing = false;
+        }
+
+        /// <summary>
+        /// A change of a control made by the user goes into the setup; the controls showing the
+        /// setup write nothing.
+        /// </summary>
+        private void Write(Action write)
+        {
+            if (!_showing)
+            {
+                write();
+            }
+        }
+
+        #endregion
+    }
+}

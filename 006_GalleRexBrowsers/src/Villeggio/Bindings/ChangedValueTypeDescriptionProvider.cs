@@ -1,0 +1,122 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+
+namespace GalleRex.Browsers.Villeggio.Bindings
+{
+    /// <summary>
+    /// Describes the properties of the setup rows and objects to the bindings so that a value
+    /// equal to the property's current one is not written. Mono's bindings write the value they
+    /// have just shown in a control back into the row (the control tells its change while the
+    /// binding sets it); for setters that act on the setup beyond the value (a River zone's type
+    /// picks the module again, Fast puts the default sensibility back) that write-back would
+    /// change the setup on a mere display.
+    /// </summary>
+    public class ChangedValueTypeDescriptionProvider : TypeDescriptionProvider
+    {
+        public ChangedValueTypeDescriptionProvider()
+            : base(TypeDescriptor.GetProvider(typeof(object)))
+        {
+        }
+
+        public override ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
+        {
+            return new ChangedValueTypeDescriptor(base.GetTypeDescriptor(objectType, instance));
+        }
+
+        private class ChangedValueTypeDescriptor : CustomTypeDescriptor
+        {
+            public ChangedValueTypeDescriptor(ICustomTypeDescriptor parent)
+                : base(parent)
+            {
+            }
+
+            public override PropertyDescriptorCollection GetProperties()
+            {
+                return Wrap(base.GetProperties());
+            }
+
+            public override PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+            {
+                return Wrap(base.GetProperties(attributes));
+            }
+
+            private static PropertyDescriptorCollection Wrap(PropertyDescriptorCollection properties)
+            {
+                return new PropertyDescriptorCollection(properties.Cast<PropertyDescriptor>().Select(p => (PropertyDescriptor)new ChangedValuePropertyDescriptor(p)).ToArray(), true);
+            }
+        }
+
+        private class ChangedValuePropertyDescriptor : PropertyDescriptor
+        {
+            private readonly PropertyDescriptor _property;
+
+            public ChangedValuePropertyDescriptor(PropertyDescriptor property)
+                : base(property)
+            {
+                _property = property;
+            }
+
+            public override Type ComponentType
+            {
+                get { return _property.ComponentType; }
+            }
+
+            public override bool IsReadOnly
+            {
+                get { return _property.IsReadOnly; }
+            }
+
+            public override Type PropertyType
+            {
+                get { return _property.PropertyType; }
+            }
+
+            public override bool CanResetValue(object component)
+            {
+                return _property.CanResetValue(component);
+            }
+
+            public override object GetValue(object component)
+            {
+                return _property.GetValue(component);
+            }
+
+            public override void ResetValue(object component)
+            {
+                _property.ResetValue(component);
+            }
+
+            /// <summary>
+            /// Writes the value only when it differs from the current one.
+            /// </summary>
+            public override void SetValue(object component, object value)
+            {
+                if (!Equals(_property.GetValue(component), value))
+                {
+                    _property.SetValue(component, value);
+                }
+            }
+
+            public override bool ShouldSerializeValue(object component)
+            {
+                return _property.ShouldSerializeValue(component);
+            }
+
+            public override void AddValueChanged(object component, EventHandler handler)
+            {
+                _property.AddValueChanged(component, handler);
+            }
+
+            public override void RemoveValueChanged(object component, EventHandler handler)
+            {
+                _property.RemoveValueChanged(component, handler);
+            }
+
+            public override bool SupportsChangeEvents
+            {
+                get { return _property.SupportsChangeEvents; }
+            }
+        }
+    }
+}

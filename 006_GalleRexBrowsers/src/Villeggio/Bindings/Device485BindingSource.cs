@@ -1,0 +1,16 @@
+using GalleRex.Browsers.Modules;
+
+namespace GalleRex.Browsers.Villeggio.Bindings
+{
+    class Device485BindingSource : VilleggioBindingSource
+    {
+        public Device485BindingSource(BrowserModule module)
+            : base(module)
+        { }
+
+        protected override IVilleggioSetupItem CreateDataSource()
+        {
+            return new Device485List((VilleggioSetupV8)Module.Setup);
+        }
+    }
+}
