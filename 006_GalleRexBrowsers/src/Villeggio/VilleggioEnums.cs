@@ -23,6 +23,18 @@ global using TempRfCodeTypes = GalleRex.Browsers.VilleggioV7.TempRfCodeTypes;
 namespace GalleRex.Browsers.Villeggio
 {
     /// <summary>
+    /// What a thermostat time slot (2 bits of ThermostatTimeSlots) selects: one of the setup's
+    /// temperatures ThermostatF1Temp to ThermostatF3Temp, or ThermostatNoFrostTemp.
+    /// </summary>
+    public enum ThermostatSelectorValues
+    {
+        F1,
+        F2,
+        F3,
+        NoFrost
+    }
+
+    /// <summary>
     /// The type byte of a keypad: SYSTEM is KeypadWrapper.SYSTEM_KEYPAD_CODE, and an I8 (3) has
     /// no area map of its own.
     /// </summary>
