@@ -12,16 +12,14 @@ namespace GalleRex.Browsers.Forms
     /// Copy hands the power supply's setup to the page, which keeps it; Paste asks the page for
     /// the setup copied, which it writes in with PasteConfiguration.
     /// </summary>
-    public class Power485FormPanel : Form
+    public class Power485FormPanel : Device485FormPanel
     {
         #region Fields
 
-        private readonly Device485Item _device485;
         private readonly CheckBox _batteryTest = new CheckBox();
         private readonly CheckBox _signalMainsFailure = new CheckBox();
         private readonly CheckBox _signalLowBattery = new CheckBox();
         private readonly NumericUpDown _mainsFailureDelay = new NumericUpDown();
-        private bool _showing;
 
         #endregion
 
@@ -29,8 +27,8 @@ namespace GalleRex.Browsers.Forms
 
         /// <param name="outputName">The name of the panel output the power supply follows.</param>
         public Power485FormPanel(Device485Item device485, string outputName)
+            : base(device485)
         {
-            _device485 = device485;
 
             Label outputLabel = new Label();
             Label delayLabel = new Label();
@@ -91,20 +89,6 @@ namespace GalleRex.Browsers.Forms
 
         #endregion
 
-        #region Events
-
-        /// <summary>
-        /// The user copied the power supply's setup.
-        /// </summary>
-        public event EventHandler<CopySetupEventArgs> CopySetup;
-
-        /// <summary>
-        /// The user asked to paste the setup copied before.
-        /// </summary>
-        public event EventHandler PasteSetup;
-
-        #endregion
-
         #region Methods
 
         private PowerSupply485Setup Setup
@@ -112,56 +96,12 @@ namespace GalleRex.Browsers.Forms
             get { return (PowerSupply485Setup)_device485.Setup; }
         }
 
-        /// <summary>
-        /// Writes a power supply setup copied before into this one; null (nothing copied) does
-        /// nothing.
-        /// </summary>
-        public void PasteConfiguration(byte[] setup)
+        protected override void ShowValues()
         {
-            if (setup == null)
-            {
-                return;
-            }
-            _device485.Setup.SetBytes(0, setup);
-            ShowSetup();
-        }
-
-        private void OnCopySetup()
-        {
-            if (CopySetup != null)
-            {
-                CopySetup(this, new CopySetupEventArgs((byte[])_device485.Setup.Data.Clone()));
-            }
-        }
-
-        private void OnPasteSetup()
-        {
-            if (PasteSetup != null)
-            {
-                PasteSetup(this, EventArgs.Empty);
-            }
-        }
-
-        private void ShowSetup()
-        {
-            _showing = true;
             _batteryTest.Checked = Setup.BatteryTest;
             _signalMainsFailure.Checked = Setup.SignalMainsFailure;
             _signalLowBattery.Checked = Setup.SignalLowBattery;
             _mainsFailureDelay.Value = Setup.MainsFailureDelay;
-            _showing = false;
-        }
-
-        /// <summary>
-        /// A change of a control made by the user goes into the setup; the controls showing the
-        /// setup write nothing.
-        /// </summary>
-        private void Write(Action write)
-        {
-            if (!_showing)
-            {
-                write();
-            }
         }
 
         #endregion

@@ -12,17 +12,15 @@ namespace GalleRex.Browsers.Forms
     /// hands the siren's setup to the page, which keeps it; Paste asks the page for the setup
     /// copied, which it writes in with PasteConfiguration.
     /// </summary>
-    public class Siren485FormPanel : Form
+    public class Siren485FormPanel : Device485FormPanel
     {
         #region Fields
 
-        private readonly Device485Item _device485;
         private readonly CheckBox _flashOnAlarm = new CheckBox();
         private readonly CheckBox _flashOnArming = new CheckBox();
         private readonly CheckBox _beepOnArming = new CheckBox();
         private readonly NumericUpDown _volume = new NumericUpDown();
         private readonly NumericUpDown _alarmTime = new NumericUpDown();
-        private bool _showing;
 
         #endregion
 
@@ -31,8 +29,8 @@ namespace GalleRex.Browsers.Forms
         /// <param name="output">The block of four panel outputs the siren follows, from 1 (outputs
         /// 1 to 4).</param>
         public Siren485FormPanel(Device485Item device485, byte output)
+            : base(device485)
         {
-            _device485 = device485;
 
             Label outputLabel = new Label();
             Label volumeLabel = new Label();
@@ -102,20 +100,6 @@ namespace GalleRex.Browsers.Forms
 
         #endregion
 
-        #region Events
-
-        /// <summary>
-        /// The user copied the siren's setup.
-        /// </summary>
-        public event EventHandler<CopySetupEventArgs> CopySetup;
-
-        /// <summary>
-        /// The user asked to paste the setup copied before.
-        /// </summary>
-        public event EventHandler PasteSetup;
-
-        #endregion
-
         #region Methods
 
         private Siren485Setup Setup
@@ -123,56 +107,13 @@ namespace GalleRex.Browsers.Forms
             get { return (Siren485Setup)_device485.Setup; }
         }
 
-        /// <summary>
-        /// Writes a siren setup copied before into this siren; null (nothing copied) does nothing.
-        /// </summary>
-        public void PasteConfiguration(byte[] setup)
+        protected override void ShowValues()
         {
-            if (setup == null)
-            {
-                return;
-            }
-            _device485.Setup.SetBytes(0, setup);
-            ShowSetup();
-        }
-
-        private void OnCopySetup()
-        {
-            if (CopySetup != null)
-            {
-                CopySetup(this, new CopySetupEventArgs((byte[])_device485.Setup.Data.Clone()));
-            }
-        }
-
-        private void OnPasteSetup()
-        {
-            if (PasteSetup != null)
-            {
-                PasteSetup(this, EventArgs.Empty);
-            }
-        }
-
-        private void ShowSetup()
-        {
-            _showing = true;
             _flashOnAlarm.Checked = Setup.FlashOnAlarm;
             _flashOnArming.Checked = Setup.FlashOnArming;
             _beepOnArming.Checked = Setup.BeepOnArming;
             _volume.Value = Setup.Volume;
             _alarmTime.Value = Setup.AlarmTime;
-            _showing = false;
-        }
-
-        /// <summary>
-        /// A change of a control made by the user goes into the setup; the controls showing the
-        /// setup write nothing.
-        /// </summary>
-        private void Write(Action write)
-        {
-            if (!_showing)
-            {
-                write();
-            }
         }
 
         #endregion
