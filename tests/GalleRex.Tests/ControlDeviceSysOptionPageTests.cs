@@ -178,6 +178,43 @@ namespace GalleRex.Tests
         }
 
         [Fact]
+        public void TheDialerPageTakesAPhoneNumberAndACustomSmsTextThatComeBackAfterSaveAndOpenAndRefusesLetters()
+        {
+            string file = Path.GetTempFileName();
+            RecordingMessageBox messages;
+            using (MainForm form = Show(VilleggioVersion.Domo, out messages))
+            {
+                DialerPage page = Page<DialerPage>(form);
+                form.PagesTab.SelectedTab = (TabPage)page.Parent;
+                Application.DoEvents();
+                List<string> titles = form.PagesTab.TabPages.Cast<TabPage>().Select(t => t.Text).ToList();
+                Assert.Equal(titles.IndexOf("System options") + 1, titles.IndexOf("Dialer"));
+                DataGridViewModule[] grids = ((SplitContainer)page.Controls[0]).Panel1.Controls.OfType<DataGridViewModule>().ToArray();
+                Assert.Equal(new[] { 23, 64 }, grids.Select(g => g.Rows.Count));
+                // The default address book is empty.
+                Assert.Equal(string.Empty, grids[0].Rows[22].Cells[0].FormattedValue);
+
+                UserActuatorSirenPageTests.Edit(grids[0], 1, "Number", "0039*12P3#");
+                UserActuatorSirenPageTests.Edit(grids[0], 2, "Number", "02 55");
+                Assert.Equal("A phone number takes up to 20 digits, * # or P.", messages.Messages.Single());
+                grids[0].CancelEdit();
+                UserActuatorSirenPageTests.Edit(grids[1], 2, "Message", "Alarm: garage!");
+                Assert.Equal(new byte[] { 0x00, 0x39, 0xA1, 0x2C, 0x3B }.Concat(Enumerable.Repeat((byte)0xFF, 5)), Data(form).PhoneNumber[1]);
+                Assert.Equal(Enumerable.Repeat((byte)0xFF, 10), Data(form).PhoneNumber[2]);
+                Assert.Equal("Alarm: garage!", Data(form).CustomSmsMessage[2]);
+
+                form.SaveSetup(file);
+                form.NewSetup(VilleggioVersion.Domo);
+                Assert.True(form.OpenSetup(file));
+                page = Page<DialerPage>(form);
+                grids = ((SplitContainer)page.Controls[0]).Panel1.Controls.OfType<DataGridViewModule>().ToArray();
+                Assert.Equal("0039*12P3#", grids[0].Rows[1].Cells[0].FormattedValue);
+                Assert.Equal("Alarm: garage!", grids[1].Rows[2].Cells[0].FormattedValue);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void AnIpAddressATimerAndTheWifiReachTheSetupAndComeBackAfterSaveAndOpen()
         {
             string file = Path.GetTempFileName();
@@ -293,12 +330,9 @@ namespace GalleRex.Tests
         }
 
         [Fact]
-        public void CustomSmsTextsArePackedInTheirOrderAndSurviveSaveAndOpenAndOthersAreRefused()
+        public void CustomSmsTextsArePackedInTheirOrderAndOthersAreRefused()
         {
-            string file = Path.GetTempFileName();
             BrowserVilleggio module = NewModule();
-            // No page shows the custom texts yet: they are edited through their binding source, as a
-            // bound control would.
             BindingSource source = (BindingSource)Activator.CreateInstance(
                 typeof(BrowserVilleggio).Assembly.GetType("GalleRex.Browsers.Villeggio.Bindings.DialerCustomSmsListBindingSource"), module);
             Action<int, string> write = (row, text) => System.ComponentModel.TypeDescriptor.GetProperties(source[row])["Message"].SetValue(source[row], text);
@@ -319,13 +353,6 @@ namespace GalleRex.Tests
             Assert.ThrowsAny<Exception>(() => write(19, new string('y', 60)));
             Assert.Equal(string.Empty, texts[1]);
             Assert.Equal(string.Empty, texts[19]);
-
-            module.SaveSetup(file);
-            module.NewSetup();
-            module.OpenSetup(file);
-            Assert.Equal("OK", ((VilleggioSetupDataV8)module.Setup.Setup).CustomSmsMessage[2]);
-            Assert.Equal("OK", System.ComponentModel.TypeDescriptor.GetProperties(source[2])["Message"].GetValue(source[2]));
-            File.Delete(file);
         }
     }
 }

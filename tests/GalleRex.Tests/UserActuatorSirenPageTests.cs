@@ -85,7 +85,7 @@ namespace GalleRex.Tests
         /// <summary>
         /// Edits the cell as the user does: the text typed, or the check box ticked, then leaves it.
         /// </summary>
-        private static void Edit(DataGridView grid, int row, string property, object value)
+        internal static void Edit(DataGridView grid, int row, string property, object value)
         {
             grid.CurrentCell = grid.Rows[row].Cells[Column(grid, property).Index];
             grid.BeginEdit(true);

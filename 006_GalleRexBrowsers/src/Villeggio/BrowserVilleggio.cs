@@ -97,6 +97,7 @@ namespace GalleRex.Browsers.Villeggio
             Pages.Add(new SirenPage(this));
             Pages.Add(new ControlDevicePage(this));
             Pages.Add(new SysOptionPage(this));
+            Pages.Add(new DialerPage(this));
             Pages.Add(new Device485Page(this));
             Pages.Add(new StatusPage(this));
         }

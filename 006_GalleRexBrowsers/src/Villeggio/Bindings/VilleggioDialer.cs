@@ -1,4 +1,5 @@
 using System.Linq;
+using GalleRex.Utilities;
 using GalleRex.Browsers.Devices.ByteArraySections;
 
 namespace GalleRex.Browsers.Villeggio.Bindings
@@ -83,8 +84,35 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             set
             {
                 if (!CustomSmsMessageWrapper.CheckMessage(value))
-                    throw new System.ArgumentException(VilleggioLocalization.getInstance().StringManager.GetString("DP_InvalidSmsCharacter"), "Message");
+                    throw new System.ArgumentException(VilleggioLocalization.getInstance().StringManager.GetString("DP_InvalidSmsCharacter"));
                 SetupData.CustomSmsMessage[(byte)Index] = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A number of the dialer's address book (DialerPhoneNumberList): entry Index of PhoneNumber,
+    /// up to 20 digits, * # or P, two to a byte.
+    /// </summary>
+    internal class VilleggioDialerPhoneNumber : VilleggioBindingItem
+    {
+        public VilleggioDialerPhoneNumber(VilleggioSetupV8 data, int index)
+            : base(data, index)
+        {
+        }
+
+        /// <summary>
+        /// A number with other characters, or longer than 20, is refused with ArgumentException.
+        /// </summary>
+        public string Number
+        {
+            get { return BcdUtilities.BcdToString(SetupData.PhoneNumber[Index], (int)VilleggioSetupDataV8.PHONE_NR_LENGTH, BCDTextBoxMode.PhoneNumber); }
+            set
+            {
+                value = value ?? string.Empty;
+                if (value.Length > VilleggioSetupDataV8.PHONE_NR_LENGTH || !BcdUtilities.ValidateTextValue(value, BCDTextBoxMode.PhoneNumber))
+                    throw new System.ArgumentException(VilleggioLocalization.getInstance().StringManager.GetString("DP_InvalidPhoneNumber"));
+                SetupData.PhoneNumber[Index] = BcdUtilities.StringToBcd(value, (int)VilleggioSetupDataV8.PHONE_NR_LENGTH, BCDTextBoxMode.PhoneNumber);
             }
         }
     }
