@@ -9,6 +9,7 @@ using GalleRex.Browsers.Villeggio.Pages.CustomControls;
 using GalleRex.Forms;
 using MultiDRX.Controls;
 using Xunit;
+using static GalleRex.Tests.MainWindow;
 
 namespace GalleRex.Tests
 {
@@ -19,47 +20,6 @@ namespace GalleRex.Tests
     /// </summary>
     public class ControlDeviceSysOptionPageTests
     {
-        /// <summary>
-        /// Records every message of the module instead of showing it.
-        /// </summary>
-        private class RecordingMessageBox : MessageBoxManaged
-        {
-            public readonly List<string> Messages = new List<string>();
-
-            public RecordingMessageBox(BrowserVilleggio module) : base(null, module.StringManager) { }
-
-            public override DialogResult ShowMessage(IWin32Window owner, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
-            {
-                Messages.Add(text);
-                return DialogResult.OK;
-            }
-        }
-
-        private static MainForm Show(VilleggioVersion model, out RecordingMessageBox messages)
-        {
-            MainForm form = new MainForm(model, "en");
-            form.Show();
-            Application.DoEvents();
-            messages = new RecordingMessageBox(form.Module);
-            form.Module.ManagedMsgBox = messages;
-            return form;
-        }
-
-        private static T Page<T>(MainForm form)
-        {
-            return form.Module.Pages.OfType<T>().Single();
-        }
-
-        private static T Find<T>(Control page, string name) where T : Control
-        {
-            return (T)page.Controls.Find(name, true).Single();
-        }
-
-        private static TabControl Tabs(ControlDevicePage page)
-        {
-            return ((SplitContainer)page.Controls[0]).Panel2.Controls.OfType<TabControl>().Single();
-        }
-
         /// <summary>
         /// The keypad grid, the one with the pertinence sector column; null on the models without it.
         /// </summary>
@@ -83,11 +43,6 @@ namespace GalleRex.Tests
             ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
             Application.DoEvents();
             return control;
-        }
-
-        private static VilleggioSetupDataV8 Data(MainForm form)
-        {
-            return (VilleggioSetupDataV8)form.Module.Setup.Setup;
         }
 
         /// <summary>
@@ -185,20 +140,18 @@ namespace GalleRex.Tests
             using (MainForm form = Show(VilleggioVersion.Domo, out messages))
             {
                 DialerPage page = Page<DialerPage>(form);
-                form.PagesTab.SelectedTab = (TabPage)page.Parent;
-                Application.DoEvents();
                 List<string> titles = form.PagesTab.TabPages.Cast<TabPage>().Select(t => t.Text).ToList();
                 Assert.Equal(titles.IndexOf("System options") + 1, titles.IndexOf("Dialer"));
-                DataGridViewModule[] grids = ((SplitContainer)page.Controls[0]).Panel1.Controls.OfType<DataGridViewModule>().ToArray();
+                DataGridViewModule[] grids = Grids(page);
                 Assert.Equal(new[] { 23, 64 }, grids.Select(g => g.Rows.Count));
                 // The default address book is empty.
                 Assert.Equal(string.Empty, grids[0].Rows[22].Cells[0].FormattedValue);
 
-                UserActuatorSirenPageTests.Edit(grids[0], 1, "Number", "0039*12P3#");
-                UserActuatorSirenPageTests.Edit(grids[0], 2, "Number", "02 55");
+                Edit(grids[0], 1, "Number", "0039*12P3#");
+                Edit(grids[0], 2, "Number", "02 55");
                 Assert.Equal("A phone number takes up to 20 digits, * # or P.", messages.Messages.Single());
                 grids[0].CancelEdit();
-                UserActuatorSirenPageTests.Edit(grids[1], 2, "Message", "Alarm: garage!");
+                Edit(grids[1], 2, "Message", "Alarm: garage!");
                 Assert.Equal(new byte[] { 0x00, 0x39, 0xA1, 0x2C, 0x3B }.Concat(Enumerable.Repeat((byte)0xFF, 5)), Data(form).PhoneNumber[1]);
                 Assert.Equal(Enumerable.Repeat((byte)0xFF, 10), Data(form).PhoneNumber[2]);
                 Assert.Equal("Alarm: garage!", Data(form).CustomSmsMessage[2]);
@@ -206,8 +159,7 @@ namespace GalleRex.Tests
                 form.SaveSetup(file);
                 form.NewSetup(VilleggioVersion.Domo);
                 Assert.True(form.OpenSetup(file));
-                page = Page<DialerPage>(form);
-                grids = ((SplitContainer)page.Controls[0]).Panel1.Controls.OfType<DataGridViewModule>().ToArray();
+                grids = Grids(Page<DialerPage>(form));
                 Assert.Equal("0039*12P3#", grids[0].Rows[1].Cells[0].FormattedValue);
                 Assert.Equal("Alarm: garage!", grids[1].Rows[2].Cells[0].FormattedValue);
             }

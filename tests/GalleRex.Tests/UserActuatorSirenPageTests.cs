@@ -11,6 +11,7 @@ using GalleRex.Browsers.VilleggioV7;
 using GalleRex.Forms;
 using GalleRex.Localization.Controls;
 using Xunit;
+using static GalleRex.Tests.MainWindow;
 
 namespace GalleRex.Tests
 {
@@ -20,118 +21,6 @@ namespace GalleRex.Tests
     /// </summary>
     public class UserActuatorSirenPageTests
     {
-        /// <summary>
-        /// Records every message of the module instead of showing it.
-        /// </summary>
-        private class RecordingMessageBox : MessageBoxManaged
-        {
-            public readonly List<string> Messages = new List<string>();
-
-            public RecordingMessageBox(BrowserVilleggio module) : base(null, module.StringManager) { }
-
-            public override DialogResult ShowMessage(IWin32Window owner, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
-            {
-                Messages.Add(text);
-                return DialogResult.OK;
-            }
-        }
-
-        private static MainForm Show(VilleggioVersion model, out RecordingMessageBox messages)
-        {
-            MainForm form = new MainForm(model, "en");
-            form.Show();
-            Application.DoEvents();
-            messages = new RecordingMessageBox(form.Module);
-            form.Module.ManagedMsgBox = messages;
-            return form;
-        }
-
-        /// <summary>
-        /// Brings the page's tab to the front of the main window and gives the page.
-        /// </summary>
-        private static T Page<T>(MainForm form) where T : ModulePage
-        {
-            T page = (T)form.Module.Pages.Single(p => p is T);
-            form.PagesTab.SelectedIndex = form.Module.Pages.IndexOf(page);
-            Application.DoEvents();
-            return page;
-        }
-
-        private static DataGridViewModule[] Grids(Control page)
-        {
-            return ((SplitContainer)page.Controls[0]).Panel1.Controls.OfType<DataGridViewModule>().ToArray();
-        }
-
-        private static TabControl Tabs(Control page)
-        {
-            return ((SplitContainer)page.Controls[0]).Panel2.Controls.OfType<TabControl>().Single();
-        }
-
-        private static T Find<T>(Control page, string name) where T : Control
-        {
-            return (T)page.Controls.Find(name, true).Single();
-        }
-
-        private static DataGridViewColumn Column(DataGridView grid, string property)
-        {
-            return grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == property);
-        }
-
-        private static object Cell(DataGridView grid, int row, string property)
-        {
-            return grid.Rows[row].Cells[Column(grid, property).Index].FormattedValue;
-        }
-
-        /// <summary>
-        /// Edits the cell as the user does: the text typed, or the check box ticked, then leaves it.
-        /// </summary>
-        internal static void Edit(DataGridView grid, int row, string property, object value)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[Column(grid, property).Index];
-            grid.BeginEdit(true);
-            if (value is bool)
-                ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = value;
-            else
-                grid.EditingControl.Text = (string)value;
-            grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();
-            Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Runs the action, answering each window it opens over the main window with answer (the
-        /// window, and how many came before) as the user would.
-        /// </summary>
-        private static void Answering(MainForm form, Action<Form, int> answer, Action action)
-        {
-            int count = 0;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != form && f.Visible);
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    answer(dialog, count++);
-                    timer.Start();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
-        private static VilleggioSetupDataV8 Data(MainForm form)
-        {
-            return (VilleggioSetupDataV8)form.Module.Setup.Setup;
-        }
-
         [Theory]
         [InlineData(VilleggioVersion.Domo, new[] { "Codes and options", "Areas", "Remote action (keys 1 and 2)", "Remote action (partial keys 1 and 2)" })]
         [InlineData(VilleggioVersion.DomoNGTRX, new[] { "Codes and options", "Areas", "Remote action (keys 1 and 2)", "Remote action (partial keys 1 and 2)", "NG-TRX" })]

@@ -8,6 +8,7 @@ using GalleRex.Browsers.VilleggioV7;
 using GalleRex.Forms;
 using GalleRex.Localization.Controls;
 using Xunit;
+using static GalleRex.Tests.MainWindow;
 
 namespace GalleRex.Tests
 {
@@ -17,84 +18,6 @@ namespace GalleRex.Tests
     /// </summary>
     public class ZonePageTests
     {
-        /// <summary>
-        /// Records every message of the module instead of showing it, and answers Yes or No.
-        /// </summary>
-        private class RecordingMessageBox : MessageBoxManaged
-        {
-            public readonly List<string> Messages = new List<string>();
-            public DialogResult Answer = DialogResult.No;
-
-            public RecordingMessageBox(BrowserVilleggio module) : base(null, module.StringManager) { }
-
-            public override DialogResult ShowMessage(IWin32Window owner, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
-            {
-                Messages.Add(text);
-                return Answer;
-            }
-        }
-
-        private static MainForm Show(VilleggioVersion model, out RecordingMessageBox messages)
-        {
-            MainForm form = new MainForm(model, "en");
-            form.Show();
-            Application.DoEvents();
-            messages = new RecordingMessageBox(form.Module);
-            form.Module.ManagedMsgBox = messages;
-            return form;
-        }
-
-        private static ZonePage Page(MainForm form)
-        {
-            return (ZonePage)form.Module.Pages.Single(p => p is ZonePage);
-        }
-
-        /// <summary>
-        /// The page's grids in the order the page made them: general, areas, then the model's.
-        /// </summary>
-        private static DataGridViewModule[] Grids(ZonePage page)
-        {
-            return ((SplitContainer)page.Controls[0]).Panel1.Controls.OfType<DataGridViewModule>().ToArray();
-        }
-
-        private static TabControl Tabs(ZonePage page)
-        {
-            return ((SplitContainer)page.Controls[0]).Panel2.Controls.OfType<TabControl>().Single();
-        }
-
-        private static DataGridViewColumn Column(DataGridView grid, string property)
-        {
-            return grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == property);
-        }
-
-        /// <summary>
-        /// Types the text in the cell as the user does, and leaves the cell.
-        /// </summary>
-        private static void Type(DataGridView grid, int row, string property, string text)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[Column(grid, property).Index];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();
-            Application.DoEvents();
-        }
-
-        private static void Tick(DataGridView grid, int row, string property, bool value)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[Column(grid, property).Index];
-            grid.BeginEdit(true);
-            ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = value;
-            grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();
-            Application.DoEvents();
-        }
-
-        private static VilleggioSetupDataV8 Data(MainForm form)
-        {
-            return (VilleggioSetupDataV8)form.Module.Setup.Setup;
-        }
-
         [Theory]
         [InlineData(VilleggioVersion.Domo, 64, new[] { "General", "Areas", "Radio", "Serial" }, true)]
         [InlineData(VilleggioVersion.DomoNGTRX, 64, new[] { "General", "Areas", "Radio", "Serial", "NG-TRX" }, true)]
@@ -109,7 +32,7 @@ namespace GalleRex.Tests
                 form.NewSetup(model);
 
                 Assert.Equal("Zones", form.PagesTab.TabPages[0].Text);
-                ZonePage page = Page(form);
+                ZonePage page = Page<ZonePage>(form);
                 Assert.Same(page, form.PagesTab.TabPages[0].Controls[0]);
                 Assert.Equal(tabs, Tabs(page).TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
                 DataGridViewModule[] grids = Grids(page);
@@ -130,15 +53,15 @@ namespace GalleRex.Tests
             RecordingMessageBox messages;
             using (MainForm form = Show(VilleggioVersion.Domo, out messages))
             {
-                DataGridViewModule[] grids = Grids(Page(form));
+                DataGridViewModule[] grids = Grids(Page<ZonePage>(form));
                 Assert.False(form.Module.Setup.IsModified);
 
-                Type(grids[0], 3, "Name", "Garage");
-                Type(grids[0], 3, "Type", "Balanced");
-                Tick(grids[0], 5, "Delayed", true);
+                Edit(grids[0], 3, "Name", "Garage");
+                Edit(grids[0], 3, "Type", "Balanced");
+                Edit(grids[0], 5, "Delayed", true);
                 int sectors = Data(form).InputGroup.GetAreaAsBool(2, 0, Data(form).SectorPerAreaValue).Length;
                 string area = string.Join(" ", Enumerable.Range(0, sectors).Select(i => i == 1 ? "2" : "_"));
-                Type(grids[1], 2, "Area1", area);
+                Edit(grids[1], 2, "Area1", area);
 
                 Assert.Empty(messages.Messages);
                 Assert.True(form.Module.Setup.IsModified);
@@ -156,7 +79,7 @@ namespace GalleRex.Tests
                 Assert.NotEqual("Garage", Data(form).InputName[3].Value);
                 Assert.True(form.OpenSetup(file));
 
-                grids = Grids(Page(form));
+                grids = Grids(Page<ZonePage>(form));
                 Assert.Equal("Garage", grids[0].Rows[3].Cells[Column(grids[0], "Name").Index].FormattedValue);
                 Assert.Equal("Balanced", grids[0].Rows[3].Cells[Column(grids[0], "Type").Index].FormattedValue);
                 Assert.Equal(true, grids[0].Rows[5].Cells[Column(grids[0], "Delayed").Index].Value);
@@ -187,21 +110,21 @@ namespace GalleRex.Tests
             RecordingMessageBox messages;
             using (MainForm form = Show(VilleggioVersion.Domo, out messages))
             {
-                DataGridViewModule[] grids = Grids(Page(form));
+                DataGridViewModule[] grids = Grids(Page<ZonePage>(form));
                 byte maxAlarm = Data(form).InputMaxAlarm[0];
 
                 // Out of the column's 0 to 15.
-                Type(grids[0], 0, "MaxAlarm", "20");
+                Edit(grids[0], 0, "MaxAlarm", "20");
                 Assert.Equal("The value must be from 0 to 15.", messages.Messages.Single());
                 Assert.Equal(maxAlarm, Data(form).InputMaxAlarm[0]);
                 grids[0].CancelEdit();
 
                 // A zone can't be put in AND with a zone already in AND with another.
-                Type(grids[0], 0, "Name", "Hall");
-                Type(grids[0], 1, "Name", "Kitchen");
-                Page(form).BindingZone[0].InputAnd = 2;
+                Edit(grids[0], 0, "Name", "Hall");
+                Edit(grids[0], 1, "Name", "Kitchen");
+                Page<ZonePage>(form).BindingZone[0].InputAnd = 2;
                 messages.Messages.Clear();
-                Type(grids[0], 3, "InputAnd", "Hall");
+                Edit(grids[0], 3, "InputAnd", "Hall");
                 Assert.Equal("The chosen zone is already in AND with another zone.", messages.Messages.Single());
                 Assert.Equal(0, Data(form).InputAnd[3]);
                 Assert.Equal(2, Data(form).InputAnd[0]);
@@ -214,26 +137,26 @@ namespace GalleRex.Tests
             RecordingMessageBox messages;
             using (MainForm form = Show(VilleggioVersion.Domo, out messages))
             {
-                DataGridViewModule general = Grids(Page(form))[0];
+                DataGridViewModule general = Grids(Page<ZonePage>(form))[0];
                 DataGridViewColumn and = Column(general, "InputAnd");
-                Page(form).BindingZone[4].Delayed = !Page(form).BindingZone[4].Delayed;
-                bool advancedDelayed = Page(form).BindingZone[4].Delayed;
+                Page<ZonePage>(form).BindingZone[4].Delayed = !Page<ZonePage>(form).BindingZone[4].Delayed;
+                bool advancedDelayed = Page<ZonePage>(form).BindingZone[4].Delayed;
 
                 // No keeps advanced mode and the setting.
                 form.SetAdvancedMode(false);
                 Assert.Single(messages.Messages);
                 Assert.True(form.Module.IsAdvancedOperationMode);
                 Assert.True(and.Visible);
-                Assert.Equal(advancedDelayed, Page(form).BindingZone[4].Delayed);
+                Assert.Equal(advancedDelayed, Page<ZonePage>(form).BindingZone[4].Delayed);
 
                 // Yes puts the setting back to the default and goes to base mode.
                 messages.Answer = DialogResult.Yes;
                 form.SetAdvancedMode(false);
                 Assert.False(form.Module.IsAdvancedOperationMode);
-                Assert.False(Page(form).IsAdvancedOperationMode);
+                Assert.False(Page<ZonePage>(form).IsAdvancedOperationMode);
                 Assert.False(and.Visible);
-                Assert.NotEqual(advancedDelayed, Page(form).BindingZone[4].Delayed);
-                Assert.True(Page(form).IsBaseOperationModeCompatible);
+                Assert.NotEqual(advancedDelayed, Page<ZonePage>(form).BindingZone[4].Delayed);
+                Assert.True(Page<ZonePage>(form).IsBaseOperationModeCompatible);
 
                 // Back to advanced mode asks nothing; a compatible setup goes to base mode unasked.
                 messages.Messages.Clear();
@@ -261,7 +184,7 @@ namespace GalleRex.Tests
                     form.LanguageMenu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Test").PerformClick();
 
                     Assert.Equal("Zonen", form.PagesTab.TabPages[0].Text);
-                    Assert.Equal("Naam", Grids(Page(form))[0].Columns[0].HeaderText);
+                    Assert.Equal("Naam", Grids(Page<ZonePage>(form))[0].Columns[0].HeaderText);
                     Assert.Equal("Naam", form.Controls.Find("lblZoneName", true).Single().Text);
                 }
                 finally
@@ -279,8 +202,8 @@ namespace GalleRex.Tests
             RecordingMessageBox messages;
             using (MainForm form = Show(VilleggioVersion.DomoNGTRX, out messages))
             {
-                Control setupText = Page(form).Controls.Find("tbDeviceSetupNGTRX", true).Single();
-                TabControl tabs = Tabs(Page(form));
+                Control setupText = Page<ZonePage>(form).Controls.Find("tbDeviceSetupNGTRX", true).Single();
+                TabControl tabs = Tabs(Page<ZonePage>(form));
                 tabs.SelectedIndex = tabs.TabPages.Count - 1;
                 Application.DoEvents();
                 Assert.False(setupText.Visible);
