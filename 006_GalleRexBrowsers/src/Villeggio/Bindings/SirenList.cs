@@ -4,17 +4,12 @@ using GalleRex.Browsers.Devices;
 namespace GalleRex.Browsers.Villeggio.Bindings
 {
     /// <summary>
-    /// The radio sirens of the setup, one row per siren (SIREN_COUNT). Rows cannot be added or
-    /// removed.
+    /// The radio sirens of the setup, one row per siren (SIREN_COUNT).
     /// </summary>
-    public class SirenList : VilleggioBinding<VilleggioSiren>
+    public class SirenList : RadioSirenAndActuatorList<VilleggioSiren>
     {
         #region Events
 
-        /// <summary>
-        /// A siren changed in the setup.
-        /// </summary>
-        public event EventHandler ItemChanged;
         /// <summary>
         /// The NG-TRX setting or information of a siren changed in the setup.
         /// </summary>
@@ -23,33 +18,11 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         #endregion
 
         public SirenList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData)
-            : base(data)
+            : base(data, VilleggioSetupDataV8.SIREN_COUNT, i => new VilleggioSiren(data, defaultData, i))
         {
-            for (int i = 0; i < VilleggioSetupDataV8.SIREN_COUNT; i++)
-            {
-                Add(new VilleggioSiren(data, defaultData, i));
-            }
-            AllowNew = false;
-            AllowRemove = false;
         }
 
         #region Methods
-
-        /// <summary>
-        /// After a new siren and actuator code every radio siren and actuator has to be learnt
-        /// again: all of them are deleted.
-        /// </summary>
-        public void DeleteAllRadioSirenAndActuator()
-        {
-            for (int i = 0; i < VilleggioSetupDataV8.SIREN_COUNT; i++)
-            {
-                SetupData.RadioSirenZone.SetConnected(i, false);
-            }
-            for (int i = 0; i < VilleggioSetupDataV8.ACTUATOR_COUNT; i++)
-            {
-                SetupData.ActuatorZone.SetConnected(i, false);
-            }
-        }
 
         /// <summary>
         /// Subscribes the siren sections of the new setup.
@@ -58,19 +31,10 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             base.OnSetupChanged();
 
-            SetupData.RadioSirenName.OnElementModified += (section, index) => OnSirenChanged(index, "Name");
+            SetupData.RadioSirenName.OnElementModified += (section, index) => OnItemChanged(index, "Name");
             SetupData.RadioSirenZone.OnElementModified += RadioSirenZone_OnElementModified;
             SetupData.PeripheralNGTRXConfig.OnElementModified += (section, index) => OnSirenOptionNGTRXChanged(index, "SupervisorIntervalNGTRX");
             SetupData.InfoPeripheralNGTRX.OnElementModified += (section, index) => OnSirenOptionNGTRXChanged(index, "SirenModelNGTRX");
-        }
-
-        private void OnSirenChanged(int index, string propertyName)
-        {
-            if (index < Count)
-            {
-                this[index].OnNotifyPropertyChanged(propertyName);
-                Raise(ItemChanged);
-            }
         }
 
         /// <summary>
@@ -78,7 +42,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         /// </summary>
         private void RadioSirenZone_OnElementModified(ByteArraySection section, int index)
         {
-            OnSirenChanged(index, "Connected");
+            OnItemChanged(index, "Connected");
             Raise(SirenOptionNGTRXChanged);
         }
 

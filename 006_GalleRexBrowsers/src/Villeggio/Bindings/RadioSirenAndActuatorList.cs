@@ -1,0 +1,53 @@
+using System;
+
+namespace GalleRex.Browsers.Villeggio.Bindings
+{
+    /// <summary>
+    /// What the radio siren and actuator lists share: their rows are learnt with the one
+    /// siren/actuator code, and a row changed in the setup raises ItemChanged. Rows cannot be
+    /// added or removed.
+    /// </summary>
+    public abstract class RadioSirenAndActuatorList<T> : VilleggioBinding<T> where T : VilleggioBindingItem
+    {
+        /// <summary>
+        /// A row changed in the setup.
+        /// </summary>
+        public event EventHandler ItemChanged;
+
+        protected RadioSirenAndActuatorList(VilleggioSetupV8 data, uint count, Func<int, T> createRow)
+            : base(data)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                Add(createRow(i));
+            }
+            AllowNew = false;
+            AllowRemove = false;
+        }
+
+        /// <summary>
+        /// After a new siren and actuator code every radio siren and actuator has to be learnt
+        /// again: all of them are deleted.
+        /// </summary>
+        public void DeleteAllRadioSirenAndActuator()
+        {
+            for (int i = 0; i < VilleggioSetupDataV8.SIREN_COUNT; i++)
+            {
+                SetupData.RadioSirenZone.SetConnected(i, false);
+            }
+            for (int i = 0; i < VilleggioSetupDataV8.ACTUATOR_COUNT; i++)
+            {
+                SetupData.ActuatorZone.SetConnected(i, false);
+            }
+        }
+
+        protected void OnItemChanged(int index, string propertyName)
+        {
+            if (index < Count)
+            {
+                this[index].OnNotifyPropertyChanged(propertyName);
+                Raise(ItemChanged);
+            }
+        }
+    }
+}
