@@ -210,6 +210,13 @@ namespace GalleRex.Tests
             Assert.Equal("Siren", grid.Rows[1].Cells["Type"].FormattedValue);
             Assert.Equal((byte)6, grid.Rows[1].Cells["Address"].Value);
             Assert.Equal(new byte[] { 0x03, 4, 3 }, Module485("Leda485", 6).Setup.Data);
+
+            // An edit of the module's own setup alone is a change of the setup to save.
+            Assert.False(_form.Module.Setup.IsModified);
+            Select(grid, 1);
+            ClickForDialog<Siren485FormPanel>("buttonSiren485Form", dialog => Control<CheckBox>(dialog, "S485_FlashOnAlarm").Checked = false);
+            Assert.Equal(new byte[] { 0x02, 4, 3 }, Module485("Leda485", 6).Setup.Data);
+            Assert.True(_form.Module.Setup.IsModified);
         }
 
         [Fact]

@@ -16,7 +16,13 @@ namespace GalleRex.Browsers.Devices
         {
             _device = device;
             _setup = CreateSetup(device.ProductName, setup);
+            _setup.Modified += (sender, e) => IsModified = true;
         }
+
+        /// <summary>
+        /// True once a write has changed the module's setup since it was loaded or saved.
+        /// </summary>
+        public bool IsModified { get; set; }
 
         public Device485 Device
         {

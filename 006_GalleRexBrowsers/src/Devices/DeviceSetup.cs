@@ -79,11 +79,11 @@ namespace GalleRex.Browsers.Devices
         }
 
         /// <summary>
-        /// True once a write has changed the image since it was loaded or saved.
+        /// True once a write has changed the image or a module's setup since it was loaded or saved.
         /// </summary>
         public bool IsModified
         {
-            get { return _isModified; }
+            get { return _isModified || _devices485.Exists(d => d.IsModified); }
         }
 
         public virtual string IniFileDefaultName
@@ -144,6 +144,7 @@ namespace GalleRex.Browsers.Devices
                     Convert.ToBase64String(d.Setup.Data)))))).Save(fileName);
 
             _isModified = false;
+            _devices485.ForEach(d => d.IsModified = false);
         }
 
         /// <summary>
