@@ -1,6 +1,8 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using GalleRex.Browsers.Devices;
+using GalleRex.Browsers.Villeggio;
 
 namespace GalleRex.Browsers.Forms
 {
@@ -42,6 +44,45 @@ namespace GalleRex.Browsers.Forms
         #endregion
 
         #region Methods
+
+        /// <summary>
+        /// Lays the dialog out: the option controls, then Copy, Paste and OK at buttonsTop; the
+        /// title (titleKey) with the module's address; the setup shown.
+        /// </summary>
+        protected void LayOut(string titleKey, int buttonsTop, params Control[] options)
+        {
+            Button copy = new Button();
+            Button paste = new Button();
+            Button close = new Button();
+
+            copy.Tag = "DV_CopySetup";
+            copy.Location = new Point(12, buttonsTop);
+            copy.Size = new Size(100, 23);
+            copy.Click += (sender, e) => OnCopySetup();
+            paste.Tag = "DV_PasteSetup";
+            paste.Location = new Point(118, buttonsTop);
+            paste.Size = new Size(100, 23);
+            paste.Click += (sender, e) => OnPasteSetup();
+            close.Tag = "GNR_Ok";
+            close.Text = "OK";
+            close.Location = new Point(247, buttonsTop);
+            close.Size = new Size(75, 23);
+            close.DialogResult = DialogResult.OK;
+
+            Tag = titleKey;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new Size(334, buttonsTop + 35);
+            AcceptButton = close;
+            Controls.AddRange(options);
+            Controls.AddRange(new Control[] { copy, paste, close });
+            VilleggioLocalization.getInstance().StringManager.SetControlText(this);
+            Text += " " + _device485.Device.Address;
+            ShowSetup();
+        }
 
         /// <summary>
         /// Writes a setup copied before into this module; null (nothing copied) does nothing.

@@ -32,9 +32,6 @@ namespace GalleRex.Browsers.Forms
 
             Label outputLabel = new Label();
             Label delayLabel = new Label();
-            Button copy = new Button();
-            Button paste = new Button();
-            Button close = new Button();
 
             outputLabel.Location = new Point(12, 12);
             outputLabel.Size = new Size(300, 20);
@@ -54,37 +51,13 @@ namespace GalleRex.Browsers.Forms
             _mainsFailureDelay.Location = new Point(180, 112);
             _mainsFailureDelay.Size = new Size(60, 20);
             _mainsFailureDelay.Maximum = PowerSupply485Setup.MAINS_FAILURE_DELAY_MAXIMUM;
-            copy.Tag = "DV_CopySetup";
-            copy.Location = new Point(12, 149);
-            copy.Size = new Size(100, 23);
-            copy.Click += (sender, e) => OnCopySetup();
-            paste.Tag = "DV_PasteSetup";
-            paste.Location = new Point(118, 149);
-            paste.Size = new Size(100, 23);
-            paste.Click += (sender, e) => OnPasteSetup();
-            close.Tag = "GNR_Ok";
-            close.Text = "OK";
-            close.Location = new Point(247, 149);
-            close.Size = new Size(75, 23);
-            close.DialogResult = DialogResult.OK;
 
             _batteryTest.CheckedChanged += (sender, e) => Write(() => Setup.BatteryTest = _batteryTest.Checked);
             _signalMainsFailure.CheckedChanged += (sender, e) => Write(() => Setup.SignalMainsFailure = _signalMainsFailure.Checked);
             _signalLowBattery.CheckedChanged += (sender, e) => Write(() => Setup.SignalLowBattery = _signalLowBattery.Checked);
             _mainsFailureDelay.ValueChanged += (sender, e) => Write(() => Setup.MainsFailureDelay = (byte)_mainsFailureDelay.Value);
 
-            Tag = "P485_Title";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(334, 184);
-            AcceptButton = close;
-            Controls.AddRange(new Control[] { outputLabel, _batteryTest, _signalMainsFailure, _signalLowBattery, delayLabel, _mainsFailureDelay, copy, paste, close });
-            VilleggioLocalization.getInstance().StringManager.SetControlText(this);
-            Text += " " + device485.Device.Address;
-            ShowSetup();
+            LayOut("P485_Title", 149, outputLabel, _batteryTest, _signalMainsFailure, _signalLowBattery, delayLabel, _mainsFailureDelay);
         }
 
         #endregion

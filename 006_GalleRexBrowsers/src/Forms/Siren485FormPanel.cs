@@ -35,9 +35,6 @@ namespace GalleRex.Browsers.Forms
             Label outputLabel = new Label();
             Label volumeLabel = new Label();
             Label alarmTimeLabel = new Label();
-            Button copy = new Button();
-            Button paste = new Button();
-            Button close = new Button();
 
             outputLabel.Location = new Point(12, 12);
             outputLabel.Size = new Size(300, 20);
@@ -64,19 +61,6 @@ namespace GalleRex.Browsers.Forms
             _alarmTime.Size = new Size(60, 20);
             _alarmTime.Minimum = Siren485Setup.ALARM_TIME_MINIMUM;
             _alarmTime.Maximum = Siren485Setup.ALARM_TIME_MAXIMUM;
-            copy.Tag = "DV_CopySetup";
-            copy.Location = new Point(12, 175);
-            copy.Size = new Size(100, 23);
-            copy.Click += (sender, e) => OnCopySetup();
-            paste.Tag = "DV_PasteSetup";
-            paste.Location = new Point(118, 175);
-            paste.Size = new Size(100, 23);
-            paste.Click += (sender, e) => OnPasteSetup();
-            close.Tag = "GNR_Ok";
-            close.Text = "OK";
-            close.Location = new Point(247, 175);
-            close.Size = new Size(75, 23);
-            close.DialogResult = DialogResult.OK;
 
             _flashOnAlarm.CheckedChanged += (sender, e) => Write(() => Setup.FlashOnAlarm = _flashOnAlarm.Checked);
             _flashOnArming.CheckedChanged += (sender, e) => Write(() => Setup.FlashOnArming = _flashOnArming.Checked);
@@ -84,18 +68,7 @@ namespace GalleRex.Browsers.Forms
             _volume.ValueChanged += (sender, e) => Write(() => Setup.Volume = (byte)_volume.Value);
             _alarmTime.ValueChanged += (sender, e) => Write(() => Setup.AlarmTime = (byte)_alarmTime.Value);
 
-            Tag = "S485_Title";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(334, 210);
-            AcceptButton = close;
-            Controls.AddRange(new Control[] { outputLabel, _flashOnAlarm, _flashOnArming, _beepOnArming, volumeLabel, _volume, alarmTimeLabel, _alarmTime, copy, paste, close });
-            VilleggioLocalization.getInstance().StringManager.SetControlText(this);
-            Text += " " + device485.Device.Address;
-            ShowSetup();
+            LayOut("S485_Title", 175, outputLabel, _flashOnAlarm, _flashOnArming, _beepOnArming, volumeLabel, _volume, alarmTimeLabel, _alarmTime);
         }
 
         #endregion
