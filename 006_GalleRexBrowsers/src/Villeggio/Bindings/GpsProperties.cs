@@ -210,13 +210,8 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 ByteArraySection[] defaults = _default.Sections;
                 for (int i = 0; i < sections.Length; i++)
                 {
-                    byte[] bytes = sections[i].GetBytes(0, sections[i].Length);
-                    byte[] defaultBytes = defaults[i].GetBytes(0, defaults[i].Length);
-                    for (int b = 0; b < bytes.Length; b++)
-                    {
-                        if (bytes[b] != defaultBytes[b])
-                            return false;
-                    }
+                    if (!SameBytes(sections[i], defaults[i]))
+                        return false;
                 }
                 return HideDistanceOnGpsStatus == _default.HideDistanceOnGpsStatus &&
                     GPSAlarmOnSiren == _default.GPSAlarmOnSiren &&
@@ -229,7 +224,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 ByteArraySection[] defaults = _default.Sections;
                 for (int i = 0; i < sections.Length; i++)
                 {
-                    sections[i].SetBytes(0, defaults[i].GetBytes(0, defaults[i].Length));
+                    CopyBytes(sections[i], defaults[i]);
                 }
                 HideDistanceOnGpsStatus = _default.HideDistanceOnGpsStatus;
                 GPSAlarmOnSiren = _default.GPSAlarmOnSiren;

@@ -48,18 +48,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             SetupData.ScenarioFlag.SetFlag(index, flag, value);
         }
-
-        private static bool SameBytes(ByteArraySection section, ByteArraySection defaultSection)
-        {
-            byte[] bytes = section.GetBytes(0, section.Length);
-            byte[] defaultBytes = defaultSection.GetBytes(0, defaultSection.Length);
-            for (int i = 0; i < bytes.Length; i++)
-            {
-                if (bytes[i] != defaultBytes[i])
-                    return false;
-            }
-            return true;
-        }
         #endregion
 
         #region Properties

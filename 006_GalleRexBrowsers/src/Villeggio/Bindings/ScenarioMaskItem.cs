@@ -119,23 +119,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             set { SetupData.ControlDeviceFlag.SetPredefScenario(_flagIndex, value); }
         }
 
-        private static bool SameBytes(ByteArraySection section, ByteArraySection defaultSection)
-        {
-            byte[] bytes = section.GetBytes(0, section.Length);
-            byte[] defaultBytes = defaultSection.GetBytes(0, defaultSection.Length);
-            for (int i = 0; i < bytes.Length; i++)
-            {
-                if (bytes[i] != defaultBytes[i])
-                    return false;
-            }
-            return true;
-        }
-
-        private static void CopyBytes(ByteArraySection section, ByteArraySection defaultSection)
-        {
-            section.SetBytes(0, defaultSection.GetBytes(0, defaultSection.Length));
-        }
-
         /// <summary>
         /// True when the device's masks and flags hold their defaults; setting true puts them back.
         /// </summary>

@@ -74,17 +74,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         /// </summary>
         public override bool IsBaseOperationModeCompatible
         {
-            get
-            {
-                byte[] bytes = Bytes;
-                byte[] defaultBytes = _default.Bytes;
-                for (int i = 0; i < bytes.Length; i++)
-                {
-                    if (bytes[i] != defaultBytes[i])
-                        return false;
-                }
-                return true;
-            }
+            get { return SameBytes(SetupData.SelectionSectorButtons, _default.SetupData.SelectionSectorButtons); }
             set
             {
                 if (value)

@@ -1,4 +1,6 @@
 using System.ComponentModel;
+using System.Linq;
+using GalleRex.Browsers.Devices;
 
 namespace GalleRex.Browsers.Villeggio.Bindings
 {
@@ -67,6 +69,22 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             get { return true; }
             set { }
+        }
+
+        /// <summary>
+        /// True when the section holds the same bytes as its twin in the default setup.
+        /// </summary>
+        protected static bool SameBytes(ByteArraySection section, ByteArraySection defaultSection)
+        {
+            return section.GetBytes(0, section.Length).SequenceEqual(defaultSection.GetBytes(0, defaultSection.Length));
+        }
+
+        /// <summary>
+        /// Writes the bytes of the section's twin in the default setup over it.
+        /// </summary>
+        protected static void CopyBytes(ByteArraySection section, ByteArraySection defaultSection)
+        {
+            section.SetBytes(0, defaultSection.GetBytes(0, defaultSection.Length));
         }
 
         /// <summary>
