@@ -111,7 +111,28 @@ namespace GalleRex.Tests
                 ShowControl<CustomCheckBoxListControl>(form, page, "chkPermRcArea1").Values = chosen;
                 ShowControl<CustomCheckBoxListControl>(form, page, "chkPropBkArea2").Values = chosen;
 
+                // The address typed in the box beside the grid, taken when the box is left; then
+                // the address typed in the grid, left for another row while still edited.
+                DataGridViewModule grid = KeypadGrid(page);
+                CustomNumericUpDown address = ShowControl<CustomNumericUpDown>(form, page, "numControlDeviceAddress");
+                address.Focus();
+                address.Text = "7";
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[1].Cells["Address"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "3";
+                grid.NotifyCurrentCellDirty(true);
+                grid.CurrentCell = grid.Rows[0].Cells["Name"];
+                Application.DoEvents();
+                // Pertinence area 2 of keypad 1, then to the second row as a click does.
+                Find<CheckBoxListControl>(page, "chkControlDevicePertinenceAreas").Values = new[] { false, true };
+                grid.CurrentCell = grid.Rows[1].Cells["Name"];
+                Application.DoEvents();
+
                 Assert.Empty(messages.Messages);
+                Assert.Equal(7, Data(form).Keypad[0].Address);
+                Assert.Equal(3, Data(form).Keypad[1].Address);
+                Assert.Equal(new[] { false, true }, Data(form).Keypad[0].Map);
                 Assert.Equal("Hall", Data(form).KeypadName[0]);
                 // The remote controls' permission mask is mask 17, the board keypad's proposal mask 0;
                 // sector s of area a is bit a * sectors + s.
@@ -125,6 +146,8 @@ namespace GalleRex.Tests
                 Assert.True(form.OpenSetup(file));
 
                 Assert.Equal("Hall", KeypadGrid(page).Rows[0].Cells["Name"].FormattedValue);
+                Assert.Equal(new object[] { "7", "3" }, new[] { Cell(KeypadGrid(page), 0, "Address"), Cell(KeypadGrid(page), 1, "Address") });
+                Assert.Equal(new[] { false, true }, Data(form).Keypad[0].Map);
                 Assert.Equal(chosen, Find<CustomCheckBoxListControl>(page, "chkPermRcArea1").Values);
                 Assert.Equal(chosen, Find<CustomCheckBoxListControl>(page, "chkPropBkArea2").Values);
                 Assert.Contains(Printed(page), row => row == "Area 2: " + Find<CustomCheckBoxListControl>(page, "chkPropBkArea2").CheckBoxValues);

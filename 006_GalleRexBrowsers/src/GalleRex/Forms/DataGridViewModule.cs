@@ -158,6 +158,18 @@ namespace GalleRex.Forms
             }
         }
 
+        /// <summary>
+        /// A pending edit is committed before the cell to make current is taken: under Mono a
+        /// commit that resets the bound list rebuilds the rows, and the cell taken before it
+        /// would no longer be in the grid.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (IsCurrentCellInEditMode && (CurrentCell.ColumnIndex != columnIndex || CurrentCell.RowIndex != rowIndex) && !EndEdit())
+                return false;
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
         protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
         {
             base.OnRowPostPaint(e);

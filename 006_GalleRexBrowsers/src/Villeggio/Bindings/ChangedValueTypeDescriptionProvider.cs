@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Linq;
 
@@ -88,13 +89,14 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             }
 
             /// <summary>
-            /// Writes the value only when it differs from the current one.
+            /// Writes the value only when it differs from the current one; arrays (a check list's
+            /// values) differ when an element does.
             /// </summary>
             public override void SetValue(object component, object value)
             {
-                if (!Equals(_property.GetValue(component), value))
+                if (!StructuralComparisons.StructuralEqualityComparer.Equals(_property.GetValue(component), value))
                 {
-                    _property.SetValue(component, value);
+                    VilleggioBindingItem.WriteValue(_property, component, value);
                 }
             }
 

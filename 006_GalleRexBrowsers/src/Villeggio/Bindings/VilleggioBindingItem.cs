@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using GalleRex.Browsers.Devices;
@@ -14,6 +16,13 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     {
         private VilleggioSetupV8 _setup;
         private readonly int _index;
+
+        /// <summary>
+        /// The items that told all their values changed while a binding writes a value; null when
+        /// no write runs.
+        /// </summary>
+        [ThreadStatic]
+        private static List<VilleggioBindingItem> _changedWhileWriting;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -95,8 +104,42 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
         }
 
+        /// <summary>
+        /// A binding's write of a property. An item that tells all its values changed during the
+        /// write tells it once the write ends: under Mono a list that tells so makes its grid
+        /// rebuild the rows, and the grid would lose the cell whose value it is committing.
+        /// </summary>
+        internal static void WriteValue(PropertyDescriptor property, object component, object value)
+        {
+            if (_changedWhileWriting != null)
+            {
+                property.SetValue(component, value);
+                return;
+            }
+            _changedWhileWriting = new List<VilleggioBindingItem>();
+            try
+            {
+                property.SetValue(component, value);
+            }
+            finally
+            {
+                List<VilleggioBindingItem> changed = _changedWhileWriting;
+                _changedWhileWriting = null;
+                foreach (VilleggioBindingItem item in changed)
+                {
+                    item.OnNotifyPropertyChanged(string.Empty);
+                }
+            }
+        }
+
         public void OnNotifyPropertyChanged(string propertyName)
         {
+            if (_changedWhileWriting != null && propertyName.Length == 0)
+            {
+                if (!_changedWhileWriting.Contains(this))
+                    _changedWhileWriting.Add(this);
+                return;
+            }
             if (PropertyChanged != null)
             {
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));

@@ -89,7 +89,9 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
             {
                 throw new FormatException(VilleggioLocalization.getInstance().StringManager.GetString("GNR_ValueOutOfRange", NumericColumn.Minimum, NumericColumn.Maximum));
             }
-            return Convert.ChangeType(number, ValueType ?? typeof(int), CultureInfo.InvariantCulture);
+            // The number takes the type of the property the column is bound to, which Mono leaves out of ValueType.
+            PropertyDescriptor bound = DataGridView.DataSource == null ? null : DataGridView.BindingContext[DataGridView.DataSource, DataGridView.DataMember].GetItemProperties().Find(OwningColumn.DataPropertyName, false);
+            return Convert.ChangeType(number, bound != null ? bound.PropertyType : ValueType ?? typeof(int), CultureInfo.InvariantCulture);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using GalleRex.Localization.Controls;
 
 namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
@@ -33,6 +34,17 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
                 Text = VilleggioLocalization.getInstance().StringManager.GetString(_tag);
             else
                 base.UpdateEditText();
+        }
+
+        /// <summary>
+        /// The typed text is taken before the box is validated, so a binding updated on
+        /// validation writes what the user typed, as on .NET (Mono may not count the first
+        /// keystroke as an edit and leave the text untaken).
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            ValidateEditText();
+            base.OnValidating(e);
         }
 
         protected override void Dispose(bool disposing)
