@@ -166,7 +166,7 @@ namespace GalleRex.Tests
                 List<string> titles = form.PagesTab.TabPages.Cast<TabPage>().Select(t => t.Text).ToList();
                 Assert.Equal(titles.IndexOf("System options") + 1, titles.IndexOf("Dialer"));
                 DataGridViewModule[] grids = Grids(page);
-                Assert.Equal(new[] { 23, 64 }, grids.Select(g => g.Rows.Count));
+                Assert.Equal(new[] { 23, 64, 216 }, grids.Select(g => g.Rows.Count));
                 // The default address book is empty.
                 Assert.Equal(string.Empty, grids[0].Rows[22].Cells[0].FormattedValue);
 
@@ -187,6 +187,85 @@ namespace GalleRex.Tests
                 Assert.Equal("Alarm: garage!", grids[1].Rows[2].Cells[0].FormattedValue);
             }
             File.Delete(file);
+        }
+
+        /// <summary>
+        /// The row of the dialer event named name.
+        /// </summary>
+        private static int EventRow(DataGridView events, string name)
+        {
+            return events.Rows.Cast<DataGridViewRow>().Single(r => (string)Cell(events, r.Index, "Name") == name).Index;
+        }
+
+        [Fact]
+        public void TwoDialerEventsTakeTheirChannelNumbersAndTextThroughSaveAndOpenAndBaseModePutsAnAdvancedOnlyEventBack()
+        {
+            string file = Path.GetTempFileName();
+            RecordingMessageBox messages;
+            using (MainForm form = Show(VilleggioVersion.Domo, out messages))
+            {
+                DataGridViewModule events = Grids(Page<DialerPage>(form))[2];
+                Edit(events, 0, "FastFormatCanal", "3");
+                Edit(events, 0, "PhoneNumberBitmap", "1 _ 3 _ _ _ _ _ _ _ _ _ _ _ _ _");
+                Edit(events, 0, "Message", "5");
+                // The last event, 221, is an entry of the second tables.
+                int last = EventRow(events, "Event 221");
+                Edit(events, last, "Type", "Contact ID (decimal)");
+                Edit(events, last, "Canal", "7");
+                Edit(events, last, "PhoneNumberBitmap", "_ 2 _ _ _ _ _ _ _ _ _ _ _ _ _ 16");
+                Edit(events, EventRow(events, "Event 218"), "Canal", "4");
+
+                Assert.Empty(messages.Messages);
+                Assert.Equal(new byte[] { 3, 0 }, Data(form).DigitalDialerEvent[0]);
+                Assert.Equal(new byte[] { 0x05, 0x00, 5 }, Data(form).PhoneDialerEvent[0]);
+                Assert.Equal(new byte[] { 0, 7 }, Data(form).DigitalDialerEvent2[15]);
+                Assert.Equal(new byte[] { 0x02, 0x80, 0 }, Data(form).PhoneDialerEvent2[15]);
+                // The protocol is the panel's: every event shows it, and the Fast Format channel
+                // does not apply under Contact ID.
+                Assert.Equal("Contact ID (decimal)", Cell(events, 0, "Type"));
+                Assert.Equal("-", Cell(events, 0, "FastFormatCanal"));
+
+                form.SaveSetup(file);
+
+                // Event 218 only stands in advanced mode: base mode asks, then puts it back.
+                messages.Answer = DialogResult.Yes;
+                form.SetAdvancedMode(false);
+                Assert.Single(messages.Messages);
+                Assert.False(form.Module.IsAdvancedOperationMode);
+                Assert.Equal(new byte[] { 0, 0 }, Data(form).DigitalDialerEvent2[13]);
+                Assert.DoesNotContain(events.Rows.Cast<DataGridViewRow>(), r => (string)Cell(events, r.Index, "Name") == "Event 218");
+
+                // Opened in base mode, the file's events are back, those base mode hides too.
+                Assert.True(form.OpenSetup(file));
+                Assert.Equal(new object[] { "Contact ID (decimal)", "1 _ 3 _ _ _ _ _ _ _ _ _ _ _ _ _", "5" },
+                    new[] { Cell(events, 0, "Type"), Cell(events, 0, "PhoneNumberBitmap"), Cell(events, 0, "Message") });
+                Assert.Equal(new object[] { "7", "None" }, new[] { Cell(events, EventRow(events, "Event 221"), "Canal"), Cell(events, EventRow(events, "Event 221"), "Message") });
+                form.SetAdvancedMode(true);
+                Assert.Equal("4", Cell(events, EventRow(events, "Event 218"), "Canal"));
+            }
+            File.Delete(file);
+        }
+
+        [Theory]
+        [InlineData(VilleggioVersion.Domo, 216, 189, "Event 33", "Event 220")]
+        [InlineData(VilleggioVersion.Compact, 145, 125, "Event 65", "Event 213")]
+        public void TheDialerListsTheEventsOfTheModelAndBaseModeOnlyTheBasicOnes(VilleggioVersion model, int advanced, int basic, string thirtyThird, string beforeLast)
+        {
+            RecordingMessageBox messages;
+            using (MainForm form = Show(model, out messages))
+            {
+                DataGridViewModule events = Grids(Page<DialerPage>(form))[2];
+                Assert.Equal(advanced, events.Rows.Count);
+                Assert.Equal(thirtyThird, Cell(events, 32, "Name"));
+                Assert.Equal(beforeLast, Cell(events, advanced - 2, "Name"));
+
+                form.SetAdvancedMode(false);
+                Assert.Empty(messages.Messages);
+                Assert.Equal(basic, events.Rows.Count);
+                Assert.DoesNotContain(events.Rows.Cast<DataGridViewRow>(), r => (string)Cell(events, r.Index, "Name") == "Event 132");
+                form.SetAdvancedMode(true);
+                Assert.Equal(advanced, events.Rows.Count);
+            }
         }
 
         [Fact]

@@ -3,6 +3,7 @@ global using CalendarFlag = GalleRex.Browsers.VilleggioV7.CalendarFlag;
 global using CalendarFunction = GalleRex.Browsers.VilleggioV7.CalendarFunction;
 global using CallFlag = GalleRex.Browsers.VilleggioV7.CallFlag;
 global using ControlDeviceFlag = GalleRex.Browsers.VilleggioV7.ControlDeviceFlag;
+global using DigitalProcotol = GalleRex.Browsers.VilleggioV7.DigitalProcotol;
 global using ScenarioType = GalleRex.Browsers.VilleggioV7.ScenarioType;
 global using ScenarioFlag = GalleRex.Browsers.VilleggioV7.ScenarioFlag;
 global using LogicEquation = GalleRex.Browsers.VilleggioV7.LogicEquation;

@@ -35,7 +35,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 		{
             _villeggioVersion = villeggioVersion;
             // Walks event indexes 0 to 220. The list position of an event equals its index only
-            // when no earlier index was skipped, which the handlers below rely on.
+            // when no earlier index was skipped; the handlers below find rows by event index.
             for (int i = 0; i < 221; i++)
             {
                 // Compact and CompactNGTRX skip indexes 32 to 63. The second test covers 96 to
@@ -129,42 +129,38 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             SetupData.PhoneDialerEvent.OnElementModified += new IndexedElementModifiedEventHandler(PhoneDialerEvent_OnElementModified);
             SetupData.DigitalDialerEvent2.OnElementModified += new IndexedElementModifiedEventHandler(DigitalDialerEvent2_OnElementModified);
             SetupData.PhoneDialerEvent2.OnElementModified += new IndexedElementModifiedEventHandler(PhoneDialerEvent2_OnElementModified);
+            // The rows base mode hides take the setup too.
+            foreach (VilleggioDialer dialer in _advancedDialer)
+                dialer.Setup = Setup;
+        }
+
+        /// <summary>
+        /// Tells the row of the event, where the list shows it, that the properties changed: a
+        /// row's position is not its event index once an earlier index is left out.
+        /// </summary>
+        private void Notify(int eventIndex, params string[] properties)
+        {
+            foreach (VilleggioDialer dialer in Items)
+            {
+                if (dialer.Index == eventIndex)
+                {
+                    foreach (string property in properties)
+                        dialer.OnNotifyPropertyChanged(property);
+                }
+            }
         }
 
         void PhoneDialerEvent2_OnElementModified(ByteArraySection section, int index)
         {
-            if (_villeggioVersion == VilleggioVersion.Compact || _villeggioVersion == VilleggioVersion.CompactNGTRX)
-            {
-                // Maps a second-bank element to its list position: element 5 maps to 210 on full
-                // models and, on Compact models, 64 lower to skip the missing entries, so element
-                // 5 maps to 146.
-                this[(int)(index+210-5-64)].OnNotifyPropertyChanged("PhoneNumberBitmap");
-                this[(int)(index+210-5-64)].OnNotifyPropertyChanged("Message");
-            }
-            else
-            {
-                this[(int)(index+210-5)].OnNotifyPropertyChanged("PhoneNumberBitmap");
-                this[(int)(index+210-5)].OnNotifyPropertyChanged("Message");
-            }
+            // Second-bank element 5 is event 210, on every model.
+            Notify(index + 210 - 5, "PhoneNumberBitmap", "Message");
             if (OnDialerListChanged != null)
                 OnDialerListChanged(this, EventArgs.Empty);
         }
 
         void DigitalDialerEvent2_OnElementModified(ByteArraySection section, int index)
         {
-            if (_villeggioVersion == VilleggioVersion.Compact || _villeggioVersion == VilleggioVersion.CompactNGTRX)
-            {
-                this[(int)(index + 210 - 5 - 64)].OnNotifyPropertyChanged("Type");
-                this[(int)(index + 210 - 5 - 64)].OnNotifyPropertyChanged("Canal");
-                this[(int)(index + 210 - 5 - 64)].OnNotifyPropertyChanged("FastFormatCanal");
-            }
-            else
-            {
-                this[(int)(index + 210 - 5)].OnNotifyPropertyChanged("Type");
-                this[(int)(index + 210 - 5)].OnNotifyPropertyChanged("Canal");
-                this[(int)(index + 210 - 5)].OnNotifyPropertyChanged("FastFormatCanal");
-            }
-            
+            Notify(index + 210 - 5, "Type", "Canal", "FastFormatCanal");
             if (OnDialerListChanged != null)
                 OnDialerListChanged(this, EventArgs.Empty);
         }
@@ -186,21 +182,19 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             }
             else
             {
-                // From element 199 on, the shared rows at positions 199 to 205 are refreshed
-                // together; this return also skips DialerListChanged.
+                // From element 199 on, the rows of events 199 to 205 are refreshed together; this
+                // return also skips DialerListChanged.
                 if (index >= 199)
                 {
                     for (int i = 199; i <= 205; i++)
                     {
-                        this[i].OnNotifyPropertyChanged("PhoneNumberBitmap");
-                        this[i].OnNotifyPropertyChanged("Message");
+                        Notify(i, "PhoneNumberBitmap", "Message");
                     }
                     return;
                 }
                 else
                 {
-                    this[index].OnNotifyPropertyChanged("PhoneNumberBitmap");
-                    this[index].OnNotifyPropertyChanged("Message");
+                    Notify(index, "PhoneNumberBitmap", "Message");
                 }
             }
             if (OnDialerListChanged != null)
@@ -241,17 +235,13 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                         {
                             for (int i = 199; i <= 205; i++)
                             {
-                                this[i].OnNotifyPropertyChanged("Type");
-                                this[i].OnNotifyPropertyChanged("Canal");
-                                this[i].OnNotifyPropertyChanged("FastFormatCanal");
+                                Notify(i, "Type", "Canal", "FastFormatCanal");
                             }
                             return;
                         }
                         else
                         {
-                            this[index].OnNotifyPropertyChanged("Type");
-                            this[index].OnNotifyPropertyChanged("Canal");
-                            this[index].OnNotifyPropertyChanged("FastFormatCanal");
+                            Notify(index, "Type", "Canal", "FastFormatCanal");
                         }
                         break;
                     }

@@ -22,14 +22,128 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         }
 
         /// <summary>
+        /// The digital, phone and GSM tables that hold the event in a setup.
+        /// </summary>
+        private ArrayIndexedSection[] Tables(VilleggioSetupDataV8 data)
+        {
+            if (Index < VilleggioSetupDataV8.DIALER_EVENT_COUNT)
+                return new ArrayIndexedSection[] { data.DigitalDialerEvent, data.PhoneDialerEvent, data.GsmDialerEvent };
+            return new ArrayIndexedSection[] { data.DigitalDialerEvent2, data.PhoneDialerEvent2, data.GsmDialerEvent2 };
+        }
+
+        /// <summary>
+        /// The entry of the event in its tables.
+        /// </summary>
+        private int TableIndex
+        {
+            get { return Index < VilleggioSetupDataV8.DIALER_EVENT_COUNT ? Index : Index - SECOND_TABLE_OFFSET; }
+        }
+
+        /// <summary>
         /// The three settings of the event in a setup.
         /// </summary>
         private byte[][] Settings(VilleggioSetupDataV8 data)
         {
-            if (Index < VilleggioSetupDataV8.DIALER_EVENT_COUNT)
-                return new[] { data.DigitalDialerEvent[Index], data.PhoneDialerEvent[Index], data.GsmDialerEvent[Index] };
-            int index = Index - SECOND_TABLE_OFFSET;
-            return new[] { data.DigitalDialerEvent2[index], data.PhoneDialerEvent2[index], data.GsmDialerEvent2[index] };
+            ArrayIndexedSection[] tables = Tables(data);
+            return new[] { tables[0][TableIndex], tables[1][TableIndex], tables[2][TableIndex] };
+        }
+
+        /// <summary>
+        /// Writes byte offset of the event's entry in table (0 digital, 1 phone).
+        /// </summary>
+        private void SetEntryByte(int table, int offset, byte value)
+        {
+            byte[] entry = Tables(SetupData)[table][TableIndex];
+            entry[offset] = value;
+            Tables(SetupData)[table][TableIndex] = entry;
+        }
+
+        /// <summary>
+        /// The program holds no table of event names: the event is named by its number, from 1.
+        /// </summary>
+        public string Name
+        {
+            get { return VilleggioLocalization.getInstance().StringManager.GetString("DP_Event", Index + 1); }
+        }
+
+        /// <summary>
+        /// The protocol of the digital dialer. Guess: it is the panel's, in CallFlag (DigitalProtocol
+        /// set: Contact ID, else Fast Format; ContactIdType set: hexadecimal codes), so every
+        /// event shows it and setting it on one sets it for all, as DialerList refreshes them.
+        /// </summary>
+        public DigitalProcotol Type
+        {
+            get
+            {
+                if (!SetupData.CallFlag[CallFlag.DigitalProtocol])
+                    return DigitalProcotol.FastFormat;
+                return SetupData.CallFlag[CallFlag.ContactIdType] ? DigitalProcotol.ContactHex : DigitalProcotol.ContactDec;
+            }
+            set
+            {
+                SetupData.CallFlag[CallFlag.DigitalProtocol] = value != DigitalProcotol.FastFormat;
+                SetupData.CallFlag[CallFlag.ContactIdType] = value == DigitalProcotol.ContactHex;
+            }
+        }
+
+        /// <summary>
+        /// The Contact ID channel the event is sent on, 0 for none; -1 (not applicable) under Fast
+        /// Format. Guess: byte 1 of the event's 2-byte digital-dialer entry.
+        /// </summary>
+        public int Canal
+        {
+            get { return Type == DigitalProcotol.FastFormat ? -1 : Tables(SetupData)[0][TableIndex][1]; }
+            set { SetEntryByte(0, 1, (byte)value); }
+        }
+
+        /// <summary>
+        /// The Fast Format channel (1 to 8) the event is sent on, 0 for none; -1 (not applicable)
+        /// under Contact ID. Guess: byte 0 of the event's digital-dialer entry.
+        /// </summary>
+        public int FastFormatCanal
+        {
+            get { return Type == DigitalProcotol.FastFormat ? Tables(SetupData)[0][TableIndex][0] : -1; }
+            set { SetEntryByte(0, 0, (byte)value); }
+        }
+
+        /// <summary>
+        /// The numbers of the address book the event calls: number n is bit n - 1. Guess: the
+        /// first two bytes of the event's 3-byte phone-dialer entry, one bit for each of the
+        /// DIALER_USER_NUMBER_COUNT numbers a dialer calls, as PhoneNumberBitmapWrapper holds 16
+        /// numbers in 2 bytes.
+        /// </summary>
+        public bool[] PhoneNumberBitmap
+        {
+            get
+            {
+                byte[] entry = Tables(SetupData)[1][TableIndex];
+                bool[] numbers = new bool[VilleggioSetupDataV8.DIALER_USER_NUMBER_COUNT];
+                for (int i = 0; i < numbers.Length; i++)
+                    numbers[i] = (entry[i / 8] & (1 << (i % 8))) != 0;
+                return numbers;
+            }
+            set
+            {
+                byte[] entry = Tables(SetupData)[1][TableIndex];
+                entry[0] = 0;
+                entry[1] = 0;
+                for (int i = 0; i < value.Length && i < VilleggioSetupDataV8.DIALER_USER_NUMBER_COUNT; i++)
+                {
+                    if (value[i])
+                        entry[i / 8] |= (byte)(1 << (i % 8));
+                }
+                Tables(SetupData)[1][TableIndex] = entry;
+            }
+        }
+
+        /// <summary>
+        /// The custom SMS text the event sends, 1 to DIALER_CUSTOM_SMS_MESSAGE_COUNT, 0 for none.
+        /// Guess: the last byte of the event's phone-dialer entry.
+        /// </summary>
+        public int Message
+        {
+            get { return Tables(SetupData)[1][TableIndex][2]; }
+            set { SetEntryByte(1, 2, (byte)value); }
         }
 
         /// <summary>
@@ -52,12 +166,9 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 if (!value || !DialerList.EventsAdvancedOnlyIndex.Contains(Index))
                     return;
                 byte[][] defaults = Settings((VilleggioSetupDataV8)_defaultData.Setup);
-                ArrayIndexedSection[] tables = Index < VilleggioSetupDataV8.DIALER_EVENT_COUNT
-                    ? new ArrayIndexedSection[] { SetupData.DigitalDialerEvent, SetupData.PhoneDialerEvent, SetupData.GsmDialerEvent }
-                    : new ArrayIndexedSection[] { SetupData.DigitalDialerEvent2, SetupData.PhoneDialerEvent2, SetupData.GsmDialerEvent2 };
-                int index = Index < VilleggioSetupDataV8.DIALER_EVENT_COUNT ? Index : Index - SECOND_TABLE_OFFSET;
+                ArrayIndexedSection[] tables = Tables(SetupData);
                 for (int i = 0; i < tables.Length; i++)
-                    tables[i][index] = defaults[i];
+                    tables[i][TableIndex] = defaults[i];
             }
         }
     }
