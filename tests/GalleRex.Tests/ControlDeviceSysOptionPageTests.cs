@@ -279,7 +279,10 @@ namespace GalleRex.Tests
 
                 ShowControl<IPAddressControl>(form, page, "ipcSysOptIpAddress").Controls[0].Text = "192.168.1.10";
                 Find<NumericTextBox>(page, "txtSysOptPort1").Text = "8080";
+                // The passphrase box follows the protection at once.
+                Assert.False(Find<TextBox>(page, "txtWifiKey").Enabled);
                 Find<RadioButton>(page, "rbWifiProtectionWPA").Checked = true;
+                Assert.True(Find<TextBox>(page, "txtWifiKey").Enabled);
                 Find<TextBox>(page, "txtWifiSSID").Text = "ThisIsASSID";
                 Find<TextBox>(page, "txtWifiKey").Text = "ThisIsAPassword";
                 ShowControl<NumericUpDown>(form, page, "numSysOptAlarm").Value = 90;

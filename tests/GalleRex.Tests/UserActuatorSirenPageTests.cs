@@ -47,6 +47,26 @@ namespace GalleRex.Tests
             }
         }
 
+        [Fact]
+        public void BaseModeAfterAChangeOfUserOnesSecondAreaPutsTheDefaultAreasBack()
+        {
+            RecordingMessageBox messages;
+            using (MainForm form = Show(VilleggioVersion.Domo, out messages))
+            {
+                DataGridViewModule areas = Grids(Page<UserPage>(form))[1];
+                Edit(areas, 0, "PermittedArea2", "1 _ _ _ _ _ _ _");
+                Assert.True(Data(form).UserPermissionGroup[0][8]);
+
+                messages.Answer = DialogResult.Yes;
+                form.SetAdvancedMode(false);
+
+                Assert.Single(messages.Messages);
+                Assert.False(form.Module.IsAdvancedOperationMode);
+                VilleggioSetupDataV8 defaults = (VilleggioSetupDataV8)((BrowserVilleggio)form.Module).DefaultSetup.Setup;
+                Assert.Equal(defaults.UserPermissionGroup[0].GetBytes(0, 2), Data(form).UserPermissionGroup[0].GetBytes(0, 2));
+            }
+        }
+
         /// <summary>
         /// Types the code twice in the user code dialog and presses OK; the dialog says what it
         /// refuses.

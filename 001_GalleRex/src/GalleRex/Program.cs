@@ -30,7 +30,7 @@ namespace GalleRex
         }
 
         /// <summary>
-        /// Arguments: the panel model (a VilleggioVersion name, Domo when absent) and the
+        /// Arguments: the panel model (a VilleggioVersion name, Domo when absent or unknown) and the
         /// language ID (en when absent); the switch /test, anywhere, starts in test mode.
         /// </summary>
         [STAThread]
@@ -39,7 +39,9 @@ namespace GalleRex
             ErrorLogManager.Init(Path.Combine(UserDataPath, "GalleRex_errors.log"));
             bool testMode = Array.IndexOf(args, TEST_MODE_SWITCH) >= 0;
             args = Array.FindAll(args, arg => arg != TEST_MODE_SWITCH);
-            VilleggioVersion model = args.Length > 0 ? (VilleggioVersion)Enum.Parse(typeof(VilleggioVersion), args[0], true) : VilleggioVersion.Domo;
+            VilleggioVersion model;
+            if (args.Length == 0 || !Enum.TryParse(args[0], true, out model))
+                model = VilleggioVersion.Domo;
             string languageID = args.Length > 1 ? args[1] : StringManager.DEFAULT_LANGUAGE;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using GalleRex.Browsers.Modules;
 
@@ -58,6 +59,23 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         }
 
         abstract protected IVilleggioSetupItem CreateDataSource();
+
+        /// <summary>
+        /// A bound property of the current item that tells its change is shown again, as .NET's
+        /// bindings do by themselves; Mono's only follow a change of the whole item.
+        /// </summary>
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            base.OnListChanged(e);
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == Position && e.PropertyDescriptor != null)
+            {
+                foreach (Binding binding in CurrencyManager.Bindings)
+                {
+                    if (binding.BindingMemberInfo.BindingField == e.PropertyDescriptor.Name)
+                        binding.ReadValue();
+                }
+            }
+        }
     }
 
     class ScenarioSectorButtonControlsSource : VilleggioBindingSource

@@ -662,9 +662,11 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         }
         private void SetAreaFromBool(int area, bool permitted, bool[] val)
         {
-            // Input of the wrong length, or for an area that does not exist under the current
-            // sectors-per-area value, is replaced by all false. That clears the area instead of
-            // throwing.
+            // An area that does not exist under the current sectors-per-area value is left alone,
+            // as the getter reads it all false. Input of the wrong length is replaced by all
+            // false, which clears the area instead of throwing.
+            if ((SetupData.SectorPerAreaValue == 8 && area > 1) || (SetupData.SectorPerAreaValue == 16 && area > 0))
+                return;
             bool[] newval = new bool[SetupData.SectorPerAreaValue];
             if (val.Length == SetupData.SectorPerAreaValue)
                 if (!(SetupData.SectorPerAreaValue == 8 && area > 1))
@@ -734,7 +736,10 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         }
         private void SetAreaRemoteActionFromBool(int area, bool button1, bool[] val)
         {
-            // Invalid length or area turns into all false, the same as for the permitted setter.
+            // An area that does not exist is left alone and an invalid length turns into all false,
+            // the same as for the permitted setter.
+            if ((SetupData.SectorPerAreaValue == 8 && area > 1) || (SetupData.SectorPerAreaValue == 16 && area > 0))
+                return;
             bool[] newval = new bool[SetupData.SectorPerAreaValue];
             if (val.Length == SetupData.SectorPerAreaValue)
                 if (!(SetupData.SectorPerAreaValue == 8 && area > 1))
@@ -784,8 +789,11 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         }
         private void SetAreaRemotePartialActionFromBool(int area, bool button1, bool[] val)
         {
-            // Same rules as SetAreaRemoteActionFromBool: invalid input means all false, and the
-            // permitted check runs over the whole input before any write.
+            // Same rules as SetAreaRemoteActionFromBool: an area that does not exist is left alone,
+            // an invalid length means all false, and the permitted check runs over the whole input
+            // before any write.
+            if ((SetupData.SectorPerAreaValue == 8 && area > 1) || (SetupData.SectorPerAreaValue == 16 && area > 0))
+                return;
             bool[] newval = new bool[SetupData.SectorPerAreaValue];
             if (val.Length == SetupData.SectorPerAreaValue)
                 if (!(SetupData.SectorPerAreaValue == 8 && area > 1))
