@@ -33,14 +33,6 @@ namespace MultiDRX
     /// </summary>
     public class CommunicationException : Exception
     {
-        public CommunicationException(CommunicationErrorCode errorCode)
-            : base(GetErrorString(errorCode))
-        {
-            ErrorCode = errorCode;
-        }
-
-        public CommunicationErrorCode ErrorCode { get; private set; }
-
         /// <summary>
         /// The English description of the error code.
         /// </summary>

@@ -139,7 +139,7 @@ namespace MultiDRX.Devices485.Devices
     /// </summary>
     public class GatewayNGTRX : Device485
     {
-        public const string PRODUCT_NAME = "GatewayNGTRX";
+        private const string PRODUCT_NAME = "GatewayNGTRX";
 
         public GatewayNGTRX(byte address)
             : base(PRODUCT_NAME, address)

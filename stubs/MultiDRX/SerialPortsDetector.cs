@@ -14,21 +14,20 @@ namespace MultiDRX
     {
         private const int POLL_INTERVAL = 500;
 
+        /// <summary>
+        /// Milliseconds to wait for a port before TimeOut.
+        /// </summary>
+        private const int TIMEOUT_INTERVAL = 10000;
+
         private readonly Timer _timer = new Timer();
         private List<string> _knownPorts = new List<string>();
         private DateTime _deadline;
 
         public SerialPortsDetector()
         {
-            TimeOutInterval = 10000;
             _timer.Interval = POLL_INTERVAL;
             _timer.Tick += Timer_Tick;
         }
-
-        /// <summary>
-        /// Milliseconds to wait for a port before TimeOut.
-        /// </summary>
-        public int TimeOutInterval { get; set; }
 
         public event EventHandler<ComPortArgs> PortChanged;
 
@@ -37,7 +36,7 @@ namespace MultiDRX
         public void Start()
         {
             _knownPorts = new List<string>(SerialPort.GetPortNames());
-            _deadline = DateTime.Now.AddMilliseconds(TimeOutInterval);
+            _deadline = DateTime.Now.AddMilliseconds(TIMEOUT_INTERVAL);
             _timer.Start();
         }
 

@@ -44,11 +44,6 @@ namespace MultiDRX
 
         public Devices485Manager Devices485 { get; private set; }
 
-        public bool IsConnected
-        {
-            get { return _panel != null; }
-        }
-
         /// <summary>
         /// The panel at the other end of the link; null while not connected.
         /// </summary>

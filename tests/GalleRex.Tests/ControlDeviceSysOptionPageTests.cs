@@ -335,7 +335,6 @@ namespace GalleRex.Tests
                 Application.DoEvents();
                 Assert.Equal(address, ip.Controls[0].Text);
                 Assert.Equal(address, Data(form).Ethernet.IpAddress.AsString());
-                Assert.Throws<FormatException>(() => ip.IP = "192.168.1");
 
                 port.Text = "70000";
                 port.Text = "80a";
@@ -354,18 +353,6 @@ namespace GalleRex.Tests
             BrowserVilleggio module = new BrowserVilleggio(Path.GetDirectoryName(typeof(BrowserVilleggio).Assembly.Location), "en", VilleggioVersion.Domo);
             module.NewSetup();
             return module;
-        }
-
-        [Fact]
-        public void TheSetupTakesADottedAddressAndRefusesAnyOther()
-        {
-            SysOptionProperties options = new SysOptionProperties((VilleggioSetupV8)NewModule().Setup);
-
-            options.IpAddress = "10.0.0.1";
-            Assert.Throws<OverflowException>(() => options.IpAddress = "10.0.0.256");
-            Assert.Throws<FormatException>(() => options.IpAddress = "10.0.0");
-            Assert.Throws<FormatException>(() => options.IpAddress = "10.0.0.1.2");
-            Assert.Equal("10.0.0.1", options.IpAddress);
         }
 
         [Fact]

@@ -125,7 +125,6 @@ namespace GalleRex.Tests
         {
             Assert.Equal(message, ProgressMessage);
             Assert.False(_wizard.Connected);
-            Assert.False(_wizard.Session.IsConnected);
             Assert.False(Next.Enabled);
             Assert.True(Back.Enabled);
             Assert.Empty(NewAutoSaves());
@@ -166,7 +165,6 @@ namespace GalleRex.Tests
             Assert.Equal("ENG", _wizard.AudioLang);
             Assert.Equal(panel.Setup, _wizard.DeviceSetup.Setup.Data);
             Assert.False(_wizard.Connected);
-            Assert.False(_wizard.Session.IsConnected);
             Assert.True(Next.Enabled);
             Assert.False(Back.Enabled);
 

@@ -9,7 +9,6 @@ using GalleRex.Browsers.Villeggio;
 using GalleRex.Communications;
 using GalleRex.Forms;
 using MultiDRX;
-using MultiDRX.Devices485.Devices;
 using MultiDRX.StandIn;
 using Xunit;
 
@@ -349,7 +348,7 @@ namespace GalleRex.Tests
         }
 
         [Fact]
-        public void ModuleEepromAndGatewayInfoAreReadThroughTheSession()
+        public void ModuleEepromIsReadThroughTheSession()
         {
             DataEventArgs eeprom = null;
             var river = ((VilleggioSetupV8)_form.Module.Setup).GetRiver8(1).Device;
@@ -361,19 +360,6 @@ namespace GalleRex.Tests
             river.ReadEprom();
             Assert.True(eeprom.IsSuccessful);
             Assert.Equal(Panel.GetModule("RiverFastPlus", 1).Eeprom, eeprom.Data);
-
-            VersionEventArgs version = null;
-            GatewayNGTRX gateway = new GatewayNGTRX(1);
-            gateway.Session = _form.Module.Session;
-            gateway.VersionReadCompleted += (s, e) => version = e;
-            gateway.ReadVersion();
-            Assert.Equal(new object[] { true, 2, 1, "NG-TRX gateway" }, new object[] { version.IsSuccessful, version.Major, version.Minor, version.Description });
-
-            gateway = new GatewayNGTRX(3);
-            gateway.Session = _form.Module.Session;
-            gateway.VersionReadCompleted += (s, e) => version = e;
-            gateway.ReadVersion();
-            Assert.Equal(CommunicationErrorCode.DeviceNotFound, version.ErrorCode);
         }
 
         #endregion

@@ -7,6 +7,20 @@ namespace GalleRex.Tests
 {
     public class ProgramStartTests
     {
+        /// <summary>
+        /// The names of the windows on the X display (xwininfo, of x11-utils).
+        /// </summary>
+        private static string WindowNames()
+        {
+            var info = new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(info))
+            {
+                string names = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return names;
+            }
+        }
+
         [Fact]
         public void GalleRexExeStartsAndShowsItsWindow()
         {
@@ -14,10 +28,17 @@ namespace GalleRex.Tests
             var info = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardError = true };
             using (Process p = Process.Start(info))
             {
-                // A program that starts and shows its window is still running after some seconds.
-                bool exited = p.WaitForExit(6000);
+                // The main window of a new Domo setup appears under its title.
+                string names = string.Empty;
+                for (int i = 0; i < 60 && !p.HasExited && !names.Contains("\"GalleRex - Domo - (new)\""); i++)
+                {
+                    Thread.Sleep(250);
+                    names = WindowNames();
+                }
+                bool exited = p.HasExited;
                 if (!exited) p.Kill();
                 Assert.False(exited, "GalleRex.exe ended at start: " + (exited ? p.StandardError.ReadToEnd() : ""));
+                Assert.Contains("\"GalleRex - Domo - (new)\"", names);
             }
         }
     }

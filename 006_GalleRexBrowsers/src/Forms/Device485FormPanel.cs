@@ -85,6 +85,42 @@ namespace GalleRex.Browsers.Forms
         }
 
         /// <summary>
+        /// The label on the first line, which tells the outputs the module follows.
+        /// </summary>
+        protected static Label OutputLabel(string text)
+        {
+            Label label = new Label();
+            label.Location = new Point(12, 12);
+            label.Size = new Size(300, 20);
+            label.Text = text;
+            return label;
+        }
+
+        /// <summary>
+        /// An option's check box, with the text of key, on the line at top.
+        /// </summary>
+        protected static void PlaceOption(CheckBox option, string key, int top)
+        {
+            option.Tag = key;
+            option.Location = new Point(12, top);
+            option.Size = new Size(300, 20);
+        }
+
+        /// <summary>
+        /// A number box on the line at top, after its label with the text of key, which it gives.
+        /// </summary>
+        protected static Label PlaceNumber(NumericUpDown box, string key, int top)
+        {
+            Label label = new Label();
+            label.Tag = key;
+            label.Location = new Point(12, top + 3);
+            label.Size = new Size(160, 20);
+            box.Location = new Point(180, top);
+            box.Size = new Size(60, 20);
+            return label;
+        }
+
+        /// <summary>
         /// Writes a setup copied before into this module; null (nothing copied) does nothing.
         /// </summary>
         public void PasteConfiguration(byte[] setup)

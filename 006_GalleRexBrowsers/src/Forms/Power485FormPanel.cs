@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Devices.Device485Setup;
@@ -8,9 +7,7 @@ using GalleRex.Browsers.Villeggio;
 namespace GalleRex.Browsers.Forms
 {
     /// <summary>
-    /// The options of a power supply of the RS485 bus, written into its setup as they are changed.
-    /// Copy hands the power supply's setup to the page, which keeps it; Paste asks the page for
-    /// the setup copied, which it writes in with PasteConfiguration.
+    /// The options dialog of a power supply of the RS485 bus.
     /// </summary>
     public class Power485FormPanel : Device485FormPanel
     {
@@ -29,27 +26,11 @@ namespace GalleRex.Browsers.Forms
         public Power485FormPanel(Device485Item device485, string outputName)
             : base(device485)
         {
-
-            Label outputLabel = new Label();
-            Label delayLabel = new Label();
-
-            outputLabel.Location = new Point(12, 12);
-            outputLabel.Size = new Size(300, 20);
-            outputLabel.Text = VilleggioLocalization.getInstance().StringManager.GetString("P485_Output", outputName);
-            _batteryTest.Tag = "P485_BatteryTest";
-            _batteryTest.Location = new Point(12, 38);
-            _batteryTest.Size = new Size(300, 20);
-            _signalMainsFailure.Tag = "P485_SignalMainsFailure";
-            _signalMainsFailure.Location = new Point(12, 62);
-            _signalMainsFailure.Size = new Size(300, 20);
-            _signalLowBattery.Tag = "P485_SignalLowBattery";
-            _signalLowBattery.Location = new Point(12, 86);
-            _signalLowBattery.Size = new Size(300, 20);
-            delayLabel.Tag = "P485_MainsFailureDelay";
-            delayLabel.Location = new Point(12, 115);
-            delayLabel.Size = new Size(160, 20);
-            _mainsFailureDelay.Location = new Point(180, 112);
-            _mainsFailureDelay.Size = new Size(60, 20);
+            Label outputLabel = OutputLabel(VilleggioLocalization.getInstance().StringManager.GetString("P485_Output", outputName));
+            PlaceOption(_batteryTest, "P485_BatteryTest", 38);
+            PlaceOption(_signalMainsFailure, "P485_SignalMainsFailure", 62);
+            PlaceOption(_signalLowBattery, "P485_SignalLowBattery", 86);
+            Label delayLabel = PlaceNumber(_mainsFailureDelay, "P485_MainsFailureDelay", 112);
             _mainsFailureDelay.Maximum = PowerSupply485Setup.MAINS_FAILURE_DELAY_MAXIMUM;
 
             _batteryTest.CheckedChanged += (sender, e) => Write(() => Setup.BatteryTest = _batteryTest.Checked);

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using GalleRex.Browsers.Devices;
 using GalleRex.Browsers.Devices.Device485Setup;
@@ -8,9 +7,7 @@ using GalleRex.Browsers.Villeggio;
 namespace GalleRex.Browsers.Forms
 {
     /// <summary>
-    /// The options of a siren of the RS485 bus, written into its setup as they are changed. Copy
-    /// hands the siren's setup to the page, which keeps it; Paste asks the page for the setup
-    /// copied, which it writes in with PasteConfiguration.
+    /// The options dialog of a siren of the RS485 bus.
     /// </summary>
     public class Siren485FormPanel : Device485FormPanel
     {
@@ -31,34 +28,13 @@ namespace GalleRex.Browsers.Forms
         public Siren485FormPanel(Device485Item device485, byte output)
             : base(device485)
         {
-
-            Label outputLabel = new Label();
-            Label volumeLabel = new Label();
-            Label alarmTimeLabel = new Label();
-
-            outputLabel.Location = new Point(12, 12);
-            outputLabel.Size = new Size(300, 20);
-            outputLabel.Text = VilleggioLocalization.getInstance().StringManager.GetString("lblDevice485SirenOutput", 4 * output - 3, 4 * output);
-            _flashOnAlarm.Tag = "S485_FlashOnAlarm";
-            _flashOnAlarm.Location = new Point(12, 38);
-            _flashOnAlarm.Size = new Size(300, 20);
-            _flashOnArming.Tag = "S485_FlashOnArming";
-            _flashOnArming.Location = new Point(12, 62);
-            _flashOnArming.Size = new Size(300, 20);
-            _beepOnArming.Tag = "S485_BeepOnArming";
-            _beepOnArming.Location = new Point(12, 86);
-            _beepOnArming.Size = new Size(300, 20);
-            volumeLabel.Tag = "S485_Volume";
-            volumeLabel.Location = new Point(12, 115);
-            volumeLabel.Size = new Size(160, 20);
-            _volume.Location = new Point(180, 112);
-            _volume.Size = new Size(60, 20);
+            Label outputLabel = OutputLabel(VilleggioLocalization.getInstance().StringManager.GetString("lblDevice485SirenOutput", 4 * output - 3, 4 * output));
+            PlaceOption(_flashOnAlarm, "S485_FlashOnAlarm", 38);
+            PlaceOption(_flashOnArming, "S485_FlashOnArming", 62);
+            PlaceOption(_beepOnArming, "S485_BeepOnArming", 86);
+            Label volumeLabel = PlaceNumber(_volume, "S485_Volume", 112);
             _volume.Maximum = Siren485Setup.VOLUME_MAXIMUM;
-            alarmTimeLabel.Tag = "S485_AlarmTime";
-            alarmTimeLabel.Location = new Point(12, 141);
-            alarmTimeLabel.Size = new Size(160, 20);
-            _alarmTime.Location = new Point(180, 138);
-            _alarmTime.Size = new Size(60, 20);
+            Label alarmTimeLabel = PlaceNumber(_alarmTime, "S485_AlarmTime", 138);
             _alarmTime.Minimum = Siren485Setup.ALARM_TIME_MINIMUM;
             _alarmTime.Maximum = Siren485Setup.ALARM_TIME_MAXIMUM;
 

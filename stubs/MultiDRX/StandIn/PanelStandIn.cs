@@ -106,11 +106,6 @@ namespace MultiDRX.StandIn
 
         #region Properties
 
-        public string StateFile
-        {
-            get { return _stateFile; }
-        }
-
         public int Class { get; set; }
 
         public int Major { get; set; }

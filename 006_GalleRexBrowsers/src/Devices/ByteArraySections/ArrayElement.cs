@@ -20,5 +20,18 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
             get { return GetBytes(0, Length); }
             set { SetBytes(0, value); }
         }
+
+        /// <summary>
+        /// The two-bit field at the shift of the byte at offset.
+        /// </summary>
+        protected byte GetField(uint offset, int shift)
+        {
+            return (byte)((GetByte(offset) >> shift) & 0x03);
+        }
+
+        protected void SetField(uint offset, int shift, byte value)
+        {
+            SetByte(offset, (byte)((GetByte(offset) & ~(0x03 << shift)) | ((value & 0x03) << shift)));
+        }
     }
 }

@@ -5,25 +5,18 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// <summary>
     /// The setting of each NGTRX peripheral (sirens), 8 bytes per peripheral.
     /// </summary>
-    public class PeripheralNGTRXConfigSection : ArrayIndexedSection
+    public class PeripheralNGTRXConfigSection : ElementArraySection<PeripheralNGTRXConfig>
     {
         public const uint ELEMENT_SIZE = 8;
 
-        private PeripheralNGTRXConfig[] _peripherals;
-
         public PeripheralNGTRXConfigSection(ISectionContainer array, uint count, string name)
-            : base(array, ELEMENT_SIZE, count, name)
+            : base(array, ELEMENT_SIZE, count, name, "_peripherals")
         {
-            _peripherals = new PeripheralNGTRXConfig[count];
-            for (int i = 0; i < count; i++)
-            {
-                _peripherals[i] = new PeripheralNGTRXConfig(this, ELEMENT_SIZE, name + "_peripherals" + i.ToString());
-            }
         }
 
-        public PeripheralNGTRXConfig this[int index]
+        protected override PeripheralNGTRXConfig CreateElement(uint size, string name)
         {
-            get { return _peripherals[index]; }
+            return new PeripheralNGTRXConfig(this, size, name);
         }
     }
 
@@ -147,16 +140,6 @@ namespace GalleRex.Browsers.Devices.Ngtrx
         private bool GetFlag(byte mask)
         {
             return (GetByte(4) & mask) != 0;
-        }
-
-        private byte GetField(uint offset, int shift)
-        {
-            return (byte)((GetByte(offset) >> shift) & 0x03);
-        }
-
-        private void SetField(uint offset, int shift, byte value)
-        {
-            SetByte(offset, (byte)((GetByte(offset) & ~(0x03 << shift)) | ((value & 0x03) << shift)));
         }
 
         #endregion

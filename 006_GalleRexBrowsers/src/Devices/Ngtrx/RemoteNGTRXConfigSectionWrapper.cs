@@ -5,25 +5,18 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// <summary>
     /// The setting of each NGTRX remote, one byte per remote.
     /// </summary>
-    public class RemoteNGTRXConfigSectionWrapper : ArrayIndexedSection
+    public class RemoteNGTRXConfigSectionWrapper : ElementArraySection<RemoteNGTRXConfig>
     {
         public const uint ELEMENT_SIZE = 1;
 
-        private RemoteNGTRXConfig[] _remotes;
-
         public RemoteNGTRXConfigSectionWrapper(ISectionContainer array, uint count, string name)
-            : base(array, ELEMENT_SIZE, count, name)
+            : base(array, ELEMENT_SIZE, count, name, "_remotes")
         {
-            _remotes = new RemoteNGTRXConfig[count];
-            for (int i = 0; i < count; i++)
-            {
-                _remotes[i] = new RemoteNGTRXConfig(this, ELEMENT_SIZE, name + "_remotes" + i.ToString());
-            }
         }
 
-        public RemoteNGTRXConfig this[int index]
+        protected override RemoteNGTRXConfig CreateElement(uint size, string name)
         {
-            get { return _remotes[index]; }
+            return new RemoteNGTRXConfig(this, size, name);
         }
     }
 

@@ -5,25 +5,18 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// <summary>
     /// The setting of each NGTRX sensor, 4 bytes per sensor.
     /// </summary>
-    public class SensorNGTRXConfigSectionWrapper : ArrayIndexedSection
+    public class SensorNGTRXConfigSectionWrapper : ElementArraySection<SensorNGTRXConfig>
     {
         public const uint ELEMENT_SIZE = 4;
 
-        private SensorNGTRXConfig[] _sensors;
-
         public SensorNGTRXConfigSectionWrapper(ISectionContainer array, uint count, string name)
-            : base(array, ELEMENT_SIZE, count, name)
+            : base(array, ELEMENT_SIZE, count, name, "_sensors")
         {
-            _sensors = new SensorNGTRXConfig[count];
-            for (int i = 0; i < count; i++)
-            {
-                _sensors[i] = new SensorNGTRXConfig(this, ELEMENT_SIZE, name + "_sensors" + i.ToString());
-            }
         }
 
-        public SensorNGTRXConfig this[int index]
+        protected override SensorNGTRXConfig CreateElement(uint size, string name)
         {
-            get { return _sensors[index]; }
+            return new SensorNGTRXConfig(this, size, name);
         }
     }
 
@@ -186,19 +179,6 @@ namespace GalleRex.Browsers.Devices.Ngtrx
         public void Reset()
         {
             SetBytes(0, new byte[Length]);
-        }
-
-        /// <summary>
-        /// The two-bit field at the shift of the byte.
-        /// </summary>
-        private byte GetField(uint offset, int shift)
-        {
-            return (byte)((GetByte(offset) >> shift) & 0x03);
-        }
-
-        private void SetField(uint offset, int shift, byte value)
-        {
-            SetByte(offset, (byte)((GetByte(offset) & ~(0x03 << shift)) | ((value & 0x03) << shift)));
         }
 
         #endregion

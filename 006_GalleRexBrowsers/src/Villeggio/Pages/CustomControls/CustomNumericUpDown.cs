@@ -11,17 +11,16 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
     public class CustomNumericUpDown : ExtendedNumericUpDown
     {
         #region Constructor
-        private string _tag = string.Empty;
+        private readonly ZeroTextTag _tag = new ZeroTextTag();
 
         public CustomNumericUpDown()
         {
-            // The shared localization instance raises this on each language switch.
-            VilleggioLocalization.getInstance().StringManager.LanguadeIDChanged += StringManager_LanguadeIDChanged;
+            _tag.LanguageChanged += new EventHandler(Tag_LanguageChanged);
         }
         #endregion
 
         #region methods
-        private void StringManager_LanguadeIDChanged(object sender, EventArgs e)
+        private void Tag_LanguageChanged(object sender, EventArgs e)
         {
             UpdateEditText();
         }
@@ -30,8 +29,8 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         {
             if (Value == -1)
                 Text = "-";
-            else if (Value == 0 && _tag != string.Empty)
-                Text = VilleggioLocalization.getInstance().StringManager.GetString(_tag);
+            else if (Value == 0 && _tag.Key != string.Empty)
+                Text = _tag.Text;
             else
                 base.UpdateEditText();
         }
@@ -50,7 +49,7 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         protected override void Dispose(bool disposing)
         {
             if (disposing)
-                VilleggioLocalization.getInstance().StringManager.LanguadeIDChanged -= StringManager_LanguadeIDChanged;
+                _tag.Dispose();
             base.Dispose(disposing);
         }
         #endregion
@@ -61,10 +60,10 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         /// </summary>
         public string TagToShow
         {
-            get { return _tag; }
+            get { return _tag.Key; }
             set
             {
-                _tag = value ?? string.Empty;
+                _tag.Key = value ?? string.Empty;
                 UpdateEditText();
             }
         }

@@ -12,17 +12,16 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
     public class CustomTimerUpDown : ExtendedTimerUpDown
     {
         #region Constructor
-        private string _tag = string.Empty;
+        private readonly ZeroTextTag _tag = new ZeroTextTag();
 
         public CustomTimerUpDown()
         {
-            // The shared localization instance raises this on each language switch.
-            VilleggioLocalization.getInstance().StringManager.LanguadeIDChanged += StringManager_LanguadeIDChanged;
+            _tag.LanguageChanged += new EventHandler(Tag_LanguageChanged);
         }
         #endregion
 
         #region methods
-        private void StringManager_LanguadeIDChanged(object sender, EventArgs e)
+        private void Tag_LanguageChanged(object sender, EventArgs e)
         {
             ShowTag();
         }
@@ -44,17 +43,17 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         /// </summary>
         private void ShowTag()
         {
-            if (Value != 0 || _tag == string.Empty)
+            if (Value != 0 || _tag.Key == string.Empty)
                 return;
             TextBox edit = Controls.OfType<TextBox>().FirstOrDefault();
             if (edit != null)
-                edit.Text = VilleggioLocalization.getInstance().StringManager.GetString(_tag);
+                edit.Text = _tag.Text;
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
-                VilleggioLocalization.getInstance().StringManager.LanguadeIDChanged -= StringManager_LanguadeIDChanged;
+                _tag.Dispose();
             base.Dispose(disposing);
         }
         #endregion
@@ -65,10 +64,10 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         /// </summary>
         public string TagToShow
         {
-            get { return _tag; }
+            get { return _tag.Key; }
             set
             {
-                _tag = value ?? string.Empty;
+                _tag.Key = value ?? string.Empty;
                 Text = string.Empty;
                 ShowTag();
             }
