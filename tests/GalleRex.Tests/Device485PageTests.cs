@@ -180,6 +180,7 @@ namespace GalleRex.Tests
             Choose("cmbSiren485Output", (byte)2);
             Assert.Equal(new object[] { "Siren", "Outputs 9 to 12", "1 2 3 4" },
                 new[] { "Type", "ParameterAsString", "Areas" }.Select(c => grid.Rows[0].Cells[c].FormattedValue).ToArray());
+            Assert.Equal(new[] { true, true, true, true }, Find<CheckBoxListControl>("chkDevice485PertAreas").Values);
             Assert.True(Find<Button>("buttonSiren485Form").Visible);
 
             ClickForDialog<Siren485FormPanel>("buttonSiren485Form", dialog =>

@@ -62,7 +62,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             base.OnSetupChanged();
 
             SetupData.Device485Name.OnElementModified += (section, index) => OnRowChanged(index, "Name", false);
-            SetupData.Device485Presence.OnElementModified += (section, index) => OnRowChanged(index, "Type", true);
+            SetupData.Device485Presence.OnElementModified += new IndexedElementModifiedEventHandler(Device485Presence_OnElementModified);
             SetupData.Device485Address.OnElementModified += (section, index) => OnRowChanged(index, "Address", true);
             SetupData.Device485Parameter.OnElementModified += (section, index) => OnRowChanged(index, "Parameter", true);
             SetupData.OutputName.OnElementModified += OutputName_OnElementModified;
@@ -86,6 +86,15 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                     Raise(ItemChanged);
                 }
             }
+        }
+
+        /// <summary>
+        /// A module's presence holds its kind and its areas.
+        /// </summary>
+        private void Device485Presence_OnElementModified(ByteArraySection section, int index)
+        {
+            OnRowChanged(index, "Areas", false);
+            OnRowChanged(index, "Type", true);
         }
 
         private void OutputName_OnElementModified(ByteArraySection section, int index)
