@@ -7,11 +7,19 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class ActuatorBindingSource : VilleggioListBindingSource
     {
+        #region Constructor
+
         public ActuatorBindingSource(BrowserModule module) : base(module) { }
+
+        #endregion
+
+        #region Methods
 
         protected override IVilleggioSetupItem CreateDataSource()
         {
             return new ActuatorList((VilleggioSetupV8)Module.Setup, ((BrowserVilleggio)Module).DefaultSetup);
         }
+
+        #endregion
     }
 }

@@ -8,18 +8,27 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public class ActuatorList : RadioSirenAndActuatorList<VilleggioActuator>
     {
+        #region Constructor
+
+        public ActuatorList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData)
+            : base(data, defaultData, VilleggioSetupDataV8.ACTUATOR_COUNT)
+        {
+        }
+
+        #endregion
+
         #region Events
 
         public event EventHandler SectorPerAreaChanged;
 
         #endregion
 
-        public ActuatorList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData)
-            : base(data, VilleggioSetupDataV8.ACTUATOR_COUNT, i => new VilleggioActuator(data, defaultData, i))
-        {
-        }
-
         #region Methods
+
+        protected override VilleggioActuator CreateRow(VilleggioSetupV8 data, VilleggioSetupV8 defaultData, int index)
+        {
+            return new VilleggioActuator(data, defaultData, index);
+        }
 
         /// <summary>
         /// Subscribes the actuator sections of the new setup, then raises SectorPerAreaChanged so
@@ -29,14 +38,24 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             base.OnSetupChanged();
 
-            SetupData.RadioActuatorName.OnElementModified += (section, index) => OnItemChanged(index, "Name");
-            SetupData.ActuatorZone.OnElementModified += (section, index) => OnItemChanged(index, "Connected");
-            SetupData.SectorPerArea.OnSectionModified += SectorPerArea_OnSectionModified;
+            SetupData.RadioActuatorName.OnElementModified += new IndexedElementModifiedEventHandler(RadioActuatorName_OnElementModified);
+            SetupData.ActuatorZone.OnElementModified += new IndexedElementModifiedEventHandler(ActuatorZone_OnElementModified);
+            SetupData.SectorPerArea.OnSectionModified += new SectionModifiedEventHandler(SectorPerArea_OnSectionModified);
 
             if (Count > 0)
             {
                 Raise(SectorPerAreaChanged);
             }
+        }
+
+        private void RadioActuatorName_OnElementModified(ByteArraySection section, int index)
+        {
+            OnItemChanged(index, "Name");
+        }
+
+        private void ActuatorZone_OnElementModified(ByteArraySection section, int index)
+        {
+            OnItemChanged(index, "Connected");
         }
 
         private void SectorPerArea_OnSectionModified(ByteArraySection section, uint offset, uint length)

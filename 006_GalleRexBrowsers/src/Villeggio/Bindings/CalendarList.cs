@@ -5,6 +5,8 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public class CalendarList : VilleggioBinding<VilleggioCalendar>
     {
+        #region Constructor
+
         public CalendarList(VilleggioSetupV8 data)
             : base(data)
         {
@@ -15,5 +17,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             AllowNew = false;
             AllowRemove = false;
         }
+
+        #endregion
     }
 }

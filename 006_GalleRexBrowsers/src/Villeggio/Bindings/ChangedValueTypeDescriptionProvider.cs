@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
 
 namespace GalleRex.Browsers.Villeggio.Bindings
 {
@@ -15,10 +15,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public class ChangedValueTypeDescriptionProvider : TypeDescriptionProvider
     {
+        #region Constructor
+
         public ChangedValueTypeDescriptionProvider()
             : base(TypeDescriptor.GetProvider(typeof(object)))
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public override ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
         {
@@ -27,10 +33,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 
         private class ChangedValueTypeDescriptor : CustomTypeDescriptor
         {
+            #region Constructor
+
             public ChangedValueTypeDescriptor(ICustomTypeDescriptor parent)
                 : base(parent)
             {
             }
+
+            #endregion
+
+            #region Methods
 
             public override PropertyDescriptorCollection GetProperties()
             {
@@ -44,19 +56,36 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 
             private static PropertyDescriptorCollection Wrap(PropertyDescriptorCollection properties)
             {
-                return new PropertyDescriptorCollection(properties.Cast<PropertyDescriptor>().Select(p => (PropertyDescriptor)new ChangedValuePropertyDescriptor(p)).ToArray(), true);
+                List<PropertyDescriptor> wrapped = new List<PropertyDescriptor>();
+                foreach (PropertyDescriptor property in properties)
+                {
+                    wrapped.Add(new ChangedValuePropertyDescriptor(property));
+                }
+                return new PropertyDescriptorCollection(wrapped.ToArray(), true);
             }
+
+            #endregion
         }
 
         private class ChangedValuePropertyDescriptor : PropertyDescriptor
         {
+            #region Fields
+
             private readonly PropertyDescriptor _property;
+
+            #endregion
+
+            #region Constructor
 
             public ChangedValuePropertyDescriptor(PropertyDescriptor property)
                 : base(property)
             {
                 _property = property;
             }
+
+            #endregion
+
+            #region Properties
 
             public override Type ComponentType
             {
@@ -72,6 +101,15 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             {
                 get { return _property.PropertyType; }
             }
+
+            public override bool SupportsChangeEvents
+            {
+                get { return _property.SupportsChangeEvents; }
+            }
+
+            #endregion
+
+            #region Methods
 
             public override bool CanResetValue(object component)
             {
@@ -115,10 +153,9 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 _property.RemoveValueChanged(component, handler);
             }
 
-            public override bool SupportsChangeEvents
-            {
-                get { return _property.SupportsChangeEvents; }
-            }
+            #endregion
         }
+
+        #endregion
     }
 }

@@ -14,15 +14,21 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class VilleggioControlDevice : VilleggioBindingItem
     {
+        #region Constants
         public const byte NOT_AVAILABLE = 0xFF;
+        #endregion
 
+        #region Fields
         private readonly VilleggioSetupV8 _defaultData;
+        #endregion
 
+        #region Constructor
         public VilleggioControlDevice(VilleggioSetupV8 data, VilleggioSetupV8 defaultData, int index)
             : base(data, index)
         {
             _defaultData = defaultData;
         }
+        #endregion
 
         #region Properties
         private KeypadWrapper Keypad
@@ -178,14 +184,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class ControlDeviceList : VilleggioBinding<VilleggioControlDevice>
     {
-        #region Events
-        public event EventHandler<KeypadWrapperEventArgs> KeyPadTypeChanged;
-        public event EventHandler<KeypadWrapperEventArgs> KeyPadAddressChanged;
-        public event EventHandler<KeypadWrapperEventArgs> KeyPadAreaChanged;
-        public event EventHandler KeyPadNameChanged;
-        public event EventHandler SectorPerAreaChanged;
-        #endregion
-
+        #region Constructor
         public ControlDeviceList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData)
             : base(data)
         {
@@ -196,6 +195,15 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             AllowNew = false;
             AllowRemove = false;
         }
+        #endregion
+
+        #region Events
+        public event EventHandler<KeypadWrapperEventArgs> KeyPadTypeChanged;
+        public event EventHandler<KeypadWrapperEventArgs> KeyPadAddressChanged;
+        public event EventHandler<KeypadWrapperEventArgs> KeyPadAreaChanged;
+        public event EventHandler KeyPadNameChanged;
+        public event EventHandler SectorPerAreaChanged;
+        #endregion
 
         #region Methods
         /// <summary>
@@ -205,12 +213,12 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         protected override void OnSetupChanged()
         {
             base.OnSetupChanged();
-            SetupData.Keypad.TypeChanged += (sender, e) => OnKeypadChanged(KeyPadTypeChanged, e);
-            SetupData.Keypad.AddressChanged += (sender, e) => OnKeypadChanged(KeyPadAddressChanged, e);
-            SetupData.Keypad.AreaChanged += (sender, e) => OnKeypadChanged(KeyPadAreaChanged, e);
-            SetupData.KeypadName.OnElementModified += KeypadName_OnElementModified;
-            SetupData.SectorPermissionMask.OnElementModified += (section, index) => OnRowChanged(index - 1);
-            SetupData.SectorPerArea.OnSectionModified += SectorPerArea_OnSectionModified;
+            SetupData.Keypad.TypeChanged += new EventHandler<KeypadWrapperEventArgs>(Keypad_TypeChanged);
+            SetupData.Keypad.AddressChanged += new EventHandler<KeypadWrapperEventArgs>(Keypad_AddressChanged);
+            SetupData.Keypad.AreaChanged += new EventHandler<KeypadWrapperEventArgs>(Keypad_AreaChanged);
+            SetupData.KeypadName.OnElementModified += new IndexedElementModifiedEventHandler(KeypadName_OnElementModified);
+            SetupData.SectorPermissionMask.OnElementModified += new IndexedElementModifiedEventHandler(SectorPermissionMask_OnElementModified);
+            SetupData.SectorPerArea.OnSectionModified += new SectionModifiedEventHandler(SectorPerArea_OnSectionModified);
             if (Count > 0)
                 Raise(SectorPerAreaChanged);
         }
@@ -228,11 +236,31 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 handler(this, e);
         }
 
+        private void Keypad_TypeChanged(object sender, KeypadWrapperEventArgs e)
+        {
+            OnKeypadChanged(KeyPadTypeChanged, e);
+        }
+
+        private void Keypad_AddressChanged(object sender, KeypadWrapperEventArgs e)
+        {
+            OnKeypadChanged(KeyPadAddressChanged, e);
+        }
+
+        private void Keypad_AreaChanged(object sender, KeypadWrapperEventArgs e)
+        {
+            OnKeypadChanged(KeyPadAreaChanged, e);
+        }
+
         private void KeypadName_OnElementModified(ByteArraySection section, int index)
         {
             if (index < Count)
                 this[index].OnNotifyPropertyChanged("Name");
             Raise(KeyPadNameChanged);
+        }
+
+        private void SectorPermissionMask_OnElementModified(ByteArraySection section, int index)
+        {
+            OnRowChanged(index - 1);
         }
 
         private void SectorPerArea_OnSectionModified(ByteArraySection section, uint offset, uint length)
@@ -252,16 +280,20 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 
     class ControlDeviceBindingSource : VilleggioBindingSource
     {
+        #region Constructor
         public ControlDeviceBindingSource(BrowserModule module)
             : base(module)
         {
         }
+        #endregion
 
+        #region Methods
         protected override IVilleggioSetupItem CreateDataSource()
         {
             // Module must be a BrowserVilleggio with a VilleggioSetupV8 setup, or these casts
             // throw InvalidCastException.
             return new ControlDeviceList((VilleggioSetupV8)Module.Setup, ((BrowserVilleggio)Module).DefaultSetup);
         }
+        #endregion
     }
 }

@@ -12,6 +12,21 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public class Device485List : VilleggioBinding<VilleggioDevice485>
     {
+        #region Constructor
+
+        public Device485List(VilleggioSetupV8 data)
+            : base(data)
+        {
+            for (int i = 0; i < VilleggioSetupDataV8.DEVICE485_ELEMENT_COUNT; i++)
+            {
+                Add(new VilleggioDevice485(data, i));
+            }
+            AllowNew = false;
+            AllowRemove = false;
+        }
+
+        #endregion
+
         #region Events
 
         /// <summary>
@@ -25,17 +40,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         public event EventHandler OutputNameChanged;
 
         #endregion
-
-        public Device485List(VilleggioSetupV8 data)
-            : base(data)
-        {
-            for (int i = 0; i < VilleggioSetupDataV8.DEVICE485_ELEMENT_COUNT; i++)
-            {
-                Add(new VilleggioDevice485(data, i));
-            }
-            AllowNew = false;
-            AllowRemove = false;
-        }
 
         #region Methods
 
@@ -61,11 +65,11 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             base.OnSetupChanged();
 
-            SetupData.Device485Name.OnElementModified += (section, index) => OnRowChanged(index, "Name", false);
+            SetupData.Device485Name.OnElementModified += new IndexedElementModifiedEventHandler(Device485Name_OnElementModified);
             SetupData.Device485Presence.OnElementModified += new IndexedElementModifiedEventHandler(Device485Presence_OnElementModified);
-            SetupData.Device485Address.OnElementModified += (section, index) => OnRowChanged(index, "Address", true);
-            SetupData.Device485Parameter.OnElementModified += (section, index) => OnRowChanged(index, "Parameter", true);
-            SetupData.OutputName.OnElementModified += OutputName_OnElementModified;
+            SetupData.Device485Address.OnElementModified += new IndexedElementModifiedEventHandler(Device485Address_OnElementModified);
+            SetupData.Device485Parameter.OnElementModified += new IndexedElementModifiedEventHandler(Device485Parameter_OnElementModified);
+            SetupData.OutputName.OnElementModified += new IndexedElementModifiedEventHandler(OutputName_OnElementModified);
 
             if (Count > 0)
             {
@@ -88,6 +92,11 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             }
         }
 
+        private void Device485Name_OnElementModified(ByteArraySection section, int index)
+        {
+            OnRowChanged(index, "Name", false);
+        }
+
         /// <summary>
         /// A module's presence holds its kind and its areas.
         /// </summary>
@@ -95,6 +104,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             OnRowChanged(index, "Areas", false);
             OnRowChanged(index, "Type", true);
+        }
+
+        private void Device485Address_OnElementModified(ByteArraySection section, int index)
+        {
+            OnRowChanged(index, "Address", true);
+        }
+
+        private void Device485Parameter_OnElementModified(ByteArraySection section, int index)
+        {
+            OnRowChanged(index, "Parameter", true);
         }
 
         private void OutputName_OnElementModified(ByteArraySection section, int index)

@@ -9,6 +9,8 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 	internal class DialerPhoneNumberList :
 		VilleggioBinding<VilleggioDialerPhoneNumber>
 	{
+		#region Constructor
+
 		public DialerPhoneNumberList(VilleggioSetupV8 data)
 			: base(data)
 		{
@@ -19,26 +21,42 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 			AllowRemove = false;
 		}
 
+		#endregion
+
+		#region Methods
+
 		protected override void OnSetupChanged()
 		{
 			base.OnSetupChanged();
 
-			SetupData.PhoneNumber.OnElementModified += delegate(ByteArraySection section, int index)
-			{
-				this[index].OnNotifyPropertyChanged("Number");
-			};
+			SetupData.PhoneNumber.OnElementModified += new IndexedElementModifiedEventHandler(PhoneNumber_OnElementModified);
 		}
+
+		private void PhoneNumber_OnElementModified(ByteArraySection section, int index)
+		{
+			this[index].OnNotifyPropertyChanged("Number");
+		}
+
+		#endregion
 	}
 
 	internal class DialerPhoneNumberListBindingSource : VilleggioBindingSource
 	{
+		#region Constructor
+
 		public DialerPhoneNumberListBindingSource(BrowserModule module)
 			: base(module)
 		{ }
+
+		#endregion
+
+		#region Methods
 
 		protected override IVilleggioSetupItem CreateDataSource()
 		{
 			return new DialerPhoneNumberList((VilleggioSetupV8)Module.Setup);
 		}
+
+		#endregion
 	}
 }

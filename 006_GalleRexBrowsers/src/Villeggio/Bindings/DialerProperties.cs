@@ -6,8 +6,12 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class DialerProperties : VilleggioBindingItem
     {
+        #region Constructor
+
         public DialerProperties(VilleggioSetupV8 data, VilleggioSetupV8 defaultData) : base(data)
         {
         }
+
+        #endregion
     }
 }

@@ -13,7 +13,27 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class GpsProperties : VilleggioBindingItem
     {
+        #region Constants
         private const int VELOCITY_STEP = 5;
+        #endregion
+
+        #region Fields
+        /// <summary>
+        /// Defaults used by IsBaseOperationModeCompatible; null when no default data is given.
+        /// </summary>
+        private GpsProperties _default;
+        #endregion
+
+        #region Constructor
+        public GpsProperties(VilleggioSetupV8 data) : this(data, null)
+        {
+        }
+
+        public GpsProperties(VilleggioSetupV8 data, VilleggioSetupV8 defaultData) : base(data)
+        {
+            if (defaultData != null) _default = new GpsProperties(defaultData);
+        }
+        #endregion
 
         #region Events
         /// <summary>
@@ -27,21 +47,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         public event EventHandler SectorPerAreaChanged;
         #endregion
 
-        /// <summary>
-        /// Defaults used by IsBaseOperationModeCompatible; null when no default data is given.
-        /// </summary>
-        private GpsProperties _default;
-
-        public GpsProperties(VilleggioSetupV8 data) : this(data, null)
-        {
-        }
-
-        public GpsProperties(VilleggioSetupV8 data, VilleggioSetupV8 defaultData) : base(data)
-        {
-            if (defaultData != null) _default = new GpsProperties(defaultData);
-        }
-
-        #region Methods
+        #region Properties
         /// <summary>
         /// The sections of the options, in one list for the notifications and the comparison
         /// with the default.
@@ -61,49 +67,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             }
         }
 
-        public override void OnSetupChanged()
-        {
-            base.OnSetupChanged();
-            foreach (ByteArraySection section in Sections)
-            {
-                section.OnSectionModified += Gps_OnSectionModified;
-            }
-            SetupData.SystemFlag2.OnSectionModified += Gps_OnSectionModified;
-            SetupData.SectorPerArea.OnSectionModified += SectorPerArea_OnSectionModified;
-            Raise(GpsPropertiesChanged);
-            Raise(SectorPerAreaChanged);
-        }
-
-        private void Gps_OnSectionModified(ByteArraySection section, uint offset, uint length)
-        {
-            OnNotifyPropertyChanged(string.Empty);
-            Raise(GpsPropertiesChanged);
-        }
-
-        private void SectorPerArea_OnSectionModified(ByteArraySection section, uint offset, uint length)
-        {
-            OnNotifyPropertyChanged(string.Empty);
-            Raise(SectorPerAreaChanged);
-        }
-
-        private void Raise(EventHandler handler)
-        {
-            if (handler != null)
-                handler(this, EventArgs.Empty);
-        }
-
-        private bool[] GetArea(int area)
-        {
-            return SetupData.GpsAlarmSectors.GetAreaAsBool(0, area, SetupData.SectorPerAreaValue);
-        }
-
-        private void SetArea(int area, bool[] value)
-        {
-            SetupData.GpsAlarmSectors.SetAreaFromBool(0, area, value, SetupData.SectorPerAreaValue);
-        }
-        #endregion
-
-        #region Properties
         public string GpsLinkString
         {
             get { return SetupData.GpsLinkString.Value; }
@@ -232,15 +195,62 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             }
         }
         #endregion
+
+        #region Methods
+        public override void OnSetupChanged()
+        {
+            base.OnSetupChanged();
+            foreach (ByteArraySection section in Sections)
+            {
+                section.OnSectionModified += new SectionModifiedEventHandler(Gps_OnSectionModified);
+            }
+            SetupData.SystemFlag2.OnSectionModified += new SectionModifiedEventHandler(Gps_OnSectionModified);
+            SetupData.SectorPerArea.OnSectionModified += new SectionModifiedEventHandler(SectorPerArea_OnSectionModified);
+            Raise(GpsPropertiesChanged);
+            Raise(SectorPerAreaChanged);
+        }
+
+        private void Gps_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            OnNotifyPropertyChanged(string.Empty);
+            Raise(GpsPropertiesChanged);
+        }
+
+        private void SectorPerArea_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            OnNotifyPropertyChanged(string.Empty);
+            Raise(SectorPerAreaChanged);
+        }
+
+        private void Raise(EventHandler handler)
+        {
+            if (handler != null)
+                handler(this, EventArgs.Empty);
+        }
+
+        private bool[] GetArea(int area)
+        {
+            return SetupData.GpsAlarmSectors.GetAreaAsBool(0, area, SetupData.SectorPerAreaValue);
+        }
+
+        private void SetArea(int area, bool[] value)
+        {
+            SetupData.GpsAlarmSectors.SetAreaFromBool(0, area, value, SetupData.SectorPerAreaValue);
+        }
+        #endregion
     }
 
     class GpsPropertiesBindingSource : VilleggioBindingSource
     {
+        #region Constructor
         public GpsPropertiesBindingSource(BrowserModule module) : base(module) { }
+        #endregion
 
+        #region Methods
         protected override IVilleggioSetupItem CreateDataSource()
         {
             return new GpsProperties((VilleggioSetupV8)Module.Setup, ((BrowserVilleggio)Module).DefaultSetup);
         }
+        #endregion
     }
 }

@@ -9,21 +9,36 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public abstract class RadioSirenAndActuatorList<T> : VilleggioBinding<T> where T : VilleggioBindingItem
     {
+        #region Constructor
+
+        protected RadioSirenAndActuatorList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData, uint count)
+            : base(data)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                Add(CreateRow(data, defaultData, i));
+            }
+            AllowNew = false;
+            AllowRemove = false;
+        }
+
+        #endregion
+
+        #region Events
+
         /// <summary>
         /// A row changed in the setup.
         /// </summary>
         public event EventHandler ItemChanged;
 
-        protected RadioSirenAndActuatorList(VilleggioSetupV8 data, uint count, Func<int, T> createRow)
-            : base(data)
-        {
-            for (int i = 0; i < count; i++)
-            {
-                Add(createRow(i));
-            }
-            AllowNew = false;
-            AllowRemove = false;
-        }
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// The row of the siren or actuator at index, made by the constructor.
+        /// </summary>
+        protected abstract T CreateRow(VilleggioSetupV8 data, VilleggioSetupV8 defaultData, int index);
 
         /// <summary>
         /// After a new siren and actuator code every radio siren and actuator has to be learnt
@@ -49,5 +64,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 Raise(ItemChanged);
             }
         }
+
+        #endregion
     }
 }

@@ -10,13 +10,18 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class ScenarioConfigControls : VilleggioBindingItem
     {
+        #region Constants
         private const int MAX_SECURITY = (int)VilleggioSetupDataV8.SCENARIO_NAME_COUNT;
+        #endregion
 
+        #region Fields
         /// <summary>
         /// Defaults used by IsBaseOperationModeCompatible; null when no default data is given.
         /// </summary>
         private ScenarioConfigControls _default;
+        #endregion
 
+        #region Constructor
         public ScenarioConfigControls(VilleggioSetupV8 data) : this(data, null)
         {
         }
@@ -24,29 +29,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         public ScenarioConfigControls(VilleggioSetupV8 data, VilleggioSetupV8 defaultData) : base(data)
         {
             if (defaultData != null) _default = new ScenarioConfigControls(defaultData);
-        }
-
-        #region Methods
-        public override void OnSetupChanged()
-        {
-            base.OnSetupChanged();
-            SetupData.ScenarioName.OnSectionModified += Section_OnSectionModified;
-            SetupData.ScenarioFlag.OnSectionModified += Section_OnSectionModified;
-        }
-
-        private void Section_OnSectionModified(ByteArraySection section, uint offset, uint length)
-        {
-            OnNotifyPropertyChanged(string.Empty);
-        }
-
-        private bool GetFlag(int index, ScenarioFlag flag)
-        {
-            return SetupData.ScenarioFlag.GetFlag(index, flag);
-        }
-
-        private void SetFlag(int index, ScenarioFlag flag, bool value)
-        {
-            SetupData.ScenarioFlag.SetFlag(index, flag, value);
         }
         #endregion
 
@@ -114,15 +96,43 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             }
         }
         #endregion
+
+        #region Methods
+        public override void OnSetupChanged()
+        {
+            base.OnSetupChanged();
+            SetupData.ScenarioName.OnSectionModified += new SectionModifiedEventHandler(Section_OnSectionModified);
+            SetupData.ScenarioFlag.OnSectionModified += new SectionModifiedEventHandler(Section_OnSectionModified);
+        }
+
+        private void Section_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            OnNotifyPropertyChanged(string.Empty);
+        }
+
+        private bool GetFlag(int index, ScenarioFlag flag)
+        {
+            return SetupData.ScenarioFlag.GetFlag(index, flag);
+        }
+
+        private void SetFlag(int index, ScenarioFlag flag, bool value)
+        {
+            SetupData.ScenarioFlag.SetFlag(index, flag, value);
+        }
+        #endregion
     }
 
     class ScenarioConfigControlsSource : VilleggioBindingSource
     {
+        #region Constructor
         public ScenarioConfigControlsSource(BrowserModule module) : base(module) { }
+        #endregion
 
+        #region Methods
         protected override IVilleggioSetupItem CreateDataSource()
         {
             return new ScenarioConfigControls((VilleggioSetupV8)Module.Setup, ((BrowserVilleggio)Module).DefaultSetup);
         }
+        #endregion
     }
 }

@@ -9,18 +9,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class ScenarioBoardKeypadControl : ScenarioMaskItem
     {
+        #region Constants
         private const int BOARD_KEYPAD = 0;
+        #endregion
 
+        #region Constructor
         public ScenarioBoardKeypadControl(VilleggioSetupV8 data, VilleggioSetupV8 defaultData)
             : base(data, defaultData, -1, BOARD_KEYPAD, BOARD_KEYPAD, BOARD_KEYPAD)
         {
         }
-
-        public override void OnSetupChanged()
-        {
-            base.OnSetupChanged();
-            SetupData.KeypadPresentationArea.OnSectionModified += (section, offset, length) => OnNotifyPropertyChanged("KeypadPresentationArea");
-        }
+        #endregion
 
         #region Properties
         public byte KeypadPresentationArea
@@ -51,6 +49,19 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             set { PredefScenario = value; }
         }
         #endregion
+
+        #region Methods
+        public override void OnSetupChanged()
+        {
+            base.OnSetupChanged();
+            SetupData.KeypadPresentationArea.OnSectionModified += new SectionModifiedEventHandler(KeypadPresentationArea_OnSectionModified);
+        }
+
+        private void KeypadPresentationArea_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            OnNotifyPropertyChanged("KeypadPresentationArea");
+        }
+        #endregion
     }
 
     /// <summary>
@@ -59,12 +70,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class ScenarioRemoteControls : ScenarioMaskItem
     {
+        #region Constants
         private const int REMOTE_CONTROLS = (int)VilleggioSetupDataV8.CONTROLDEVICE_COUNT + 1;
+        #endregion
 
+        #region Constructor
         public ScenarioRemoteControls(VilleggioSetupV8 data, VilleggioSetupV8 defaultData)
             : base(data, defaultData, -1, REMOTE_CONTROLS, REMOTE_CONTROLS, REMOTE_CONTROLS, REMOTE_CONTROLS + 1)
         {
         }
+        #endregion
 
         #region Properties
         public bool[] PermittedArea1 { get { return GetPermitted(0); } set { SetPermitted(0, value); } }
@@ -99,13 +114,17 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class ScenarioSms : ScenarioMaskItem
     {
+        #region Constants
         private const int SMS_PERMITTED = (int)VilleggioSetupDataV8.CONTROLDEVICE_COUNT + 2;
         private const int SMS_PROPOSED = (int)VilleggioSetupDataV8.CONTROLDEVICE_COUNT + 3;
+        #endregion
 
+        #region Constructor
         public ScenarioSms(VilleggioSetupV8 data, VilleggioSetupV8 defaultData)
             : base(data, defaultData, -1, -1, SMS_PERMITTED, SMS_PROPOSED, SMS_PROPOSED + 1)
         {
         }
+        #endregion
 
         #region Properties
         public bool[] PermittedArea1 { get { return GetPermitted(0); } set { SetPermitted(0, value); } }
@@ -127,31 +146,43 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 
     class ScenarioBoardKeypadControlSource : VilleggioBindingSource
     {
+        #region Constructor
         public ScenarioBoardKeypadControlSource(BrowserModule module) : base(module) { }
+        #endregion
 
+        #region Methods
         protected override IVilleggioSetupItem CreateDataSource()
         {
             return new ScenarioBoardKeypadControl((VilleggioSetupV8)Module.Setup, ((BrowserVilleggio)Module).DefaultSetup);
         }
+        #endregion
     }
 
     class ScenarioRemoteControlsSource : VilleggioBindingSource
     {
+        #region Constructor
         public ScenarioRemoteControlsSource(BrowserModule module) : base(module) { }
+        #endregion
 
+        #region Methods
         protected override IVilleggioSetupItem CreateDataSource()
         {
             return new ScenarioRemoteControls((VilleggioSetupV8)Module.Setup, ((BrowserVilleggio)Module).DefaultSetup);
         }
+        #endregion
     }
 
     class ScenarioSmsSource : VilleggioBindingSource
     {
+        #region Constructor
         public ScenarioSmsSource(BrowserModule module) : base(module) { }
+        #endregion
 
+        #region Methods
         protected override IVilleggioSetupItem CreateDataSource()
         {
             return new ScenarioSms((VilleggioSetupV8)Module.Setup, ((BrowserVilleggio)Module).DefaultSetup);
         }
+        #endregion
     }
 }

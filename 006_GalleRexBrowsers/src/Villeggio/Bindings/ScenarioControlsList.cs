@@ -11,12 +11,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class VilleggioScenarioControls : ScenarioMaskItem
     {
+        #region Fields
         private bool[] _pertinenceAreaEnabled = { true, true, true, true };
+        #endregion
 
+        #region Constructor
         public VilleggioScenarioControls(VilleggioSetupV8 data, VilleggioSetupV8 defaultData, int index)
             : base(data, defaultData, index, index + 1, index + 1, index + 1)
         {
         }
+        #endregion
 
         #region Properties
         /// <summary>
@@ -69,6 +73,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         }
         #endregion
 
+        #region Methods
         private void SetArea(int area, bool[] values, bool proposed)
         {
             if (area < _pertinenceAreaEnabled.Length && !_pertinenceAreaEnabled[area])
@@ -78,6 +83,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             else
                 SetPermitted(area, values);
         }
+        #endregion
     }
 
     /// <summary>
@@ -86,11 +92,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class ScenarioControlsList : VilleggioBinding<VilleggioScenarioControls>
     {
-        /// <summary>
-        /// Raised when a scenario is renamed, and on a new setup.
-        /// </summary>
-        public event EventHandler ScenarioNameChanged;
-
+        #region Constructor
         public ScenarioControlsList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData)
             : base(data)
         {
@@ -101,7 +103,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             AllowNew = false;
             AllowRemove = false;
         }
+        #endregion
 
+        #region Events
+        /// <summary>
+        /// Raised when a scenario is renamed, and on a new setup.
+        /// </summary>
+        public event EventHandler ScenarioNameChanged;
+        #endregion
+
+        #region Properties
         /// <summary>
         /// The four scenarios as choices of a predefined scenario combo: the scenario's name, or
         /// "Scenario n" while it has none, with its ScenarioEnum as data.
@@ -119,17 +130,15 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 return items;
             }
         }
+        #endregion
 
+        #region Methods
         protected override void OnSetupChanged()
         {
             base.OnSetupChanged();
-            SetupData.ScenarioName.OnSectionModified += ScenarioName_OnSectionModified;
-            SetupData.KeypadName.OnElementModified += (section, index) =>
-            {
-                if (index < Count)
-                    this[index].OnNotifyPropertyChanged("Name");
-            };
-            SetupData.Keypad.TypeChanged += (sender, e) => this[e.Index].OnNotifyPropertyChanged("Type");
+            SetupData.ScenarioName.OnSectionModified += new SectionModifiedEventHandler(ScenarioName_OnSectionModified);
+            SetupData.KeypadName.OnElementModified += new IndexedElementModifiedEventHandler(KeypadName_OnElementModified);
+            SetupData.Keypad.TypeChanged += new EventHandler<KeypadWrapperEventArgs>(Keypad_TypeChanged);
             if (Count > 0 && ScenarioNameChanged != null)
                 ScenarioNameChanged(this, EventArgs.Empty);
         }
@@ -139,18 +148,34 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             if (ScenarioNameChanged != null)
                 ScenarioNameChanged(this, EventArgs.Empty);
         }
+
+        private void KeypadName_OnElementModified(ByteArraySection section, int index)
+        {
+            if (index < Count)
+                this[index].OnNotifyPropertyChanged("Name");
+        }
+
+        private void Keypad_TypeChanged(object sender, KeypadWrapperEventArgs e)
+        {
+            this[e.Index].OnNotifyPropertyChanged("Type");
+        }
+        #endregion
     }
 
     class ScenarioControlsBindingSource : VilleggioBindingSource
     {
+        #region Constructor
         public ScenarioControlsBindingSource(BrowserModule module)
             : base(module)
         {
         }
+        #endregion
 
+        #region Methods
         protected override IVilleggioSetupItem CreateDataSource()
         {
             return new ScenarioControlsList((VilleggioSetupV8)Module.Setup, ((BrowserVilleggio)Module).DefaultSetup);
         }
+        #endregion
     }
 }

@@ -35,6 +35,45 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         }
         #endregion
 
+        #region Properties
+        protected ScenarioEnum PredefScenario
+        {
+            get { return SetupData.ControlDeviceFlag.GetPredefScenario(_flagIndex); }
+            set { SetupData.ControlDeviceFlag.SetPredefScenario(_flagIndex, value); }
+        }
+
+        /// <summary>
+        /// True when the device's masks and flags hold their defaults; setting true puts them back.
+        /// </summary>
+        public override bool IsBaseOperationModeCompatible
+        {
+            get
+            {
+                VilleggioSetupDataV8 defaults = (VilleggioSetupDataV8)_defaultData.Setup;
+                if (_flagIndex >= 0 && !SameBytes(SetupData.ControlDeviceFlag[_flagIndex], defaults.ControlDeviceFlag[_flagIndex]))
+                    return false;
+                if (!SameBytes(SetupData.SectorPermissionMask[_permittedIndex], defaults.SectorPermissionMask[_permittedIndex]))
+                    return false;
+                foreach (int proposed in _proposedIndexes)
+                {
+                    if (!SameBytes(SetupData.SectorProposedMask[proposed], defaults.SectorProposedMask[proposed]))
+                        return false;
+                }
+                return true;
+            }
+            set
+            {
+                if (!value) return;
+                VilleggioSetupDataV8 defaults = (VilleggioSetupDataV8)_defaultData.Setup;
+                if (_flagIndex >= 0)
+                    CopyBytes(SetupData.ControlDeviceFlag[_flagIndex], defaults.ControlDeviceFlag[_flagIndex]);
+                CopyBytes(SetupData.SectorPermissionMask[_permittedIndex], defaults.SectorPermissionMask[_permittedIndex]);
+                foreach (int proposed in _proposedIndexes)
+                    CopyBytes(SetupData.SectorProposedMask[proposed], defaults.SectorProposedMask[proposed]);
+            }
+        }
+        #endregion
+
         #region Methods
         /// <summary>
         /// A change of the masks, the flags or the split refreshes every bound value.
@@ -42,10 +81,10 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         public override void OnSetupChanged()
         {
             base.OnSetupChanged();
-            SetupData.SectorPermissionMask.OnSectionModified += Section_OnSectionModified;
-            SetupData.SectorProposedMask.OnSectionModified += Section_OnSectionModified;
-            SetupData.ControlDeviceFlag.OnSectionModified += Section_OnSectionModified;
-            SetupData.SectorPerArea.OnSectionModified += Section_OnSectionModified;
+            SetupData.SectorPermissionMask.OnSectionModified += new SectionModifiedEventHandler(Section_OnSectionModified);
+            SetupData.SectorProposedMask.OnSectionModified += new SectionModifiedEventHandler(Section_OnSectionModified);
+            SetupData.ControlDeviceFlag.OnSectionModified += new SectionModifiedEventHandler(Section_OnSectionModified);
+            SetupData.SectorPerArea.OnSectionModified += new SectionModifiedEventHandler(Section_OnSectionModified);
         }
 
         private void Section_OnSectionModified(ByteArraySection section, uint offset, uint length)
@@ -111,43 +150,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         protected void SetFlag(ControlDeviceFlag flag, bool value)
         {
             SetupData.ControlDeviceFlag.SetFlag(_flagIndex, flag, value);
-        }
-
-        protected ScenarioEnum PredefScenario
-        {
-            get { return SetupData.ControlDeviceFlag.GetPredefScenario(_flagIndex); }
-            set { SetupData.ControlDeviceFlag.SetPredefScenario(_flagIndex, value); }
-        }
-
-        /// <summary>
-        /// True when the device's masks and flags hold their defaults; setting true puts them back.
-        /// </summary>
-        public override bool IsBaseOperationModeCompatible
-        {
-            get
-            {
-                VilleggioSetupDataV8 defaults = (VilleggioSetupDataV8)_defaultData.Setup;
-                if (_flagIndex >= 0 && !SameBytes(SetupData.ControlDeviceFlag[_flagIndex], defaults.ControlDeviceFlag[_flagIndex]))
-                    return false;
-                if (!SameBytes(SetupData.SectorPermissionMask[_permittedIndex], defaults.SectorPermissionMask[_permittedIndex]))
-                    return false;
-                foreach (int proposed in _proposedIndexes)
-                {
-                    if (!SameBytes(SetupData.SectorProposedMask[proposed], defaults.SectorProposedMask[proposed]))
-                        return false;
-                }
-                return true;
-            }
-            set
-            {
-                if (!value) return;
-                VilleggioSetupDataV8 defaults = (VilleggioSetupDataV8)_defaultData.Setup;
-                if (_flagIndex >= 0)
-                    CopyBytes(SetupData.ControlDeviceFlag[_flagIndex], defaults.ControlDeviceFlag[_flagIndex]);
-                CopyBytes(SetupData.SectorPermissionMask[_permittedIndex], defaults.SectorPermissionMask[_permittedIndex]);
-                foreach (int proposed in _proposedIndexes)
-                    CopyBytes(SetupData.SectorProposedMask[proposed], defaults.SectorProposedMask[proposed]);
-            }
         }
         #endregion
     }

@@ -9,16 +9,14 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class ScenarioProperties : VilleggioBindingItem
     {
-        /// <summary>
-        /// Raised when the split of sectors into areas changes, and on a new setup.
-        /// </summary>
-        public event EventHandler SectorPerAreaChanged;
-
+        #region Fields
         /// <summary>
         /// Defaults used by IsBaseOperationModeCompatible; null when no default data is given.
         /// </summary>
         private ScenarioProperties _default;
+        #endregion
 
+        #region Constructor
         public ScenarioProperties(VilleggioSetupV8 data) : this(data, null)
         {
         }
@@ -27,27 +25,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             if (defaultData != null) _default = new ScenarioProperties(defaultData);
         }
+        #endregion
 
-        public override void OnSetupChanged()
-        {
-            base.OnSetupChanged();
-            SetupData.SectorPerArea.OnSectionModified += SectorPerArea_OnSectionModified;
-            SetupData.ExitDelay.OnSectionModified += (section, offset, length) => OnNotifyPropertyChanged("ExitDelay");
-            SetupData.DinDonInterval.OnSectionModified += (section, offset, length) => OnNotifyPropertyChanged("DinDonInterval");
-            RaiseSectorPerAreaChanged();
-        }
+        #region Events
+        /// <summary>
+        /// Raised when the split of sectors into areas changes, and on a new setup.
+        /// </summary>
+        public event EventHandler SectorPerAreaChanged;
+        #endregion
 
-        private void SectorPerArea_OnSectionModified(ByteArraySection section, uint offset, uint length)
-        {
-            RaiseSectorPerAreaChanged();
-        }
-
-        private void RaiseSectorPerAreaChanged()
-        {
-            if (SectorPerAreaChanged != null)
-                SectorPerAreaChanged(this, EventArgs.Empty);
-        }
-
+        #region Properties
         public ScenarioType SectorPerArea
         {
             get { return SetupData.SectorPerAreaType; }
@@ -79,5 +66,38 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 DinDonInterval = _default.DinDonInterval;
             }
         }
+        #endregion
+
+        #region Methods
+        public override void OnSetupChanged()
+        {
+            base.OnSetupChanged();
+            SetupData.SectorPerArea.OnSectionModified += new SectionModifiedEventHandler(SectorPerArea_OnSectionModified);
+            SetupData.ExitDelay.OnSectionModified += new SectionModifiedEventHandler(ExitDelay_OnSectionModified);
+            SetupData.DinDonInterval.OnSectionModified += new SectionModifiedEventHandler(DinDonInterval_OnSectionModified);
+            RaiseSectorPerAreaChanged();
+        }
+
+        private void SectorPerArea_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            RaiseSectorPerAreaChanged();
+        }
+
+        private void ExitDelay_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            OnNotifyPropertyChanged("ExitDelay");
+        }
+
+        private void DinDonInterval_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            OnNotifyPropertyChanged("DinDonInterval");
+        }
+
+        private void RaiseSectorPerAreaChanged()
+        {
+            if (SectorPerAreaChanged != null)
+                SectorPerAreaChanged(this, EventArgs.Empty);
+        }
+        #endregion
     }
 }

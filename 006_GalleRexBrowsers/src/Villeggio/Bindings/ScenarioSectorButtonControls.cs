@@ -10,14 +10,19 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class ScenarioSectorButtonControls : VilleggioBindingItem
     {
+        #region Constants
         private const int SECTORS_PER_AREA = 4;
+        #endregion
 
+        #region Fields
         /// <summary>
         /// Defaults used by IsBaseOperationModeCompatible and SetDefault; null when no default data
         /// is given.
         /// </summary>
         private ScenarioSectorButtonControls _default;
+        #endregion
 
+        #region Constructor
         public ScenarioSectorButtonControls(VilleggioSetupV8 data) : this(data, null)
         {
         }
@@ -26,47 +31,12 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             if (defaultData != null) _default = new ScenarioSectorButtonControls(defaultData);
         }
+        #endregion
 
-        public override void OnSetupChanged()
-        {
-            base.OnSetupChanged();
-            SetupData.SelectionSectorButtons.OnSectionModified += SelectionSectorButtons_OnSectionModified;
-        }
-
-        private void SelectionSectorButtons_OnSectionModified(ByteArraySection section, uint offset, uint length)
-        {
-            OnNotifyPropertyChanged(string.Empty);
-        }
-
+        #region Properties
         private byte[] Bytes
         {
             get { return SetupData.SelectionSectorButtons.GetBytes(0, SetupData.SelectionSectorButtons.Length); }
-        }
-
-        private bool[] GetArea(int button, int area)
-        {
-            bool[] values = new bool[SECTORS_PER_AREA];
-            for (int i = 0; i < SECTORS_PER_AREA; i++)
-            {
-                values[i] = SetupData.SelectionSectorButtons[button].GetFlag(area * SECTORS_PER_AREA + i);
-            }
-            return values;
-        }
-
-        private void SetArea(int button, int area, bool[] values)
-        {
-            for (int i = 0; i < SECTORS_PER_AREA && i < values.Length; i++)
-            {
-                SetupData.SelectionSectorButtons[button].SetFlag(area * SECTORS_PER_AREA + i, values[i]);
-            }
-        }
-
-        /// <summary>
-        /// Puts the default buttons back, e.g. after the scenario type changed.
-        /// </summary>
-        public void SetDefault()
-        {
-            SetupData.SelectionSectorButtons.SetBytes(0, _default.Bytes);
         }
 
         /// <summary>
@@ -177,5 +147,45 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             get { return GetArea(3, 3); }
             set { SetArea(3, 3, value); }
         }
+        #endregion
+
+        #region Methods
+        public override void OnSetupChanged()
+        {
+            base.OnSetupChanged();
+            SetupData.SelectionSectorButtons.OnSectionModified += new SectionModifiedEventHandler(SelectionSectorButtons_OnSectionModified);
+        }
+
+        private void SelectionSectorButtons_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            OnNotifyPropertyChanged(string.Empty);
+        }
+
+        private bool[] GetArea(int button, int area)
+        {
+            bool[] values = new bool[SECTORS_PER_AREA];
+            for (int i = 0; i < SECTORS_PER_AREA; i++)
+            {
+                values[i] = SetupData.SelectionSectorButtons[button].GetFlag(area * SECTORS_PER_AREA + i);
+            }
+            return values;
+        }
+
+        private void SetArea(int button, int area, bool[] values)
+        {
+            for (int i = 0; i < SECTORS_PER_AREA && i < values.Length; i++)
+            {
+                SetupData.SelectionSectorButtons[button].SetFlag(area * SECTORS_PER_AREA + i, values[i]);
+            }
+        }
+
+        /// <summary>
+        /// Puts the default buttons back, e.g. after the scenario type changed.
+        /// </summary>
+        public void SetDefault()
+        {
+            SetupData.SelectionSectorButtons.SetBytes(0, _default.Bytes);
+        }
+        #endregion
     }
 }

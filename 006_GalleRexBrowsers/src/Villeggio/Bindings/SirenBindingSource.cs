@@ -7,11 +7,19 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class SirenBindingSource : VilleggioListBindingSource
     {
+        #region Constructor
+
         public SirenBindingSource(BrowserModule module) : base(module) { }
+
+        #endregion
+
+        #region Methods
 
         protected override IVilleggioSetupItem CreateDataSource()
         {
             return new SirenList((VilleggioSetupV8)Module.Setup, ((BrowserVilleggio)Module).DefaultSetup);
         }
+
+        #endregion
     }
 }

@@ -8,6 +8,15 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public class SirenList : RadioSirenAndActuatorList<VilleggioSiren>
     {
+        #region Constructor
+
+        public SirenList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData)
+            : base(data, defaultData, VilleggioSetupDataV8.SIREN_COUNT)
+        {
+        }
+
+        #endregion
+
         #region Events
 
         /// <summary>
@@ -17,12 +26,12 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 
         #endregion
 
-        public SirenList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData)
-            : base(data, VilleggioSetupDataV8.SIREN_COUNT, i => new VilleggioSiren(data, defaultData, i))
-        {
-        }
-
         #region Methods
+
+        protected override VilleggioSiren CreateRow(VilleggioSetupV8 data, VilleggioSetupV8 defaultData, int index)
+        {
+            return new VilleggioSiren(data, defaultData, index);
+        }
 
         /// <summary>
         /// Subscribes the siren sections of the new setup.
@@ -31,10 +40,15 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             base.OnSetupChanged();
 
-            SetupData.RadioSirenName.OnElementModified += (section, index) => OnItemChanged(index, "Name");
-            SetupData.RadioSirenZone.OnElementModified += RadioSirenZone_OnElementModified;
-            SetupData.PeripheralNGTRXConfig.OnElementModified += (section, index) => OnSirenOptionNGTRXChanged(index, "SupervisorIntervalNGTRX");
-            SetupData.InfoPeripheralNGTRX.OnElementModified += (section, index) => OnSirenOptionNGTRXChanged(index, "SirenModelNGTRX");
+            SetupData.RadioSirenName.OnElementModified += new IndexedElementModifiedEventHandler(RadioSirenName_OnElementModified);
+            SetupData.RadioSirenZone.OnElementModified += new IndexedElementModifiedEventHandler(RadioSirenZone_OnElementModified);
+            SetupData.PeripheralNGTRXConfig.OnElementModified += new IndexedElementModifiedEventHandler(PeripheralNGTRXConfig_OnElementModified);
+            SetupData.InfoPeripheralNGTRX.OnElementModified += new IndexedElementModifiedEventHandler(InfoPeripheralNGTRX_OnElementModified);
+        }
+
+        private void RadioSirenName_OnElementModified(ByteArraySection section, int index)
+        {
+            OnItemChanged(index, "Name");
         }
 
         /// <summary>
@@ -44,6 +58,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             OnItemChanged(index, "Connected");
             Raise(SirenOptionNGTRXChanged);
+        }
+
+        private void PeripheralNGTRXConfig_OnElementModified(ByteArraySection section, int index)
+        {
+            OnSirenOptionNGTRXChanged(index, "SupervisorIntervalNGTRX");
+        }
+
+        private void InfoPeripheralNGTRX_OnElementModified(ByteArraySection section, int index)
+        {
+            OnSirenOptionNGTRXChanged(index, "SirenModelNGTRX");
         }
 
         private void OnSirenOptionNGTRXChanged(int index, string propertyName)
