@@ -11,10 +11,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class VilleggioStatusArea : VilleggioStatusBindingItem
     {
+        #region Fields
+
         private static readonly Image _maxSecurityIcon = SystemIcons.Shield.ToBitmap();
         private static readonly Image _noIcon = new Bitmap(1, 1);
 
         private readonly int _index;
+
+        #endregion
+
+        #region Constructor
 
         public VilleggioStatusArea(VilleggioSetupV8 setup, VilleggioStatus status, int index)
             : base(setup, status)
@@ -22,20 +28,9 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             _index = index;
         }
 
-        private LedColor Led(BitmapSection value)
-        {
-            return value.GetFlag(_index) ? LedColor.Red : LedColor.Off;
-        }
+        #endregion
 
-        private LedColor Led(BitmapSection value, BitmapSection memory)
-        {
-            return StatusListSupport.GetLedWithMemoryColor(LedColor.Red, value.GetFlag(_index), memory.GetFlag(_index));
-        }
-
-        private LedColor Led(AreaAnomalies anomaly)
-        {
-            return Status.AreaAnomalies.GetFlag(anomaly, _index) ? LedColor.Red : LedColor.Off;
-        }
+        #region Properties
 
         #region Grid
 
@@ -140,19 +135,48 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         }
 
         #endregion
+
+        #endregion
+
+        #region Methods
+
+        private LedColor Led(BitmapSection value)
+        {
+            return value.GetFlag(_index) ? LedColor.Red : LedColor.Off;
+        }
+
+        private LedColor Led(BitmapSection value, BitmapSection memory)
+        {
+            return StatusListSupport.GetLedWithMemoryColor(LedColor.Red, value.GetFlag(_index), memory.GetFlag(_index));
+        }
+
+        private LedColor Led(AreaAnomalies anomaly)
+        {
+            return Status.AreaAnomalies.GetFlag(anomaly, _index) ? LedColor.Red : LedColor.Off;
+        }
+
+        #endregion
     }
 
     internal class StatusAreaListBindingSource : VilleggioStatusBindingSource
     {
+        #region Constructor
+
         public StatusAreaListBindingSource(StatusPage page)
             : base(page)
         {
         }
 
+        #endregion
+
+        #region Methods
+
         protected override IVilleggioStatusItem CreateDataSource()
         {
             return new StatusAreaList((VilleggioSetupV8)Module.Setup, (VilleggioStatus)Page.Status);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -160,6 +184,8 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class StatusAreaList : VilleggioStatusBinding<VilleggioStatusArea>
     {
+        #region Fields
+
         private static readonly string[] _anomalyProperties = new string[]
         {
             "Anomaly", "SystemTamper", "PSTNAnomaly", "GSMAnomaly", "PowerFailure", "LowBattery", "ModuleRegistration", "ZoneAnomaly",
@@ -167,12 +193,9 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             "SimBalanceAnomaly", "BoilerAnomaly", "GpsAnomaly"
         };
 
-        public event EventHandler AreaStatusChanged;
+        #endregion
 
-        /// <summary>
-        /// Raised when the setup's number of sectors per area changes.
-        /// </summary>
-        public event EventHandler SectorPerAreaChanged;
+        #region Constructor
 
         public StatusAreaList(VilleggioSetupV8 setup, VilleggioStatus status)
             : base(setup, status)
@@ -183,6 +206,45 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             AllowNew = false;
             AllowRemove = false;
         }
+
+        #endregion
+
+        #region Events
+
+        public event EventHandler AreaStatusChanged;
+
+        /// <summary>
+        /// Raised when the setup's number of sectors per area changes.
+        /// </summary>
+        public event EventHandler SectorPerAreaChanged;
+
+        #endregion
+
+        #region Properties
+
+        public Color HeaderOutTimeColor
+        {
+            get { return StatusListSupport.GetHeaderColor(this, OutTimeOf); }
+        }
+
+        public Color HeaderAlarmColor
+        {
+            get { return StatusListSupport.GetHeaderColor(this, AlarmOf); }
+        }
+
+        public Color HeaderTamperColor
+        {
+            get { return StatusListSupport.GetHeaderColor(this, TamperOf); }
+        }
+
+        public Color HeaderAnomalyColor
+        {
+            get { return StatusListSupport.GetHeaderColor(this, AnomalyOf); }
+        }
+
+        #endregion
+
+        #region Methods
 
         public override void OnStatusChanged()
         {
@@ -212,8 +274,8 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             base.OnSetupChanged();
 
-            SetupData.SectorName.OnElementModified += SectorName_OnElementModified;
-            SetupData.SectorPerArea.OnSectionModified += SectorPerArea_OnSectionModified;
+            SetupData.SectorName.OnElementModified += new GalleRex.Browsers.Devices.IndexedElementModifiedEventHandler(SectorName_OnElementModified);
+            SetupData.SectorPerArea.OnSectionModified += new GalleRex.Browsers.Devices.SectionModifiedEventHandler(SectorPerArea_OnSectionModified);
         }
 
         private void SectorName_OnElementModified(GalleRex.Browsers.Devices.ByteArraySection section, int index)
@@ -235,24 +297,26 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 AreaStatusChanged(this, EventArgs.Empty);
         }
 
-        public Color HeaderOutTimeColor
+        private static LedColor OutTimeOf(VilleggioStatusArea row)
         {
-            get { return StatusListSupport.GetHeaderColor(this, row => row.OutTime); }
+            return row.OutTime;
         }
 
-        public Color HeaderAlarmColor
+        private static LedColor AlarmOf(VilleggioStatusArea row)
         {
-            get { return StatusListSupport.GetHeaderColor(this, row => row.Alarm); }
+            return row.Alarm;
         }
 
-        public Color HeaderTamperColor
+        private static LedColor TamperOf(VilleggioStatusArea row)
         {
-            get { return StatusListSupport.GetHeaderColor(this, row => row.Tamper); }
+            return row.Tamper;
         }
 
-        public Color HeaderAnomalyColor
+        private static LedColor AnomalyOf(VilleggioStatusArea row)
         {
-            get { return StatusListSupport.GetHeaderColor(this, row => row.Anomaly); }
+            return row.Anomaly;
         }
+
+        #endregion
     }
 }

@@ -11,7 +11,13 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class VilleggioStatusDevice485 : VilleggioStatusBindingItem
     {
+        #region Fields
+
         private readonly int _index;
+
+        #endregion
+
+        #region Constructor
 
         public VilleggioStatusDevice485(VilleggioSetupV8 setup, VilleggioStatus status, int index)
             : base(setup, status)
@@ -19,10 +25,9 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             _index = index;
         }
 
-        private LedColor Led(BitmapSection value, BitmapSection memory)
-        {
-            return StatusListSupport.GetLedWithMemoryColor(LedColor.Red, value.GetFlag(_index), memory.GetFlag(_index));
-        }
+        #endregion
+
+        #region Properties
 
         public string Name
         {
@@ -34,19 +39,38 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         public LedColor LowBattery { get { return Led(Status.Device485LowBattery, Status.Device485LowBatteryMemory); } }
 
         public LedColor Fault { get { return Led(Status.Device485Fault, Status.Device485FaultMemory); } }
+
+        #endregion
+
+        #region Methods
+
+        private LedColor Led(BitmapSection value, BitmapSection memory)
+        {
+            return StatusListSupport.GetLedWithMemoryColor(LedColor.Red, value.GetFlag(_index), memory.GetFlag(_index));
+        }
+
+        #endregion
     }
 
     internal class StatusDevice485ListBindingSource : VilleggioStatusBindingSource
     {
+        #region Constructor
+
         public StatusDevice485ListBindingSource(StatusPage page)
             : base(page)
         {
         }
 
+        #endregion
+
+        #region Methods
+
         protected override IVilleggioStatusItem CreateDataSource()
         {
             return new StatusDevice485List((VilleggioSetupV8)Module.Setup, (VilleggioStatus)Page.Status);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -54,7 +78,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class StatusDevice485List : VilleggioStatusBinding<VilleggioStatusDevice485>
     {
-        public event EventHandler Device485StatusChanged;
+        #region Constructor
 
         public StatusDevice485List(VilleggioSetupV8 setup, VilleggioStatus status)
             : base(setup, status)
@@ -65,6 +89,26 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             AllowNew = false;
             AllowRemove = false;
         }
+
+        #endregion
+
+        #region Events
+
+        public event EventHandler Device485StatusChanged;
+
+        #endregion
+
+        #region Properties
+
+        public Color HeaderTamperColor { get { return StatusListSupport.GetHeaderColor(this, TamperOf); } }
+
+        public Color HeaderLowBatteryColor { get { return StatusListSupport.GetHeaderColor(this, LowBatteryOf); } }
+
+        public Color HeaderFaultColor { get { return StatusListSupport.GetHeaderColor(this, FaultOf); } }
+
+        #endregion
+
+        #region Methods
 
         public override void OnStatusChanged()
         {
@@ -83,7 +127,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             base.OnSetupChanged();
 
-            SetupData.Device485Name.OnElementModified += Device485Name_OnElementModified;
+            SetupData.Device485Name.OnElementModified += new GalleRex.Browsers.Devices.IndexedElementModifiedEventHandler(Device485Name_OnElementModified);
         }
 
         private void Device485Name_OnElementModified(GalleRex.Browsers.Devices.ByteArraySection section, int index)
@@ -97,10 +141,21 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 Device485StatusChanged(this, EventArgs.Empty);
         }
 
-        public Color HeaderTamperColor { get { return StatusListSupport.GetHeaderColor(this, row => row.Tamper); } }
+        private static LedColor TamperOf(VilleggioStatusDevice485 row)
+        {
+            return row.Tamper;
+        }
 
-        public Color HeaderLowBatteryColor { get { return StatusListSupport.GetHeaderColor(this, row => row.LowBattery); } }
+        private static LedColor LowBatteryOf(VilleggioStatusDevice485 row)
+        {
+            return row.LowBattery;
+        }
 
-        public Color HeaderFaultColor { get { return StatusListSupport.GetHeaderColor(this, row => row.Fault); } }
+        private static LedColor FaultOf(VilleggioStatusDevice485 row)
+        {
+            return row.Fault;
+        }
+
+        #endregion
     }
 }

@@ -11,6 +11,8 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal static class StatusListSupport
     {
+        #region Methods
+
         /// <summary>
         /// The live value wins over the memory: value gives the colour, a memory alone yellow,
         /// neither off.
@@ -44,21 +46,57 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 
         /// <summary>
         /// When the section changes, every row tells that the properties changed, then the list's
-        /// change event is raised.
+        /// change event is raised (nothing is raised when raise is null).
         /// </summary>
         public static void Notify<T>(ByteArraySection section, IList<T> rows, Action raise, params string[] properties) where T : VilleggioStatusBindingItem
         {
-            section.OnSectionModified += delegate (ByteArraySection s, uint offset, uint length)
+            SectionNotifier<T> notifier = new SectionNotifier<T>(rows, raise, properties);
+            section.OnSectionModified += new SectionModifiedEventHandler(notifier.Section_OnSectionModified);
+        }
+
+        /// <summary>
+        /// What Notify attaches to a section: the rows to tell, the properties they tell and the
+        /// list's change event to raise after them.
+        /// </summary>
+        private class SectionNotifier<T> where T : VilleggioStatusBindingItem
+        {
+            #region Fields
+
+            private readonly IList<T> _rows;
+            private readonly Action _raise;
+            private readonly string[] _properties;
+
+            #endregion
+
+            #region Constructor
+
+            public SectionNotifier(IList<T> rows, Action raise, string[] properties)
             {
-                foreach (T row in rows)
+                _rows = rows;
+                _raise = raise;
+                _properties = properties;
+            }
+
+            #endregion
+
+            #region Methods
+
+            public void Section_OnSectionModified(ByteArraySection section, uint offset, uint length)
+            {
+                foreach (T row in _rows)
                 {
-                    foreach (string property in properties)
+                    foreach (string property in _properties)
                     {
                         row.OnNotifyPropertyChanged(property);
                     }
                 }
-                raise();
-            };
+                if (_raise != null)
+                    _raise();
+            }
+
+            #endregion
         }
+
+        #endregion
     }
 }

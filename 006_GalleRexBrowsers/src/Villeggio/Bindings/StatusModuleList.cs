@@ -7,13 +7,23 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class VilleggioStatusModule : VilleggioStatusBindingItem
     {
+        #region Fields
+
         private readonly PanelModules _module;
+
+        #endregion
+
+        #region Constructor
 
         public VilleggioStatusModule(VilleggioSetupV8 setup, VilleggioStatus status, PanelModules module)
             : base(setup, status)
         {
             _module = module;
         }
+
+        #endregion
+
+        #region Properties
 
         public string Name
         {
@@ -24,19 +34,29 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             get { return VilleggioLocalization.getInstance().StringManager.GetString(Status.ModulePresence.GetFlag((int)_module) ? "SP_ModulePresent" : "SP_ModuleAbsent"); }
         }
+
+        #endregion
     }
 
     internal class StatusModulesListBindingSource : VilleggioStatusBindingSource
     {
+        #region Constructor
+
         public StatusModulesListBindingSource(StatusPage page)
             : base(page)
         {
         }
 
+        #endregion
+
+        #region Methods
+
         protected override IVilleggioStatusItem CreateDataSource()
         {
             return new StatusModuleList((VilleggioSetupV8)Module.Setup, (VilleggioStatus)Page.Status);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -44,6 +64,8 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class StatusModuleList : VilleggioStatusBinding<VilleggioStatusModule>
     {
+        #region Constructor
+
         public StatusModuleList(VilleggioSetupV8 setup, VilleggioStatus status)
             : base(setup, status)
         {
@@ -54,11 +76,18 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             AllowRemove = false;
         }
 
+        #endregion
+
+        #region Methods
+
         public override void OnStatusChanged()
         {
             base.OnStatusChanged();
 
-            StatusListSupport.Notify(Status.ModulePresence, this, delegate { }, "ModulePresence");
+            // No list event follows a module's presence.
+            StatusListSupport.Notify(Status.ModulePresence, this, null, "ModulePresence");
         }
+
+        #endregion
     }
 }

@@ -9,13 +9,23 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class VilleggioStatusOutput : VilleggioStatusBindingItem
     {
+        #region Fields
+
         private readonly int _index;
+
+        #endregion
+
+        #region Constructor
 
         public VilleggioStatusOutput(VilleggioSetupV8 setup, VilleggioStatus status, int index)
             : base(setup, status)
         {
             _index = index;
         }
+
+        #endregion
+
+        #region Properties
 
         public string Name
         {
@@ -31,19 +41,29 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             get { return Status.OutputStatus.GetFlag(_index); }
         }
+
+        #endregion
     }
 
     internal class StatusOutputListBindingSource : VilleggioStatusBindingSource
     {
+        #region Constructor
+
         public StatusOutputListBindingSource(StatusPage page)
             : base(page)
         {
         }
 
+        #endregion
+
+        #region Methods
+
         protected override IVilleggioStatusItem CreateDataSource()
         {
             return new StatusOutputList((VilleggioSetupV8)Module.Setup, (VilleggioStatus)Page.Status);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -51,7 +71,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class StatusOutputList : VilleggioStatusBinding<VilleggioStatusOutput>
     {
-        public event EventHandler OutputStatusChanged;
+        #region Constructor
 
         public StatusOutputList(VilleggioSetupV8 setup, VilleggioStatus status)
             : base(setup, status)
@@ -62,6 +82,25 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             AllowNew = false;
             AllowRemove = false;
         }
+
+        #endregion
+
+        #region Events
+
+        public event EventHandler OutputStatusChanged;
+
+        #endregion
+
+        #region Properties
+
+        public Color HeaderStatusColor
+        {
+            get { return StatusListSupport.GetHeaderColor(this, OutputStatusOf); }
+        }
+
+        #endregion
+
+        #region Methods
 
         public override void OnStatusChanged()
         {
@@ -75,7 +114,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             base.OnSetupChanged();
 
-            SetupData.OutputName.OnElementModified += OutputName_OnElementModified;
+            SetupData.OutputName.OnElementModified += new GalleRex.Browsers.Devices.IndexedElementModifiedEventHandler(OutputName_OnElementModified);
         }
 
         private void OutputName_OnElementModified(GalleRex.Browsers.Devices.ByteArraySection section, int index)
@@ -89,9 +128,11 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 OutputStatusChanged(this, EventArgs.Empty);
         }
 
-        public Color HeaderStatusColor
+        private static LedColor OutputStatusOf(VilleggioStatusOutput row)
         {
-            get { return StatusListSupport.GetHeaderColor(this, row => row.OutputStatus); }
+            return row.OutputStatus;
         }
+
+        #endregion
     }
 }

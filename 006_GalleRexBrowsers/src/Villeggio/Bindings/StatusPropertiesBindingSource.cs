@@ -5,14 +5,22 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class StatusPropertiesBindingSource : VilleggioStatusBindingSource
     {
+        #region Constructor
+
         public StatusPropertiesBindingSource(StatusPage page)
             : base(page)
         {
         }
 
+        #endregion
+
+        #region Methods
+
         protected override IVilleggioStatusItem CreateDataSource()
         {
             return new StatusProperties((VilleggioSetupV8)Module.Setup, (VilleggioStatus)Page.Status);
         }
+
+        #endregion
     }
 }

@@ -9,13 +9,23 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class VilleggioStatusRemoteKeypad : VilleggioStatusBindingItem
     {
+        #region Fields
+
         private readonly int _index;
+
+        #endregion
+
+        #region Constructor
 
         public VilleggioStatusRemoteKeypad(VilleggioSetupV8 setup, VilleggioStatus status, int index)
             : base(setup, status)
         {
             _index = index;
         }
+
+        #endregion
+
+        #region Properties
 
         public string Name
         {
@@ -26,19 +36,29 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             get { return StatusListSupport.GetLedWithMemoryColor(LedColor.Red, Status.RemoteLowBattery.GetFlag(_index), Status.RemoteLowBatteryMemory.GetFlag(_index)); }
         }
+
+        #endregion
     }
 
     internal class StatusRemoteKeypadListBindingSource : VilleggioStatusBindingSource
     {
+        #region Constructor
+
         public StatusRemoteKeypadListBindingSource(StatusPage page)
             : base(page)
         {
         }
 
+        #endregion
+
+        #region Methods
+
         protected override IVilleggioStatusItem CreateDataSource()
         {
             return new StatusRemoteKeypadList((VilleggioSetupV8)Module.Setup, (VilleggioStatus)Page.Status);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -46,7 +66,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class StatusRemoteKeypadList : VilleggioStatusBinding<VilleggioStatusRemoteKeypad>
     {
-        public event EventHandler KeypadStatusChanged;
+        #region Constructor
 
         public StatusRemoteKeypadList(VilleggioSetupV8 setup, VilleggioStatus status)
             : base(setup, status)
@@ -57,6 +77,25 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             AllowNew = false;
             AllowRemove = false;
         }
+
+        #endregion
+
+        #region Events
+
+        public event EventHandler KeypadStatusChanged;
+
+        #endregion
+
+        #region Properties
+
+        public Color HeaderLowBatteryColor
+        {
+            get { return StatusListSupport.GetHeaderColor(this, LowBatteryOf); }
+        }
+
+        #endregion
+
+        #region Methods
 
         public override void OnStatusChanged()
         {
@@ -71,7 +110,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             base.OnSetupChanged();
 
-            SetupData.UserName.OnElementModified += UserName_OnElementModified;
+            SetupData.UserName.OnElementModified += new GalleRex.Browsers.Devices.IndexedElementModifiedEventHandler(UserName_OnElementModified);
         }
 
         private void UserName_OnElementModified(GalleRex.Browsers.Devices.ByteArraySection section, int index)
@@ -85,9 +124,11 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 KeypadStatusChanged(this, EventArgs.Empty);
         }
 
-        public Color HeaderLowBatteryColor
+        private static LedColor LowBatteryOf(VilleggioStatusRemoteKeypad row)
         {
-            get { return StatusListSupport.GetHeaderColor(this, row => row.LowBattery); }
+            return row.LowBattery;
         }
+
+        #endregion
     }
 }

@@ -11,7 +11,13 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class VilleggioStatusZone : VilleggioStatusBindingItem
     {
+        #region Fields
+
         private readonly int _index;
+
+        #endregion
+
+        #region Constructor
 
         public VilleggioStatusZone(VilleggioSetupV8 setup, VilleggioStatus status, int index)
             : base(setup, status)
@@ -19,10 +25,9 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             _index = index;
         }
 
-        private LedColor Led(BitmapSection value, BitmapSection memory)
-        {
-            return StatusListSupport.GetLedWithMemoryColor(LedColor.Red, value != null && value.GetFlag(_index), memory != null && memory.GetFlag(_index));
-        }
+        #endregion
+
+        #region Properties
 
         public string Name
         {
@@ -62,19 +67,38 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         /// Only the memory of a missed supervision is reported, so this LED is yellow or off.
         /// </summary>
         public LedColor NoSupervisionMemory { get { return Led(null, Status.ZoneNoSupervisionMemory); } }
+
+        #endregion
+
+        #region Methods
+
+        private LedColor Led(BitmapSection value, BitmapSection memory)
+        {
+            return StatusListSupport.GetLedWithMemoryColor(LedColor.Red, value != null && value.GetFlag(_index), memory != null && memory.GetFlag(_index));
+        }
+
+        #endregion
     }
 
     internal class StatusZoneListBindingSource : VilleggioStatusBindingSource
     {
+        #region Constructor
+
         public StatusZoneListBindingSource(StatusPage page)
             : base(page)
         {
         }
 
+        #endregion
+
+        #region Methods
+
         protected override IVilleggioStatusItem CreateDataSource()
         {
             return new StatusZoneList((VilleggioSetupV8)Module.Setup, (VilleggioStatus)Page.Status);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -82,9 +106,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class StatusZoneList : VilleggioStatusBinding<VilleggioStatusZone>
     {
-        public event EventHandler InputExclusionChanged;
-        public event EventHandler InputStatusChanged;
-        public event EventHandler InputNameChanged;
+        #region Constructor
 
         public StatusZoneList(VilleggioSetupV8 setup, VilleggioStatus status)
             : base(setup, status)
@@ -96,6 +118,36 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             AllowNew = false;
             AllowRemove = false;
         }
+
+        #endregion
+
+        #region Events
+
+        public event EventHandler InputExclusionChanged;
+        public event EventHandler InputStatusChanged;
+        public event EventHandler InputNameChanged;
+
+        #endregion
+
+        #region Properties
+
+        public Color HeaderAlarmColor { get { return StatusListSupport.GetHeaderColor(this, AlarmOf); } }
+
+        public Color HeaderTamperColor { get { return StatusListSupport.GetHeaderColor(this, TamperOf); } }
+
+        public Color HeaderFailureColor { get { return StatusListSupport.GetHeaderColor(this, FailureOf); } }
+
+        public Color HeaderInputExclusionColor { get { return StatusListSupport.GetHeaderColor(this, InputExclusionOf); } }
+
+        public Color HeaderLowBatteryColor { get { return StatusListSupport.GetHeaderColor(this, LowBatteryOf); } }
+
+        public Color HeaderNoSupervisionMemoryColor { get { return StatusListSupport.GetHeaderColor(this, NoSupervisionMemoryOf); } }
+
+        public Color HeaderSensorNotLearnedColor { get { return StatusListSupport.GetHeaderColor(this, SensorNotLearnedOf); } }
+
+        #endregion
+
+        #region Methods
 
         public override void OnStatusChanged()
         {
@@ -121,7 +173,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             base.OnSetupChanged();
 
-            SetupData.InputName.OnElementModified += InputName_OnElementModified;
+            SetupData.InputName.OnElementModified += new GalleRex.Browsers.Devices.IndexedElementModifiedEventHandler(InputName_OnElementModified);
             if (InputNameChanged != null)
                 InputNameChanged(this, EventArgs.Empty);
         }
@@ -151,18 +203,41 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             RaiseInputStatusChanged();
         }
 
-        public Color HeaderAlarmColor { get { return StatusListSupport.GetHeaderColor(this, row => row.Alarm); } }
+        private static LedColor AlarmOf(VilleggioStatusZone row)
+        {
+            return row.Alarm;
+        }
 
-        public Color HeaderTamperColor { get { return StatusListSupport.GetHeaderColor(this, row => row.Tamper); } }
+        private static LedColor TamperOf(VilleggioStatusZone row)
+        {
+            return row.Tamper;
+        }
 
-        public Color HeaderFailureColor { get { return StatusListSupport.GetHeaderColor(this, row => row.Failure); } }
+        private static LedColor FailureOf(VilleggioStatusZone row)
+        {
+            return row.Failure;
+        }
 
-        public Color HeaderInputExclusionColor { get { return StatusListSupport.GetHeaderColor(this, row => row.InputExclusion); } }
+        private static LedColor InputExclusionOf(VilleggioStatusZone row)
+        {
+            return row.InputExclusion;
+        }
 
-        public Color HeaderLowBatteryColor { get { return StatusListSupport.GetHeaderColor(this, row => row.LowBattery); } }
+        private static LedColor LowBatteryOf(VilleggioStatusZone row)
+        {
+            return row.LowBattery;
+        }
 
-        public Color HeaderNoSupervisionMemoryColor { get { return StatusListSupport.GetHeaderColor(this, row => row.NoSupervisionMemory); } }
+        private static LedColor NoSupervisionMemoryOf(VilleggioStatusZone row)
+        {
+            return row.NoSupervisionMemory;
+        }
 
-        public Color HeaderSensorNotLearnedColor { get { return StatusListSupport.GetHeaderColor(this, row => row.SensorNotLearned); } }
+        private static LedColor SensorNotLearnedOf(VilleggioStatusZone row)
+        {
+            return row.SensorNotLearned;
+        }
+
+        #endregion
     }
 }

@@ -8,20 +8,15 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class TecnologicalProperties : VilleggioBindingItem
     {
+        #region Constructor
+
         public TecnologicalProperties(VilleggioSetupV8 data) : base(data)
         {
         }
 
-        public override void OnSetupChanged()
-        {
-            base.OnSetupChanged();
-            SetupData.TecnologicalName.OnElementModified += TecnologicalName_OnElementModified;
-        }
+        #endregion
 
-        private void TecnologicalName_OnElementModified(ByteArraySection section, int index)
-        {
-            OnNotifyPropertyChanged("TecnologicalName" + (index + 1));
-        }
+        #region Properties
 
         public string TecnologicalName1
         {
@@ -70,5 +65,22 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             get { return SetupData.TecnologicalName[7]; }
             set { SetupData.TecnologicalName[7] = value; }
         }
+
+        #endregion
+
+        #region Methods
+
+        public override void OnSetupChanged()
+        {
+            base.OnSetupChanged();
+            SetupData.TecnologicalName.OnElementModified += new IndexedElementModifiedEventHandler(TecnologicalName_OnElementModified);
+        }
+
+        private void TecnologicalName_OnElementModified(ByteArraySection section, int index)
+        {
+            OnNotifyPropertyChanged("TecnologicalName" + (index + 1));
+        }
+
+        #endregion
     }
 }

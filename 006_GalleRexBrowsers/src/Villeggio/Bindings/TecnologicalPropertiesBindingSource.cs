@@ -7,11 +7,19 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class TecnologicalPropertiesBindingSource : VilleggioBindingSource
     {
+        #region Constructor
+
         public TecnologicalPropertiesBindingSource(BrowserModule module) : base(module) { }
+
+        #endregion
+
+        #region Methods
 
         protected override IVilleggioSetupItem CreateDataSource()
         {
             return new TecnologicalProperties((VilleggioSetupV8)Module.Setup);
         }
+
+        #endregion
     }
 }

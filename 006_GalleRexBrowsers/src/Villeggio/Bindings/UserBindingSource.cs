@@ -7,11 +7,19 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class UserBindingSource : VilleggioListBindingSource
     {
+        #region Constructor
+
         public UserBindingSource(BrowserModule module) : base(module) { }
+
+        #endregion
+
+        #region Methods
 
         protected override IVilleggioSetupItem CreateDataSource()
         {
             return new UserList((VilleggioSetupV8)Module.Setup, ((BrowserVilleggio)Module).DefaultSetup);
         }
+
+        #endregion
     }
 }

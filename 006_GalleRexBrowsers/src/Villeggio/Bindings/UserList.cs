@@ -10,15 +10,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class UserList : VilleggioBinding<VilleggioUser>
     {
-        #region Events
-
-        /// <summary>
-        /// A user changed in the setup.
-        /// </summary>
-        public event EventHandler ItemChanged;
-        public event EventHandler SectorPerAreaChanged;
-
-        #endregion
+        #region Constructor
 
         public UserList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData)
             : base(data)
@@ -31,6 +23,18 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             AllowRemove = false;
         }
 
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// A user changed in the setup.
+        /// </summary>
+        public event EventHandler ItemChanged;
+        public event EventHandler SectorPerAreaChanged;
+
+        #endregion
+
         #region Methods
 
         /// <summary>
@@ -41,24 +45,24 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             base.OnSetupChanged();
 
-            SetupData.UserName.OnElementModified += (section, index) => OnUserChanged(index, "Name");
-            SetupData.UserCode.OnElementModified += (section, index) => OnUserChanged(index, "UserCodeExistsAsString");
-            SetupData.PitCode.OnElementModified += (section, index) => OnUserChanged(index, "PitCodeTypeAsString");
-            SetupData.UserFlagFast.OnElementModified += (section, index) => OnUserChanged(index, "EnablePit");
-            SetupData.UserFlagSlow.OnElementModified += (section, index) => OnUserChanged(index, "EnableCode");
-            SetupData.UserPermissionGroup.OnElementModified += (section, index) => OnUserChanged(index, "PermittedArea1");
-            SetupData.UserProposedGroup.OnElementModified += (section, index) => OnUserChanged(index, "ProposedArea1");
-            SetupData.UserRemoteButton1Group.OnElementModified += (section, index) => OnUserChanged(index, "Remote1Area1");
-            SetupData.UserRemoteButton2Group.OnElementModified += (section, index) => OnUserChanged(index, "Remote2Area1");
-            SetupData.UserRemotePartialButton1Group.OnElementModified += (section, index) => OnUserChanged(index, "RemotePartial1Area1");
-            SetupData.UserRemotePartialButton2Group.OnElementModified += (section, index) => OnUserChanged(index, "RemotePartial2Area1");
-            SetupData.UserRemoteButton1Selection.OnSectionModified += (section, offset, length) => OnUsersChanged(offset, length, "ActionButton1");
-            SetupData.UserRemoteButton2Selection.OnSectionModified += (section, offset, length) => OnUsersChanged(offset, length, "ActionButton2");
-            SetupData.UserRemotePartialButton1Selection.OnSectionModified += (section, offset, length) => OnUsersChanged(offset, length, "ActionPartialButton1");
-            SetupData.UserRemotePartialButton2Selection.OnSectionModified += (section, offset, length) => OnUsersChanged(offset, length, "ActionPartialButton2");
-            SetupData.InfoRemoteNGTRX.OnElementModified += (section, index) => OnUserChanged(index, "RfModelNGTRX");
-            SetupData.RemoteNGTRXConfig.OnElementModified += (section, index) => OnUserChanged(index, "RfBuzzerNGTRX");
-            SetupData.SectorPerArea.OnSectionModified += SectorPerArea_OnSectionModified;
+            SetupData.UserName.OnElementModified += new IndexedElementModifiedEventHandler(UserName_OnElementModified);
+            SetupData.UserCode.OnElementModified += new IndexedElementModifiedEventHandler(UserCode_OnElementModified);
+            SetupData.PitCode.OnElementModified += new IndexedElementModifiedEventHandler(PitCode_OnElementModified);
+            SetupData.UserFlagFast.OnElementModified += new IndexedElementModifiedEventHandler(UserFlagFast_OnElementModified);
+            SetupData.UserFlagSlow.OnElementModified += new IndexedElementModifiedEventHandler(UserFlagSlow_OnElementModified);
+            SetupData.UserPermissionGroup.OnElementModified += new IndexedElementModifiedEventHandler(UserPermissionGroup_OnElementModified);
+            SetupData.UserProposedGroup.OnElementModified += new IndexedElementModifiedEventHandler(UserProposedGroup_OnElementModified);
+            SetupData.UserRemoteButton1Group.OnElementModified += new IndexedElementModifiedEventHandler(UserRemoteButton1Group_OnElementModified);
+            SetupData.UserRemoteButton2Group.OnElementModified += new IndexedElementModifiedEventHandler(UserRemoteButton2Group_OnElementModified);
+            SetupData.UserRemotePartialButton1Group.OnElementModified += new IndexedElementModifiedEventHandler(UserRemotePartialButton1Group_OnElementModified);
+            SetupData.UserRemotePartialButton2Group.OnElementModified += new IndexedElementModifiedEventHandler(UserRemotePartialButton2Group_OnElementModified);
+            SetupData.UserRemoteButton1Selection.OnSectionModified += new SectionModifiedEventHandler(UserRemoteButton1Selection_OnSectionModified);
+            SetupData.UserRemoteButton2Selection.OnSectionModified += new SectionModifiedEventHandler(UserRemoteButton2Selection_OnSectionModified);
+            SetupData.UserRemotePartialButton1Selection.OnSectionModified += new SectionModifiedEventHandler(UserRemotePartialButton1Selection_OnSectionModified);
+            SetupData.UserRemotePartialButton2Selection.OnSectionModified += new SectionModifiedEventHandler(UserRemotePartialButton2Selection_OnSectionModified);
+            SetupData.InfoRemoteNGTRX.OnElementModified += new IndexedElementModifiedEventHandler(InfoRemoteNGTRX_OnElementModified);
+            SetupData.RemoteNGTRXConfig.OnElementModified += new IndexedElementModifiedEventHandler(RemoteNGTRXConfig_OnElementModified);
+            SetupData.SectorPerArea.OnSectionModified += new SectionModifiedEventHandler(SectorPerArea_OnSectionModified);
 
             if (Count > 0)
             {
@@ -88,6 +92,91 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             {
                 OnUserChanged((int)index, propertyName);
             }
+        }
+
+        private void UserName_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "Name");
+        }
+
+        private void UserCode_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "UserCodeExistsAsString");
+        }
+
+        private void PitCode_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "PitCodeTypeAsString");
+        }
+
+        private void UserFlagFast_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "EnablePit");
+        }
+
+        private void UserFlagSlow_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "EnableCode");
+        }
+
+        private void UserPermissionGroup_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "PermittedArea1");
+        }
+
+        private void UserProposedGroup_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "ProposedArea1");
+        }
+
+        private void UserRemoteButton1Group_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "Remote1Area1");
+        }
+
+        private void UserRemoteButton2Group_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "Remote2Area1");
+        }
+
+        private void UserRemotePartialButton1Group_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "RemotePartial1Area1");
+        }
+
+        private void UserRemotePartialButton2Group_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "RemotePartial2Area1");
+        }
+
+        private void UserRemoteButton1Selection_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            OnUsersChanged(offset, length, "ActionButton1");
+        }
+
+        private void UserRemoteButton2Selection_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            OnUsersChanged(offset, length, "ActionButton2");
+        }
+
+        private void UserRemotePartialButton1Selection_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            OnUsersChanged(offset, length, "ActionPartialButton1");
+        }
+
+        private void UserRemotePartialButton2Selection_OnSectionModified(ByteArraySection section, uint offset, uint length)
+        {
+            OnUsersChanged(offset, length, "ActionPartialButton2");
+        }
+
+        private void InfoRemoteNGTRX_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "RfModelNGTRX");
+        }
+
+        private void RemoteNGTRXConfig_OnElementModified(ByteArraySection section, int index)
+        {
+            OnUserChanged(index, "RfBuzzerNGTRX");
         }
 
         private void SectorPerArea_OnSectionModified(ByteArraySection section, uint offset, uint length)

@@ -5,7 +5,13 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public class VilleggioActuator : VilleggioBindingItem
     {
+        #region Fields
+
         private VilleggioActuator _default;
+
+        #endregion
+
+        #region Constructor
 
         public VilleggioActuator(VilleggioSetupV8 data, int index)
             : this(data, null, index) { }
@@ -21,6 +27,10 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 _default = new VilleggioActuator(defaultData, index);
             }
         }
+
+        #endregion
+
+        #region Properties
 
         /// <summary>
         /// Base mode shows no area: the actuator is compatible with it while its area is the
@@ -72,5 +82,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             get { return SetupData.ActuatorZone.GetArea(Index); }
             set { SetupData.ActuatorZone.SetArea(Index, value); }
         }
+
+        #endregion
     }
 }

@@ -8,7 +8,13 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public class VilleggioBinding<T> : BindingList<T>, IVilleggioSetupItem where T : VilleggioBindingItem
     {
+        #region Fields
+
         VilleggioSetupV8 _setup;
+
+        #endregion
+
+        #region Constructor
 
         public VilleggioBinding(VilleggioSetupV8 data)
         {
@@ -16,6 +22,10 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             // subscribed here.
             Setup = data;
         }
+
+        #endregion
+
+        #region Properties
 
         /// <summary>
         /// The setup of the list and of every row. Setting it calls OnSetupChanged.
@@ -61,6 +71,10 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             }
         }
 
+        #endregion
+
+        #region Methods
+
         /// <summary>
         /// Runs when the setup is set, after the rows have it.
         /// </summary>
@@ -78,5 +92,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 handler(this, EventArgs.Empty);
             }
         }
+
+        #endregion
     }
 }

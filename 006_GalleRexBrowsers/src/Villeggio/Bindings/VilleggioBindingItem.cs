@@ -14,6 +14,8 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     [TypeDescriptionProvider(typeof(ChangedValueTypeDescriptionProvider))]
     public abstract class VilleggioBindingItem : INotifyPropertyChanged, IVilleggioSetupItem
     {
+        #region Fields
+
         private VilleggioSetupV8 _setup;
         private readonly int _index;
 
@@ -24,7 +26,9 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         [ThreadStatic]
         private static List<VilleggioBindingItem> _changedWhileWriting;
 
-        public event PropertyChangedEventHandler PropertyChanged;
+        #endregion
+
+        #region Constructor
 
         /// <summary>
         /// A single object, not a row of a list.
@@ -42,6 +46,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             _index = index;
             Setup = data;
         }
+
+        #endregion
+
+        #region Events
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        #endregion
+
+        #region Properties
 
         /// <summary>
         /// Index of the row in its list; -1 for a single object.
@@ -79,6 +93,10 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             get { return true; }
             set { }
         }
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// True when the section holds the same bytes as its twin in the default setup.
@@ -145,5 +163,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
+
+        #endregion
     }
 }

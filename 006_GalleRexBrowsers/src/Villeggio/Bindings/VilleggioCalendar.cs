@@ -6,10 +6,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public class VilleggioCalendar : VilleggioBindingItem
     {
+        #region Constructor
+
         public VilleggioCalendar(VilleggioSetupV8 data, int index)
             : base(data, index)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         private CalendarWrapper Program
         {
@@ -79,5 +85,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             get { return Program.GetAreaAsBool(3, SetupData.SectorPerAreaValue); }
             set { Program.SetAreaFromBool(3, value, SetupData.SectorPerAreaValue); }
         }
+
+        #endregion
     }
 }

@@ -10,10 +10,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public class VilleggioDevice485 : VilleggioBindingItem
     {
+        #region Constructor
+
         public VilleggioDevice485(VilleggioSetupV8 data, int index)
             : base(data, index)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         public string Name
         {
@@ -75,5 +81,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 }
             }
         }
+
+        #endregion
     }
 }

@@ -11,9 +11,19 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class VilleggioDialer : VilleggioBindingItem
     {
+        #region Constants
+
         private const int SECOND_TABLE_OFFSET = (int)VilleggioSetupDataV8.DIALER_EVENT_COUNT - 5;
 
+        #endregion
+
+        #region Fields
+
         private readonly VilleggioSetupV8 _defaultData;
+
+        #endregion
+
+        #region Constructor
 
         public VilleggioDialer(VilleggioSetupV8 data, VilleggioSetupV8 defaultData, int eventIndex)
             : base(data, eventIndex)
@@ -21,15 +31,9 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             _defaultData = defaultData;
         }
 
-        /// <summary>
-        /// The digital, phone and GSM tables that hold the event in a setup.
-        /// </summary>
-        private ArrayIndexedSection[] Tables(VilleggioSetupDataV8 data)
-        {
-            if (Index < VilleggioSetupDataV8.DIALER_EVENT_COUNT)
-                return new ArrayIndexedSection[] { data.DigitalDialerEvent, data.PhoneDialerEvent, data.GsmDialerEvent };
-            return new ArrayIndexedSection[] { data.DigitalDialerEvent2, data.PhoneDialerEvent2, data.GsmDialerEvent2 };
-        }
+        #endregion
+
+        #region Properties
 
         /// <summary>
         /// The entry of the event in its tables.
@@ -37,25 +41,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         private int TableIndex
         {
             get { return Index < VilleggioSetupDataV8.DIALER_EVENT_COUNT ? Index : Index - SECOND_TABLE_OFFSET; }
-        }
-
-        /// <summary>
-        /// The three settings of the event in a setup.
-        /// </summary>
-        private byte[][] Settings(VilleggioSetupDataV8 data)
-        {
-            ArrayIndexedSection[] tables = Tables(data);
-            return new[] { tables[0][TableIndex], tables[1][TableIndex], tables[2][TableIndex] };
-        }
-
-        /// <summary>
-        /// Writes byte offset of the event's entry in table (0 digital, 1 phone).
-        /// </summary>
-        private void SetEntryByte(int table, int offset, byte value)
-        {
-            byte[] entry = Tables(SetupData)[table][TableIndex];
-            entry[offset] = value;
-            Tables(SetupData)[table][TableIndex] = entry;
         }
 
         /// <summary>
@@ -159,7 +144,12 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                     return true;
                 byte[][] settings = Settings(SetupData);
                 byte[][] defaults = Settings((VilleggioSetupDataV8)_defaultData.Setup);
-                return settings.Zip(defaults, (setting, defaultSetting) => setting.SequenceEqual(defaultSetting)).All(same => same);
+                for (int i = 0; i < settings.Length && i < defaults.Length; i++)
+                {
+                    if (!settings[i].SequenceEqual(defaults[i]))
+                        return false;
+                }
+                return true;
             }
             set
             {
@@ -171,6 +161,41 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                     tables[i][TableIndex] = defaults[i];
             }
         }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// The digital, phone and GSM tables that hold the event in a setup.
+        /// </summary>
+        private ArrayIndexedSection[] Tables(VilleggioSetupDataV8 data)
+        {
+            if (Index < VilleggioSetupDataV8.DIALER_EVENT_COUNT)
+                return new ArrayIndexedSection[] { data.DigitalDialerEvent, data.PhoneDialerEvent, data.GsmDialerEvent };
+            return new ArrayIndexedSection[] { data.DigitalDialerEvent2, data.PhoneDialerEvent2, data.GsmDialerEvent2 };
+        }
+
+        /// <summary>
+        /// The three settings of the event in a setup.
+        /// </summary>
+        private byte[][] Settings(VilleggioSetupDataV8 data)
+        {
+            ArrayIndexedSection[] tables = Tables(data);
+            return new[] { tables[0][TableIndex], tables[1][TableIndex], tables[2][TableIndex] };
+        }
+
+        /// <summary>
+        /// Writes byte offset of the event's entry in table (0 digital, 1 phone).
+        /// </summary>
+        private void SetEntryByte(int table, int offset, byte value)
+        {
+            byte[] entry = Tables(SetupData)[table][TableIndex];
+            entry[offset] = value;
+            Tables(SetupData)[table][TableIndex] = entry;
+        }
+
+        #endregion
     }
 
     /// <summary>
@@ -179,10 +204,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class VilleggioDialerCustomSmsList : VilleggioBindingItem
     {
+        #region Constructor
+
         public VilleggioDialerCustomSmsList(VilleggioSetupV8 data, int index)
             : base(data, index)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         /// <summary>
         /// A text with characters CustomSmsMessageWrapper.CheckMessage does not take is refused
@@ -199,6 +230,8 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 SetupData.CustomSmsMessage[(byte)Index] = value;
             }
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -207,10 +240,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal class VilleggioDialerPhoneNumber : VilleggioBindingItem
     {
+        #region Constructor
+
         public VilleggioDialerPhoneNumber(VilleggioSetupV8 data, int index)
             : base(data, index)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         /// <summary>
         /// A number with other characters, or longer than 20, is refused with ArgumentException.
@@ -226,5 +265,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 SetupData.PhoneNumber[Index] = BcdUtilities.StringToBcd(value, (int)VilleggioSetupDataV8.PHONE_NR_LENGTH, BCDTextBoxMode.PhoneNumber);
             }
         }
+
+        #endregion
     }
 }

@@ -13,7 +13,13 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     internal abstract class VilleggioListBindingSource : VilleggioBindingSource
     {
+        #region Constructor
+
         protected VilleggioListBindingSource(BrowserModule module) : base(module) { }
+
+        #endregion
+
+        #region Methods
 
         protected override void OnListChanged(ListChangedEventArgs e)
         {
@@ -26,5 +32,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 }
             }
         }
+
+        #endregion
     }
 }

@@ -10,7 +10,13 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public class VilleggioSiren : VilleggioBindingItem
     {
+        #region Fields
+
         private VilleggioSiren _default;
+
+        #endregion
+
+        #region Constructor
 
         public VilleggioSiren(VilleggioSetupV8 data, int index)
             : this(data, null, index) { }
@@ -27,6 +33,8 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 _default = new VilleggioSiren(defaultData, index);
             }
         }
+
+        #endregion
 
         #region Properties
 

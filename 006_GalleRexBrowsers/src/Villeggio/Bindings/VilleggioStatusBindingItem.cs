@@ -15,7 +15,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         /// <summary>
         /// Sets the setup, then the status, so OnStatusChanged of a derived class finds the setup.
@@ -25,6 +25,12 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             Setup = setup;
             Status = status;
         }
+
+        #endregion
+
+        #region Events
+
+        public event PropertyChangedEventHandler PropertyChanged;
 
         #endregion
 
@@ -54,12 +60,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                 OnStatusChanged();
             }
         }
-
-        #endregion
-
-        #region Events
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         #endregion
 

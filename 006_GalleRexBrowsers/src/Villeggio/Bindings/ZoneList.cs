@@ -13,6 +13,32 @@ namespace GalleRex.Browsers.Villeggio.Bindings
     /// </summary>
     public class ZoneList : VilleggioBinding<VilleggioZone>
     {
+        #region Constructor
+
+        public ZoneList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData, VilleggioVersion villeggioVersion)
+            : base(data)
+        {
+            uint zoneCount = villeggioVersion == VilleggioVersion.Compact || villeggioVersion == VilleggioVersion.CompactNGTRX
+                ? VilleggioSetupDataV8.ZONE_COUNT_COMPACT
+                : VilleggioSetupDataV8.ZONE_COUNT;
+            for (int i = 0; i < zoneCount; i++)
+            {
+                VilleggioZone zone = new VilleggioZone(data, defaultData, i, villeggioVersion);
+                zone.DeviceToReadEvent += new EventHandler<DeviceIndexEventArgs>(Zone_DeviceToReadEvent);
+                zone.DeviceToChooseEvent += new EventHandler<DeviceIndexEventArgs>(Zone_DeviceToChooseEvent);
+                zone.ZoneSelected += new EventHandler<ZoneIndexEventArgs>(Zone_ZoneSelected);
+                zone.ZoneNameChangeEvent += new EventHandler<ZoneNameMovedEventArgs>(Zone_ZoneNameChangeEvent);
+                zone.KeyZonePropertyChanged += new EventHandler(Zone_KeyZonePropertyChanged);
+                zone.SensorOptionNGTRXChanged += new EventHandler(Zone_SensorOptionNGTRXChanged);
+                zone.RiverFastPropertyChanged += new EventHandler(Zone_RiverFastPropertyChanged);
+                Add(zone);
+            }
+            AllowNew = false;
+            AllowRemove = false;
+        }
+
+        #endregion
+
         #region Events
 
         public event EventHandler InputTypeChanged;
@@ -29,28 +55,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         public event EventHandler<ZoneNameMovedEventArgs> ZoneNameChangeEvent;
 
         #endregion
-
-        public ZoneList(VilleggioSetupV8 data, VilleggioSetupV8 defaultData, VilleggioVersion villeggioVersion)
-            : base(data)
-        {
-            uint zoneCount = villeggioVersion == VilleggioVersion.Compact || villeggioVersion == VilleggioVersion.CompactNGTRX
-                ? VilleggioSetupDataV8.ZONE_COUNT_COMPACT
-                : VilleggioSetupDataV8.ZONE_COUNT;
-            for (int i = 0; i < zoneCount; i++)
-            {
-                VilleggioZone zone = new VilleggioZone(data, defaultData, i, villeggioVersion);
-                zone.DeviceToReadEvent += (sender, e) => Raise(DeviceToReadEvent, e);
-                zone.DeviceToChooseEvent += (sender, e) => Raise(DeviceToChooseEvent, e);
-                zone.ZoneSelected += (sender, e) => Raise(ZoneSelected, e);
-                zone.ZoneNameChangeEvent += (sender, e) => Raise(ZoneNameChangeEvent, e);
-                zone.KeyZonePropertyChanged += (sender, e) => Raise(KeyZonePropertyChanged);
-                zone.SensorOptionNGTRXChanged += (sender, e) => Raise(SensorOptionNGTRXChanged);
-                zone.RiverFastPropertyChanged += (sender, e) => Raise(RiverPropertyChanged);
-                Add(zone);
-            }
-            AllowNew = false;
-            AllowRemove = false;
-        }
 
         #region Properties
 
@@ -106,18 +110,18 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             base.OnSetupChanged();
 
-            SetupData.InputName.OnElementModified += InputName_OnElementModified;
-            SetupData.InputType.OnElementModified += InputType_OnElementModified;
-            SetupData.InputFlag.OnElementModified += InputFlag_OnElementModified;
-            SetupData.InputEvent.OnElementModified += (section, index) => OnZoneChanged(index, "Event");
-            SetupData.InputTimer.OnElementModified += (section, index) => OnZoneChanged(index, "Timer");
-            SetupData.InputMaxAlarm.OnElementModified += (section, index) => OnZoneChanged(index, "MaxAlarm");
-            SetupData.InputGroup.OnElementModified += (section, index) => OnZoneChanged(index, "Area1");
-            SetupData.InputRfCode.OnElementModified += (section, index) => OnZoneChanged(index, "RfCodeTypeAsString");
-            SetupData.InputAnd.OnElementModified += (section, index) => OnZoneChanged(index, "InputAnd");
-            SetupData.InputAssociatedUser.OnElementModified += (section, index) => OnZoneChanged(index, "AssociatedUser");
-            SetupData.UserName.OnSectionModified += UserName_OnSectionModified;
-            SetupData.SectorPerArea.OnSectionModified += SectorPerArea_OnSectionModified;
+            SetupData.InputName.OnElementModified += new IndexedElementModifiedEventHandler(InputName_OnElementModified);
+            SetupData.InputType.OnElementModified += new IndexedElementModifiedEventHandler(InputType_OnElementModified);
+            SetupData.InputFlag.OnElementModified += new IndexedElementModifiedEventHandler(InputFlag_OnElementModified);
+            SetupData.InputEvent.OnElementModified += new IndexedElementModifiedEventHandler(InputEvent_OnElementModified);
+            SetupData.InputTimer.OnElementModified += new IndexedElementModifiedEventHandler(InputTimer_OnElementModified);
+            SetupData.InputMaxAlarm.OnElementModified += new IndexedElementModifiedEventHandler(InputMaxAlarm_OnElementModified);
+            SetupData.InputGroup.OnElementModified += new IndexedElementModifiedEventHandler(InputGroup_OnElementModified);
+            SetupData.InputRfCode.OnElementModified += new IndexedElementModifiedEventHandler(InputRfCode_OnElementModified);
+            SetupData.InputAnd.OnElementModified += new IndexedElementModifiedEventHandler(InputAnd_OnElementModified);
+            SetupData.InputAssociatedUser.OnElementModified += new IndexedElementModifiedEventHandler(InputAssociatedUser_OnElementModified);
+            SetupData.UserName.OnSectionModified += new SectionModifiedEventHandler(UserName_OnSectionModified);
+            SetupData.SectorPerArea.OnSectionModified += new SectionModifiedEventHandler(SectorPerArea_OnSectionModified);
 
             if (Count > 0)
             {
@@ -159,6 +163,41 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             Raise(InputFlagChanged);
         }
 
+        private void InputEvent_OnElementModified(ByteArraySection section, int index)
+        {
+            OnZoneChanged(index, "Event");
+        }
+
+        private void InputTimer_OnElementModified(ByteArraySection section, int index)
+        {
+            OnZoneChanged(index, "Timer");
+        }
+
+        private void InputMaxAlarm_OnElementModified(ByteArraySection section, int index)
+        {
+            OnZoneChanged(index, "MaxAlarm");
+        }
+
+        private void InputGroup_OnElementModified(ByteArraySection section, int index)
+        {
+            OnZoneChanged(index, "Area1");
+        }
+
+        private void InputRfCode_OnElementModified(ByteArraySection section, int index)
+        {
+            OnZoneChanged(index, "RfCodeTypeAsString");
+        }
+
+        private void InputAnd_OnElementModified(ByteArraySection section, int index)
+        {
+            OnZoneChanged(index, "InputAnd");
+        }
+
+        private void InputAssociatedUser_OnElementModified(ByteArraySection section, int index)
+        {
+            OnZoneChanged(index, "AssociatedUser");
+        }
+
         private void UserName_OnSectionModified(ByteArraySection section, uint offset, uint length)
         {
             Raise(UserNameChanged);
@@ -167,6 +206,41 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         private void SectorPerArea_OnSectionModified(ByteArraySection section, uint offset, uint length)
         {
             Raise(SectorPerAreaChanged);
+        }
+
+        private void Zone_DeviceToReadEvent(object sender, DeviceIndexEventArgs e)
+        {
+            Raise(DeviceToReadEvent, e);
+        }
+
+        private void Zone_DeviceToChooseEvent(object sender, DeviceIndexEventArgs e)
+        {
+            Raise(DeviceToChooseEvent, e);
+        }
+
+        private void Zone_ZoneSelected(object sender, ZoneIndexEventArgs e)
+        {
+            Raise(ZoneSelected, e);
+        }
+
+        private void Zone_ZoneNameChangeEvent(object sender, ZoneNameMovedEventArgs e)
+        {
+            Raise(ZoneNameChangeEvent, e);
+        }
+
+        private void Zone_KeyZonePropertyChanged(object sender, EventArgs e)
+        {
+            Raise(KeyZonePropertyChanged);
+        }
+
+        private void Zone_SensorOptionNGTRXChanged(object sender, EventArgs e)
+        {
+            Raise(SensorOptionNGTRXChanged);
+        }
+
+        private void Zone_RiverFastPropertyChanged(object sender, EventArgs e)
+        {
+            Raise(RiverPropertyChanged);
         }
 
         private void Raise<T>(EventHandler<T> handler, T e) where T : EventArgs
