@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using GalleRex.Browsers.Villeggio.Wizards.FirmwareUpdate;
 using MultiDRX.Settings;
@@ -14,7 +15,7 @@ namespace GalleRex
         private void AddFirmwareUpdateMenu()
         {
             _panelMenu.DropDownItems.Add(new ToolStripSeparator());
-            _panelMenu.DropDownItems.Add("&Firmware update...", null, (s, e) => ShowFirmwareUpdateWizard());
+            _panelMenu.DropDownItems.Add("&Firmware update...", null, new EventHandler(FirmwareUpdateMenuItem_Click));
         }
 
         /// <summary>
@@ -33,6 +34,11 @@ namespace GalleRex
             {
                 wizard.ShowDialog(this);
             }
+        }
+
+        private void FirmwareUpdateMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowFirmwareUpdateWizard();
         }
 
         #endregion

@@ -56,12 +56,12 @@ namespace GalleRex
             Controls.Add(_pagesTab);
 
             ToolStripMenuItem viewMenu = new ToolStripMenuItem("&View");
-            _advancedModeItem = new ToolStripMenuItem("&Advanced mode", null, (s, e) => SetAdvancedMode(!_module.IsAdvancedOperationMode));
+            _advancedModeItem = new ToolStripMenuItem("&Advanced mode", null, new EventHandler(AdvancedModeItem_Click));
             viewMenu.DropDownItems.Add(_advancedModeItem);
             _menu.Items.Add(viewMenu);
 
             _languageMenu = new ToolStripMenuItem("&Language");
-            _languageMenu.DropDownOpening += (s, e) => FillLanguageMenu();
+            _languageMenu.DropDownOpening += new EventHandler(LanguageMenu_DropDownOpening);
             _menu.Items.Add(_languageMenu);
         }
 
@@ -90,9 +90,9 @@ namespace GalleRex
                 page.InitPage();
                 page.LoadData();
             }
-            _module.SetupChanged += Module_SetupChanged;
-            _module.StringManager.LanguadeIDChanged -= StringManager_LanguadeIDChanged;
-            _module.StringManager.LanguadeIDChanged += StringManager_LanguadeIDChanged;
+            _module.SetupChanged += new EventHandler(Module_SetupChanged);
+            _module.StringManager.LanguadeIDChanged -= new EventHandler(StringManager_LanguadeIDChanged);
+            _module.StringManager.LanguadeIDChanged += new EventHandler(StringManager_LanguadeIDChanged);
             _advancedModeItem.Checked = _module.IsAdvancedOperationMode;
             ApplyTestMode();
             // The pages' lists fill their pick lists (zone and user names) when they are handed a
@@ -116,6 +116,16 @@ namespace GalleRex
             }
         }
 
+        private void AdvancedModeItem_Click(object sender, EventArgs e)
+        {
+            SetAdvancedMode(!_module.IsAdvancedOperationMode);
+        }
+
+        private void LanguageMenu_DropDownOpening(object sender, EventArgs e)
+        {
+            FillLanguageMenu();
+        }
+
         /// <summary>
         /// Switches the pages to advanced or base mode; going to base mode may be refused, then
         /// the module stays in advanced mode.
@@ -137,10 +147,19 @@ namespace GalleRex
             foreach (LanguageInfo language in strings.Languages)
             {
                 string id = language.ID;
-                ToolStripMenuItem item = new ToolStripMenuItem(language.Text, null, (s, e) => SetLanguage(id));
+                ToolStripMenuItem item = new ToolStripMenuItem(language.Text, null, new EventHandler(LanguageItem_Click));
+                item.Tag = id;
                 item.Checked = id == strings.LanguageID;
                 _languageMenu.DropDownItems.Add(item);
             }
+        }
+
+        /// <summary>
+        /// A language of the Language menu: the item's Tag holds its ID.
+        /// </summary>
+        private void LanguageItem_Click(object sender, EventArgs e)
+        {
+            SetLanguage((string)((ToolStripItem)sender).Tag);
         }
 
         public void SetLanguage(string languageID)

@@ -53,9 +53,9 @@ namespace GalleRex
         private void CreatePanelMenu()
         {
             _panelMenu = new ToolStripMenuItem("&Panel");
-            _connectMenu = new ToolStripMenuItem("&Connect...", null, (s, e) => AskConnectPanel());
-            _disconnectMenu = new ToolStripMenuItem("&Disconnect", null, (s, e) => DisconnectPanel());
-            _readSetupMenu = new ToolStripMenuItem("&Read setup from the panel", null, (s, e) => ReadSetupFromPanel());
+            _connectMenu = new ToolStripMenuItem("&Connect...", null, new EventHandler(ConnectMenu_Click));
+            _disconnectMenu = new ToolStripMenuItem("&Disconnect", null, new EventHandler(DisconnectMenu_Click));
+            _readSetupMenu = new ToolStripMenuItem("&Read setup from the panel", null, new EventHandler(ReadSetupMenu_Click));
             _panelMenu.DropDownItems.AddRange(new ToolStripItem[] { _connectMenu, _disconnectMenu, _readSetupMenu });
             AddFirmwareUpdateMenu();
             AddTresTestMenu();
@@ -69,13 +69,13 @@ namespace GalleRex
         private void ShowPanelPages()
         {
             _statusPage = _module.Pages.OfType<StatusPage>().First();
-            _statusPage.OnReadSetupRequired += (s, e) => _module.ReadSetup();
+            _statusPage.OnReadSetupRequired += new EventHandler(StatusPage_OnReadSetupRequired);
 
-            _module.ConnectCompleted += Module_ConnectCompleted;
-            _module.SessionChanged += Module_SessionChanged;
-            _module.ReadSetupCompleted += Module_ReadSetupCompleted;
-            _module.SaveSetupRequired += Module_SaveSetupRequired;
-            _module.SetupChanged += (s, e) => UpdateSectorPerArea();
+            _module.ConnectCompleted += new EventHandler<CommunicationEventArgs>(Module_ConnectCompleted);
+            _module.SessionChanged += new EventHandler(Module_SessionChanged);
+            _module.ReadSetupCompleted += new EventHandler<SetupEventArgs>(Module_ReadSetupCompleted);
+            _module.SaveSetupRequired += new CancelEventHandler(Module_SaveSetupRequired);
+            _module.SetupChanged += new EventHandler(Module_SetupChangedSectorPerArea);
             UpdateSectorPerArea();
             UpdatePanelMenu();
         }
@@ -139,6 +139,26 @@ namespace GalleRex
             }
         }
 
+        private void ConnectMenu_Click(object sender, EventArgs e)
+        {
+            AskConnectPanel();
+        }
+
+        private void DisconnectMenu_Click(object sender, EventArgs e)
+        {
+            DisconnectPanel();
+        }
+
+        private void ReadSetupMenu_Click(object sender, EventArgs e)
+        {
+            ReadSetupFromPanel();
+        }
+
+        private void StatusPage_OnReadSetupRequired(object sender, EventArgs e)
+        {
+            _module.ReadSetup();
+        }
+
         private void Module_ConnectCompleted(object sender, CommunicationEventArgs e)
         {
             if (!e.IsSuccessful)
@@ -191,6 +211,14 @@ namespace GalleRex
                 }
             }
             SaveSetup(fileName);
+        }
+
+        /// <summary>
+        /// The status page's sectors per area follow a replaced setup.
+        /// </summary>
+        private void Module_SetupChangedSectorPerArea(object sender, EventArgs e)
+        {
+            UpdateSectorPerArea();
         }
 
         /// <summary>

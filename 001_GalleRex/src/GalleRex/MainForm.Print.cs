@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -37,9 +38,19 @@ namespace GalleRex
 
         private void AddPrintPreviewMenu()
         {
-            _printPreviewMenu = new ToolStripMenuItem("Print pre&view...", null, (s, e) => ShowPrintPreview());
+            _printPreviewMenu = new ToolStripMenuItem("Print pre&view...", null, new EventHandler(PrintPreviewMenu_Click));
             _fileMenu.DropDownItems.Add(_printPreviewMenu);
-            _fileMenu.DropDownOpening += (s, e) => _printPreviewMenu.Enabled = SelectedPage.IsPrintable;
+            _fileMenu.DropDownOpening += new EventHandler(FileMenu_DropDownOpening);
+        }
+
+        private void PrintPreviewMenu_Click(object sender, EventArgs e)
+        {
+            ShowPrintPreview();
+        }
+
+        private void FileMenu_DropDownOpening(object sender, EventArgs e)
+        {
+            _printPreviewMenu.Enabled = SelectedPage.IsPrintable;
         }
 
         /// <summary>
@@ -108,11 +119,20 @@ namespace GalleRex
                     pages.Controls.Add(page);
                 }
                 ToolStrip tools = new ToolStrip();
-                tools.Items.Add("&Print...", null, (s, e) => PrintDocument(document));
+                ToolStripItem printItem = tools.Items.Add("&Print...", null, new EventHandler(PrintItem_Click));
+                printItem.Tag = document;
                 preview.Controls.Add(pages);
                 preview.Controls.Add(tools);
                 preview.ShowDialog(this);
             }
+        }
+
+        /// <summary>
+        /// The preview's Print button: the item's Tag holds the document laid out.
+        /// </summary>
+        private void PrintItem_Click(object sender, EventArgs e)
+        {
+            PrintDocument((ModulePagePrintDocument)((ToolStripItem)sender).Tag);
         }
 
         private void PrintDocument(ModulePagePrintDocument document)

@@ -44,21 +44,35 @@ namespace GalleRex
             {
                 if (layout != TresTestLayout.LayoutUnknown)
                 {
-                    TresTestLayout chosen = layout;
-                    ToolStripMenuItem item = new ToolStripMenuItem(layout.ToString().Substring("Layout".Length).Replace('_', ' '), null, (s, e) => ApplyTresTestLayout(chosen));
+                    ToolStripMenuItem item = new ToolStripMenuItem(layout.ToString().Substring("Layout".Length).Replace('_', ' '), null, new EventHandler(TresTestLayoutItem_Click));
                     item.Tag = layout;
                     _tresTestMenu.DropDownItems.Add(item);
                 }
             }
-            _tresTestMenu.DropDownOpening += (s, e) =>
-            {
-                foreach (ToolStripMenuItem item in _tresTestMenu.DropDownItems)
-                {
-                    item.Checked = (TresTestLayout)item.Tag == TresTestLayout;
-                }
-            };
+            _tresTestMenu.DropDownOpening += new EventHandler(TresTestMenu_DropDownOpening);
             _panelMenu.DropDownItems.Add(_tresTestMenu);
-            _panelMenu.DropDownOpening += (s, e) => _tresTestMenu.Visible = _testMode
+            _panelMenu.DropDownOpening += new EventHandler(PanelMenu_DropDownOpening);
+        }
+
+        /// <summary>
+        /// A preset of the Tres test menu: the item's Tag holds its layout.
+        /// </summary>
+        private void TresTestLayoutItem_Click(object sender, EventArgs e)
+        {
+            ApplyTresTestLayout((TresTestLayout)((ToolStripItem)sender).Tag);
+        }
+
+        private void TresTestMenu_DropDownOpening(object sender, EventArgs e)
+        {
+            foreach (ToolStripMenuItem item in _tresTestMenu.DropDownItems)
+            {
+                item.Checked = (TresTestLayout)item.Tag == TresTestLayout;
+            }
+        }
+
+        private void PanelMenu_DropDownOpening(object sender, EventArgs e)
+        {
+            _tresTestMenu.Visible = _testMode
                 && (_module.VilleggioVersion == VilleggioVersion.Domo || _module.VilleggioVersion == VilleggioVersion.DomoNGTRX);
         }
 
@@ -72,11 +86,16 @@ namespace GalleRex
             if (_tresTestSetup != _module.Setup)
             {
                 _tresTest = new TresTest(_module);
-                _tresTest.SetLayoutEvent += (s, e) => _tresTestLayout = e.Layout;
+                _tresTest.SetLayoutEvent += new EventHandler<TresLayoutEventArgs>(TresTest_SetLayoutEvent);
                 _tresTestSetup = _module.Setup;
             }
             _tresTest.SetLayout(layout);
             _tresTestLayout = layout;
+        }
+
+        private void TresTest_SetLayoutEvent(object sender, TresLayoutEventArgs e)
+        {
+            _tresTestLayout = e.Layout;
         }
 
         #endregion

@@ -25,7 +25,7 @@ namespace GalleRex
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public MainForm(VilleggioVersion model, string languageID)
         {
@@ -35,17 +35,17 @@ namespace GalleRex
 
             foreach (VilleggioVersion version in Enum.GetValues(typeof(VilleggioVersion)))
             {
-                VilleggioVersion chosen = version;
-                _newMenu.DropDownItems.Add(version.ToString(), null, (s, e) => NewSetup(chosen));
+                ToolStripItem item = _newMenu.DropDownItems.Add(version.ToString(), null, new EventHandler(NewMenuItem_Click));
+                item.Tag = version;
             }
             _fileMenu.DropDownItems.Add(_newMenu);
-            _fileMenu.DropDownItems.Add("&Open...", null, (s, e) => AskOpenSetup());
-            _fileMenu.DropDownItems.Add("&Save", null, (s, e) => AskSaveSetup(_fileName));
-            _fileMenu.DropDownItems.Add("Save &as...", null, (s, e) => AskSaveSetup(null));
+            _fileMenu.DropDownItems.Add("&Open...", null, new EventHandler(OpenMenuItem_Click));
+            _fileMenu.DropDownItems.Add("&Save", null, new EventHandler(SaveMenuItem_Click));
+            _fileMenu.DropDownItems.Add("Save &as...", null, new EventHandler(SaveAsMenuItem_Click));
             AddExportIniMenu();
             AddPrintPreviewMenu();
             _fileMenu.DropDownItems.Add(new ToolStripSeparator());
-            _fileMenu.DropDownItems.Add("E&xit", null, (s, e) => Close());
+            _fileMenu.DropDownItems.Add("E&xit", null, new EventHandler(ExitMenuItem_Click));
             _menu.Items.Add(_fileMenu);
             AddPageMenus();
             CreatePanelMenu();
@@ -160,13 +160,41 @@ namespace GalleRex
             Text = "GalleRex - " + _module.VilleggioVersion + " - " + (_fileName == null ? "(new)" : Path.GetFileName(_fileName));
         }
 
+        /// <summary>
+        /// File > New > model: the item's Tag holds the model.
+        /// </summary>
+        private void NewMenuItem_Click(object sender, EventArgs e)
+        {
+            NewSetup((VilleggioVersion)((ToolStripItem)sender).Tag);
+        }
+
+        private void OpenMenuItem_Click(object sender, EventArgs e)
+        {
+            AskOpenSetup();
+        }
+
+        private void SaveMenuItem_Click(object sender, EventArgs e)
+        {
+            AskSaveSetup(_fileName);
+        }
+
+        private void SaveAsMenuItem_Click(object sender, EventArgs e)
+        {
+            AskSaveSetup(null);
+        }
+
+        private void ExitMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         #endregion
 
         #region INI export
 
         private void AddExportIniMenu()
         {
-            _fileMenu.DropDownItems.Add("Export &INI...", null, (s, e) => AskExportIni());
+            _fileMenu.DropDownItems.Add("Export &INI...", null, new EventHandler(ExportIniMenuItem_Click));
         }
 
         /// <summary>
@@ -187,6 +215,11 @@ namespace GalleRex
                     ExportIni(dialog.FileName);
                 }
             }
+        }
+
+        private void ExportIniMenuItem_Click(object sender, EventArgs e)
+        {
+            AskExportIni();
         }
 
         #endregion

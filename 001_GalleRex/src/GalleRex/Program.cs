@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using GalleRex.Browsers.Villeggio;
@@ -11,10 +12,16 @@ namespace GalleRex
     /// </summary>
     static class Program
     {
+        #region Constants
+
         /// <summary>
         /// Start switch of the test mode.
         /// </summary>
         public const string TEST_MODE_SWITCH = "/test";
+
+        #endregion
+
+        #region Properties
 
         /// <summary>
         /// Folder of the user's data; the error log is kept here.
@@ -29,6 +36,10 @@ namespace GalleRex
             }
         }
 
+        #endregion
+
+        #region Methods
+
         /// <summary>
         /// Arguments: the panel model (a VilleggioVersion name, Domo when absent or unknown) and the
         /// language ID (en when absent); the switch /test, anywhere, starts in test mode.
@@ -38,7 +49,15 @@ namespace GalleRex
         {
             ErrorLogManager.Init(Path.Combine(UserDataPath, "GalleRex_errors.log"));
             bool testMode = Array.IndexOf(args, TEST_MODE_SWITCH) >= 0;
-            args = Array.FindAll(args, arg => arg != TEST_MODE_SWITCH);
+            List<string> arguments = new List<string>();
+            foreach (string arg in args)
+            {
+                if (arg != TEST_MODE_SWITCH)
+                {
+                    arguments.Add(arg);
+                }
+            }
+            args = arguments.ToArray();
             VilleggioVersion model;
             if (args.Length == 0 || !Enum.TryParse(args[0], true, out model))
                 model = VilleggioVersion.Domo;
@@ -49,5 +68,7 @@ namespace GalleRex
             form.TestMode = testMode;
             Application.Run(form);
         }
+
+        #endregion
     }
 }

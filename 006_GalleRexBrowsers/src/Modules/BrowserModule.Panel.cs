@@ -21,29 +21,6 @@ namespace GalleRex.Browsers.Modules
 
         #endregion
 
-        #region Properties
-
-        /// <summary>
-        /// The session of the connected panel; null while offline.
-        /// </summary>
-        public Session Session
-        {
-            get { return _session; }
-        }
-
-        /// <summary>
-        /// True once the setup has been read from the connected panel; a new connection, or a new
-        /// or opened setup, clears it.
-        /// </summary>
-        public bool AlreadyRead { get; private set; }
-
-        /// <summary>
-        /// What the module edits: the panel device it supports.
-        /// </summary>
-        public ModuleInfo Info { get; protected set; }
-
-        #endregion
-
         #region Events
 
         /// <summary>
@@ -65,6 +42,29 @@ namespace GalleRex.Browsers.Modules
         /// Raised when the user chose to save the modified setup; the host saves it, or cancels.
         /// </summary>
         public event CancelEventHandler SaveSetupRequired;
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// The session of the connected panel; null while offline.
+        /// </summary>
+        public Session Session
+        {
+            get { return _session; }
+        }
+
+        /// <summary>
+        /// True once the setup has been read from the connected panel; a new connection, or a new
+        /// or opened setup, clears it.
+        /// </summary>
+        public bool AlreadyRead { get; private set; }
+
+        /// <summary>
+        /// What the module edits: the panel device it supports.
+        /// </summary>
+        public ModuleInfo Info { get; protected set; }
 
         #endregion
 
@@ -93,44 +93,8 @@ namespace GalleRex.Browsers.Modules
         public void Connect(ConnectionSettings settings, string installerCode)
         {
             Session session = new Session();
-            session.OnConnect += delegate (CommunicationEventArgs connected)
-            {
-                if (!connected.IsSuccessful)
-                {
-                    OnConnectCompleted(connected);
-                    return;
-                }
-                session.System.OnLogin += delegate (CommunicationEventArgs login)
-                {
-                    if (!login.IsSuccessful)
-                    {
-                        session.Disconnect();
-                        OnConnectCompleted(login);
-                        return;
-                    }
-                    session.System.OnGetVersion += delegate (VersionEventArgs version)
-                    {
-                        if (!version.IsSuccessful)
-                        {
-                            session.Disconnect();
-                            OnConnectCompleted(version);
-                            return;
-                        }
-                        _panelDevice = new Device();
-                        _panelDevice.Type = Info.SupportedDevice.Type;
-                        _panelDevice.Name = Info.SupportedDevice.Name;
-                        _panelDevice.Version = new VersionData((uint)version.Major, (uint)version.Minor, 0, 0);
-                        _panelDevice.Class = (uint)version.Class;
-                        _panelDevice.Description = version.Description;
-                        session.OnDisconnect += Session_OnDisconnect;
-                        AlreadyRead = false;
-                        SetSession(session);
-                        OnConnectCompleted(version);
-                    };
-                    session.System.GetVersion();
-                };
-                session.System.Login(0, installerCode);
-            };
+            ConnectRequest request = new ConnectRequest(this, session, installerCode);
+            session.OnConnect += new CommunicationEventHandler(request.Session_OnConnect);
             session.Connect(settings);
         }
 
@@ -158,23 +122,8 @@ namespace GalleRex.Browsers.Modules
                 }
                 return;
             }
-            SetupEventHandler handler = null;
-            handler = delegate (SetupEventArgs args)
-            {
-                session.Setup.OnReadSetup -= handler;
-                if (args.IsSuccessful)
-                {
-                    DeviceSetup read = new DeviceSetup(args.Data);
-                    read.SetDevice(_panelDevice, _panelDevice.Class);
-                    Setup = CreateSetupFromPanel(read);
-                    AlreadyRead = true;
-                }
-                if (ReadSetupCompleted != null)
-                {
-                    ReadSetupCompleted(this, args);
-                }
-            };
-            session.Setup.OnReadSetup += handler;
+            ReadSetupRequest request = new ReadSetupRequest(this, session);
+            session.Setup.OnReadSetup += new SetupEventHandler(request.Setup_OnReadSetup);
             session.Setup.ReadDefaultSetup = true;
             session.Setup.ReadSetup();
         }
@@ -212,7 +161,7 @@ namespace GalleRex.Browsers.Modules
 
         private void Session_OnDisconnect(CommunicationEventArgs args)
         {
-            _session.OnDisconnect -= Session_OnDisconnect;
+            _session.OnDisconnect -= new CommunicationEventHandler(Session_OnDisconnect);
             SetSession(null);
         }
 
@@ -248,6 +197,122 @@ namespace GalleRex.Browsers.Modules
             {
                 item.Device.Session = _session;
             }
+        }
+
+        /// <summary>
+        /// The steps of one Connect on its session: connected, logged in as the installer, the
+        /// panel asked what it is; each step is asked for once the one before succeeded.
+        /// </summary>
+        private class ConnectRequest
+        {
+            #region Fields
+
+            private readonly BrowserModule _module;
+            private readonly Session _session;
+            private readonly string _installerCode;
+
+            #endregion
+
+            #region Constructor
+
+            public ConnectRequest(BrowserModule module, Session session, string installerCode)
+            {
+                _module = module;
+                _session = session;
+                _installerCode = installerCode;
+            }
+
+            #endregion
+
+            #region Methods
+
+            public void Session_OnConnect(CommunicationEventArgs connected)
+            {
+                if (!connected.IsSuccessful)
+                {
+                    _module.OnConnectCompleted(connected);
+                    return;
+                }
+                _session.System.OnLogin += new CommunicationEventHandler(System_OnLogin);
+                _session.System.Login(0, _installerCode);
+            }
+
+            private void System_OnLogin(CommunicationEventArgs login)
+            {
+                if (!login.IsSuccessful)
+                {
+                    _session.Disconnect();
+                    _module.OnConnectCompleted(login);
+                    return;
+                }
+                _session.System.OnGetVersion += new VersionEventHandler(System_OnGetVersion);
+                _session.System.GetVersion();
+            }
+
+            private void System_OnGetVersion(VersionEventArgs version)
+            {
+                if (!version.IsSuccessful)
+                {
+                    _session.Disconnect();
+                    _module.OnConnectCompleted(version);
+                    return;
+                }
+                _module._panelDevice = new Device();
+                _module._panelDevice.Type = _module.Info.SupportedDevice.Type;
+                _module._panelDevice.Name = _module.Info.SupportedDevice.Name;
+                _module._panelDevice.Version = new VersionData((uint)version.Major, (uint)version.Minor, 0, 0);
+                _module._panelDevice.Class = (uint)version.Class;
+                _module._panelDevice.Description = version.Description;
+                _session.OnDisconnect += new CommunicationEventHandler(_module.Session_OnDisconnect);
+                _module.AlreadyRead = false;
+                _module.SetSession(_session);
+                _module.OnConnectCompleted(version);
+            }
+
+            #endregion
+        }
+
+        /// <summary>
+        /// One ReadSetup on its session: the answer makes the read setup the module's.
+        /// </summary>
+        private class ReadSetupRequest
+        {
+            #region Fields
+
+            private readonly BrowserModule _module;
+            private readonly Session _session;
+
+            #endregion
+
+            #region Constructor
+
+            public ReadSetupRequest(BrowserModule module, Session session)
+            {
+                _module = module;
+                _session = session;
+            }
+
+            #endregion
+
+            #region Methods
+
+            public void Setup_OnReadSetup(SetupEventArgs args)
+            {
+                _session.Setup.OnReadSetup -= new SetupEventHandler(Setup_OnReadSetup);
+                if (args.IsSuccessful)
+                {
+                    DeviceSetup read = new DeviceSetup(args.Data);
+                    read.SetDevice(_module._panelDevice, _module._panelDevice.Class);
+                    _module.Setup = _module.CreateSetupFromPanel(read);
+                    _module.AlreadyRead = true;
+                }
+                if (_module.ReadSetupCompleted != null)
+                {
+                    _module.ReadSetupCompleted(_module, args);
+                }
+            }
+
+            #endregion
         }
 
         #endregion

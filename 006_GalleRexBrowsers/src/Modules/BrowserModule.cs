@@ -22,12 +22,20 @@ namespace GalleRex.Browsers.Modules
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         protected BrowserModule(string directoryPath)
         {
             _directoryPath = directoryPath;
         }
+
+        #endregion
+
+        #region Events
+
+        public event EventHandler SetupChanged;
+
+        public event EventHandler ModuleModeChanged;
 
         #endregion
 
@@ -101,14 +109,6 @@ namespace GalleRex.Browsers.Modules
         /// Set by the start switch for tests of the panel: the pages offer their test options.
         /// </summary>
         public bool TestMode { get; set; }
-
-        #endregion
-
-        #region Events
-
-        public event EventHandler SetupChanged;
-
-        public event EventHandler ModuleModeChanged;
 
         #endregion
 

@@ -9,14 +9,24 @@ namespace GalleRex.Browsers.Modules
     /// </summary>
     public class ModuleEditSource
     {
+        #region Fields
+
         private readonly ModulePage _page;
         private readonly Control _sourceCtrl;
+
+        #endregion
+
+        #region Constructor
 
         public ModuleEditSource(ModulePage page, Control sourceCtrl)
         {
             _page = page;
             _sourceCtrl = sourceCtrl;
         }
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// Frames the control with the panel and makes it blink.
@@ -30,5 +40,7 @@ namespace GalleRex.Browsers.Modules
             panel.BringToFront();
             panel.ShowPanel(true);
         }
+
+        #endregion
     }
 }

@@ -7,6 +7,8 @@ namespace GalleRex.Browsers.Modules
     /// </summary>
     public static class ModuleIcons
     {
+        #region Properties
+
         public static Image Attuatori { get { return new Bitmap(16, 16); } }
 
         public static Image ImpostazioniSistema { get { return new Bitmap(16, 16); } }
@@ -20,5 +22,7 @@ namespace GalleRex.Browsers.Modules
         public static Image Stato { get { return new Bitmap(16, 16); } }
 
         public static Image UtentiCodiciOpzioni { get { return new Bitmap(16, 16); } }
+
+        #endregion
     }
 }

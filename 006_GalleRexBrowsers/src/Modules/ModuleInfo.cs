@@ -7,16 +7,28 @@ namespace GalleRex.Browsers.Modules
     /// </summary>
     public class ModuleInfo
     {
+        #region Fields
+
         private readonly Device _supportedDevice;
+
+        #endregion
+
+        #region Constructor
 
         public ModuleInfo(Device supportedDevice)
         {
             _supportedDevice = supportedDevice;
         }
 
+        #endregion
+
+        #region Properties
+
         public Device SupportedDevice
         {
             get { return _supportedDevice; }
         }
+
+        #endregion
     }
 }

@@ -21,7 +21,7 @@ namespace GalleRex.Browsers.Modules
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public ModulePage()
         {
@@ -92,7 +92,7 @@ namespace GalleRex.Browsers.Modules
         public virtual void InitPage()
         {
             StringManager.SetControlText(this);
-            StringManager.LanguadeIDChanged += StringManager_LanguageChanged;
+            StringManager.LanguadeIDChanged += new EventHandler(StringManager_LanguageChanged);
         }
 
         private void StringManager_LanguageChanged(object sender, EventArgs e)
@@ -104,7 +104,7 @@ namespace GalleRex.Browsers.Modules
         {
             if (disposing && _module != null)
             {
-                StringManager.LanguadeIDChanged -= StringManager_LanguageChanged;
+                StringManager.LanguadeIDChanged -= new EventHandler(StringManager_LanguageChanged);
             }
             base.Dispose(disposing);
         }

@@ -9,13 +9,23 @@ namespace GalleRex.Browsers.Printing
     /// </summary>
     public class ModulePagePrintData
     {
+        #region Fields
+
         private readonly string _title;
         private readonly List<ModulePagePrintTableSection> _sections = new List<ModulePagePrintTableSection>();
+
+        #endregion
+
+        #region Constructor
 
         public ModulePagePrintData(string title)
         {
             _title = title;
         }
+
+        #endregion
+
+        #region Properties
 
         public string Title
         {
@@ -27,10 +37,16 @@ namespace GalleRex.Browsers.Printing
             get { return _sections; }
         }
 
+        #endregion
+
+        #region Methods
+
         public void AddSectionRange(ModulePagePrintTableSection[] sections)
         {
             _sections.AddRange(sections);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -38,14 +54,24 @@ namespace GalleRex.Browsers.Printing
     /// </summary>
     public class ModulePagePrintTableSection
     {
+        #region Fields
+
         private readonly string _title;
         private readonly List<PrintTableHeader> _headers = new List<PrintTableHeader>();
         private readonly List<PrintTableItem> _items = new List<PrintTableItem>();
+
+        #endregion
+
+        #region Constructor
 
         public ModulePagePrintTableSection(string title)
         {
             _title = title;
         }
+
+        #endregion
+
+        #region Properties
 
         public string Title
         {
@@ -72,6 +98,10 @@ namespace GalleRex.Browsers.Printing
             get { return _items.Count; }
         }
 
+        #endregion
+
+        #region Methods
+
         public void AddHeader(string text, HorizontalAlignment alignment)
         {
             _headers.Add(new PrintTableHeader(text, alignment));
@@ -81,6 +111,8 @@ namespace GalleRex.Browsers.Printing
         {
             _items.Add(item);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -88,6 +120,8 @@ namespace GalleRex.Browsers.Printing
     /// </summary>
     public class PrintTableHeader
     {
+        #region Constructor
+
         public PrintTableHeader(string text, HorizontalAlignment alignment)
         {
             Text = text;
@@ -102,9 +136,15 @@ namespace GalleRex.Browsers.Printing
         {
         }
 
+        #endregion
+
+        #region Properties
+
         public string Text { get; private set; }
 
         public HorizontalAlignment Alignment { get; private set; }
+
+        #endregion
     }
 
     /// <summary>
@@ -112,12 +152,20 @@ namespace GalleRex.Browsers.Printing
     /// </summary>
     public class PrintTableItem
     {
+        #region Constructor
+
         public PrintTableItem(PrintTableSubItem[] subItems)
         {
             SubItems = subItems;
         }
 
+        #endregion
+
+        #region Properties
+
         public PrintTableSubItem[] SubItems { get; private set; }
+
+        #endregion
     }
 
     /// <summary>
@@ -125,12 +173,22 @@ namespace GalleRex.Browsers.Printing
     /// </summary>
     public class PrintTableSubItem
     {
+        #region Constructor
+
         public PrintTableSubItem(string text)
         {
             Text = text;
         }
 
+        #endregion
+
+        #region Properties
+
         public string Text { get; private set; }
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// A localized yes or no.
@@ -139,5 +197,7 @@ namespace GalleRex.Browsers.Printing
         {
             return new PrintTableSubItem(VilleggioLocalization.getInstance().StringManager.GetString(value ? "lblYes" : "lblNo"));
         }
+
+        #endregion
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace GalleRex.Browsers.Printing
@@ -15,9 +14,13 @@ namespace GalleRex.Browsers.Printing
     /// </summary>
     public class ModulePagePrintDocument : PrintDocument
     {
-        #region Fields
+        #region Constants
 
         private const float CellPadding = 4;
+
+        #endregion
+
+        #region Fields
 
         private readonly ModulePagePrintData _data;
         private readonly Font _titleFont = new Font(FontFamily.GenericSansSerif, 14, FontStyle.Bold);
@@ -30,7 +33,7 @@ namespace GalleRex.Browsers.Printing
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public ModulePagePrintDocument(ModulePagePrintData data)
         {
@@ -91,10 +94,24 @@ namespace GalleRex.Browsers.Printing
             for (; _sectionIndex < _data.Sections.Count; _sectionIndex++, _itemIndex = 0)
             {
                 ModulePagePrintTableSection section = _data.Sections[_sectionIndex];
-                string[] headers = section.Headers.Select(h => h.Text).ToArray();
+                string[] headers = new string[section.Headers.Count];
+                for (int i = 0; i < headers.Length; i++)
+                {
+                    headers[i] = section.Headers[i].Text;
+                }
                 float[] widths = GetColumnWidths(graphics, section, bounds.Width);
                 float titleHeight = _itemIndex == 0 ? _sectionFont.GetHeight(graphics) + CellPadding : 0;
-                float headerHeight = headers.Select((text, i) => graphics.MeasureString(text, _headerFont, (int)(widths[i] - 2 * CellPadding)).Height).DefaultIfEmpty(0).Max() + 2 * CellPadding;
+                // The tallest header text, 0 for a table without headers.
+                float headerHeight = 0;
+                for (int i = 0; i < headers.Length; i++)
+                {
+                    float textHeight = graphics.MeasureString(headers[i], _headerFont, (int)(widths[i] - 2 * CellPadding)).Height;
+                    if (i == 0 || textHeight > headerHeight)
+                    {
+                        headerHeight = textHeight;
+                    }
+                }
+                headerHeight += 2 * CellPadding;
                 float rowHeight = _cellFont.GetHeight(graphics) + 2 * CellPadding;
                 if (y > bounds.Top && y + titleHeight + headerHeight + rowHeight > bounds.Bottom)
                 {
@@ -114,7 +131,12 @@ namespace GalleRex.Browsers.Printing
                         return true;
                     }
                     PrintTableItem item = section.Items[_itemIndex];
-                    DrawRow(graphics, section, item.SubItems.Select(s => s.Text).ToArray(), _cellFont, widths, bounds.Left, y, rowHeight);
+                    string[] texts = new string[item.SubItems.Length];
+                    for (int i = 0; i < texts.Length; i++)
+                    {
+                        texts[i] = item.SubItems[i].Text;
+                    }
+                    DrawRow(graphics, section, texts, _cellFont, widths, bounds.Left, y, rowHeight);
                     items.Add(item);
                     y += rowHeight;
                 }
@@ -135,32 +157,70 @@ namespace GalleRex.Browsers.Printing
             float[] widths = new float[section.HeaderCount];
             for (int i = 0; i < widths.Length; i++)
             {
-                foreach (PrintTableItem item in section.Items.Where(item => i < item.SubItems.Length))
+                foreach (PrintTableItem item in section.Items)
                 {
-                    cells[i] = Math.Max(cells[i], graphics.MeasureString(item.SubItems[i].Text, _cellFont).Width + 2 * CellPadding);
+                    if (i < item.SubItems.Length)
+                    {
+                        cells[i] = Math.Max(cells[i], graphics.MeasureString(item.SubItems[i].Text, _cellFont).Width + 2 * CellPadding);
+                    }
                 }
-                widths[i] = Math.Max(cells[i], section.Headers[i].Text.Split(' ').Max(word => graphics.MeasureString(word, _headerFont).Width) + 2 * CellPadding);
+                // The widest word of the header.
+                string[] words = section.Headers[i].Text.Split(' ');
+                float wordWidth = 0;
+                for (int j = 0; j < words.Length; j++)
+                {
+                    float measured = graphics.MeasureString(words[j], _headerFont).Width;
+                    if (j == 0 || measured > wordWidth)
+                    {
+                        wordWidth = measured;
+                    }
+                }
+                widths[i] = Math.Max(cells[i], wordWidth + 2 * CellPadding);
             }
-            if (widths.Sum() <= width)
+            if (Sum(widths) <= width)
             {
                 return widths;
             }
-            if (cells.Sum() <= width)
+            if (Sum(cells) <= width)
             {
-                float share = (width - cells.Sum()) / (widths.Sum() - cells.Sum());
-                return cells.Select((w, i) => w + (widths[i] - w) * share).ToArray();
+                float share = (width - Sum(cells)) / (Sum(widths) - Sum(cells));
+                float[] shared = new float[cells.Length];
+                for (int i = 0; i < cells.Length; i++)
+                {
+                    shared[i] = cells[i] + (widths[i] - cells[i]) * share;
+                }
+                return shared;
             }
-            float[] sorted = cells.OrderBy(w => w).ToArray();
+            float[] sorted = (float[])cells.Clone();
+            Array.Sort(sorted);
             float rest = width;
             for (int i = 0; i < sorted.Length; i++)
             {
                 if (sorted[i] > rest / (sorted.Length - i))
                 {
-                    return cells.Select(w => Math.Min(w, rest / (sorted.Length - i))).ToArray();
+                    float[] narrowed = new float[cells.Length];
+                    for (int j = 0; j < cells.Length; j++)
+                    {
+                        narrowed[j] = Math.Min(cells[j], rest / (sorted.Length - i));
+                    }
+                    return narrowed;
                 }
                 rest -= sorted[i];
             }
             return cells;
+        }
+
+        /// <summary>
+        /// The sum of the widths, added up in double precision and then rounded to a float.
+        /// </summary>
+        private static float Sum(float[] values)
+        {
+            double sum = 0;
+            foreach (float value in values)
+            {
+                sum += value;
+            }
+            return (float)sum;
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace GalleRex.Browsers.Modules.Pages
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public StatusModulePage()
         {
@@ -45,9 +45,18 @@ namespace GalleRex.Browsers.Modules.Pages
             : base(module, titleKey, icon)
         {
             _readTimer.Interval = STATUS_READ_INTERVAL;
-            _readTimer.Tick += ReadTimer_Tick;
-            module.SessionChanged += Module_SessionChanged;
+            _readTimer.Tick += new EventHandler(ReadTimer_Tick);
+            module.SessionChanged += new EventHandler(Module_SessionChanged);
         }
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// Raised when Status is set to a new status image.
+        /// </summary>
+        public event EventHandler StatusChanged;
 
         #endregion
 
@@ -76,15 +85,6 @@ namespace GalleRex.Browsers.Modules.Pages
         {
             get { return _status; }
         }
-
-        #endregion
-
-        #region Events
-
-        /// <summary>
-        /// Raised when Status is set to a new status image.
-        /// </summary>
-        public event EventHandler StatusChanged;
 
         #endregion
 
@@ -210,14 +210,14 @@ namespace GalleRex.Browsers.Modules.Pages
         {
             if (_session != null)
             {
-                _session.Status.OnReadStatus -= OnReadStatus;
-                _session.Commands.OnSendCommand -= Commands_OnSendCommand;
+                _session.Status.OnReadStatus -= new DataEventHandler(OnReadStatus);
+                _session.Commands.OnSendCommand -= new CommandEventHandler(Commands_OnSendCommand);
             }
             _session = Module.Session;
             if (_session != null)
             {
-                _session.Status.OnReadStatus += OnReadStatus;
-                _session.Commands.OnSendCommand += Commands_OnSendCommand;
+                _session.Status.OnReadStatus += new DataEventHandler(OnReadStatus);
+                _session.Commands.OnSendCommand += new CommandEventHandler(Commands_OnSendCommand);
             }
 
             _readTimer.Enabled = Connected;
@@ -289,7 +289,7 @@ namespace GalleRex.Browsers.Modules.Pages
                 _readTimer.Dispose();
                 if (Module != null)
                 {
-                    Module.SessionChanged -= Module_SessionChanged;
+                    Module.SessionChanged -= new EventHandler(Module_SessionChanged);
                 }
             }
             base.Dispose(disposing);

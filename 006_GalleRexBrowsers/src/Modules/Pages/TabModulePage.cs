@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -23,7 +24,7 @@ namespace GalleRex.Browsers.Modules.Pages
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public TabModulePage()
         {
@@ -34,21 +35,6 @@ namespace GalleRex.Browsers.Modules.Pages
             : base(module, titleKey, icon)
         {
             CreateLayout();
-        }
-
-        private void CreateLayout()
-        {
-            splitContainer = new SplitContainer();
-            tabControl = new TabControl();
-            tabPage1 = new TabPage();
-
-            splitContainer.Dock = DockStyle.Fill;
-            splitContainer.Orientation = Orientation.Horizontal;
-            tabControl.Dock = DockStyle.Fill;
-            tabControl.Controls.Add(tabPage1);
-            tabControl.SelectedIndexChanged += (sender, e) => ShowCurrentGrid();
-            splitContainer.Panel2.Controls.Add(tabControl);
-            Controls.Add(splitContainer);
         }
 
         #endregion
@@ -72,36 +58,64 @@ namespace GalleRex.Browsers.Modules.Pages
 
         #region Methods
 
+        private void CreateLayout()
+        {
+            splitContainer = new SplitContainer();
+            tabControl = new TabControl();
+            tabPage1 = new TabPage();
+
+            splitContainer.Dock = DockStyle.Fill;
+            splitContainer.Orientation = Orientation.Horizontal;
+            tabControl.Dock = DockStyle.Fill;
+            tabControl.Controls.Add(tabPage1);
+            tabControl.SelectedIndexChanged += new EventHandler(TabControl_SelectedIndexChanged);
+            splitContainer.Panel2.Controls.Add(tabControl);
+            Controls.Add(splitContainer);
+        }
+
         public override void InitPage()
         {
             grids = new DataGridViewModule[tabControl.TabPages.Count];
             for (int i = 0; i < grids.Length; i++)
             {
-                int index = i;
                 grids[i] = new DataGridViewModule();
                 grids[i].Dock = DockStyle.Fill;
-                grids[i].EditingControlShowing += (sender, e) =>
-                {
-                    if (e.Control is ComboBox)
-                    {
-                        OnValidateComboBox(index, (ComboBox)e.Control, grids[index].CurrentCell.ColumnIndex, grids[index].CurrentCell.RowIndex);
-                    }
-                };
-                grids[i].DataError += (sender, e) =>
-                {
-                    // A value the grid or the setup refuses is shown as the page shows refusals;
-                    // a value that can't be shown leaves its cell as it is.
-                    e.ThrowException = false;
-                    if ((e.Context & (DataGridViewDataErrorContexts.Parsing | DataGridViewDataErrorContexts.Commit)) != 0)
-                    {
-                        OnDataError(e.Exception);
-                    }
-                };
+                grids[i].Tag = i;
+                grids[i].EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(Grid_EditingControlShowing);
+                grids[i].DataError += new DataGridViewDataErrorEventHandler(Grid_DataError);
                 splitContainer.Panel1.Controls.Add(grids[i]);
             }
             AddColumns();
             ShowCurrentGrid();
             base.InitPage();
+        }
+
+        private void TabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ShowCurrentGrid();
+        }
+
+        /// <summary>
+        /// The grid's Tag holds its index.
+        /// </summary>
+        private void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            int index = (int)((Control)sender).Tag;
+            if (e.Control is ComboBox)
+            {
+                OnValidateComboBox(index, (ComboBox)e.Control, grids[index].CurrentCell.ColumnIndex, grids[index].CurrentCell.RowIndex);
+            }
+        }
+
+        private void Grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            // A value the grid or the setup refuses is shown as the page shows refusals;
+            // a value that can't be shown leaves its cell as it is.
+            e.ThrowException = false;
+            if ((e.Context & (DataGridViewDataErrorContexts.Parsing | DataGridViewDataErrorContexts.Commit)) != 0)
+            {
+                OnDataError(e.Exception);
+            }
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace GalleRex.Browsers.Tools.FirmwareUpdate
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public PerformCheckPackageOperations(FirmwareUpdateWizardForm wizard)
         {

@@ -17,11 +17,11 @@ namespace GalleRex.BrowserOne.DatabaseSync
         private const string CONNECTION_NAME = "PlantDatabase";
         #endregion
 
-        #region Private fields
+        #region Fields
         private DataTable _dataTable = new DataTable();
         #endregion
 
-        #region Ctor
+        #region Constructor
         /// <summary>
         /// Runs the query at once. The connection string is read from the config file of this
         /// assembly, so the tests, which load GalleRex.exe, use the same setting as the program.

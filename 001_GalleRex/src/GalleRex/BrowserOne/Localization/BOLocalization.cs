@@ -9,26 +9,13 @@ namespace GalleRex.BrowserOne.Localization
     /// </summary>
     public class BOLocalization
     {
-        #region Private fields
+        #region Fields
         private static BOLocalization _localisation = null;
         private static string _baseFileName = "BrowserOne";
         private StringManager _stringManager = null;
         #endregion
 
-        #region Ctor
-        /// <summary>
-        /// Creates the single instance on first use; it is not locked, so two threads arriving
-        /// together may each build one.
-        /// </summary>
-        internal static BOLocalization getInstance()
-        {
-            if (_localisation == null)
-            {
-                _localisation = new BOLocalization();
-            }
-            return _localisation;
-        }
-
+        #region Constructor
         /// <summary>
         /// The language files are read from the folder of this assembly.
         /// </summary>
@@ -43,6 +30,21 @@ namespace GalleRex.BrowserOne.Localization
         internal StringManager StringManager
         {
             get { return _stringManager; }
+        }
+        #endregion
+
+        #region Methods
+        /// <summary>
+        /// Creates the single instance on first use; it is not locked, so two threads arriving
+        /// together may each build one.
+        /// </summary>
+        internal static BOLocalization getInstance()
+        {
+            if (_localisation == null)
+            {
+                _localisation = new BOLocalization();
+            }
+            return _localisation;
         }
         #endregion
     }
