@@ -11,8 +11,14 @@ namespace GalleRex.Browsers.Config
     /// </summary>
     public class Settings
     {
+        #region Fields
+
         private static readonly Settings _default = new Settings();
         private readonly Device485SetupCollection _device485Setups = new Device485SetupCollection();
+
+        #endregion
+
+        #region Properties
 
         public static Settings Default
         {
@@ -24,12 +30,22 @@ namespace GalleRex.Browsers.Config
             get { return _device485Setups; }
         }
 
+        #endregion
+
+        #region Nested classes
+
         /// <summary>
         /// Factory default setups of the RS485 products.
         /// </summary>
         public class Device485SetupCollection
         {
+            #region Fields
+
             private readonly Dictionary<string, byte[]> _setups = new Dictionary<string, byte[]>();
+
+            #endregion
+
+            #region Constructor
 
             internal Device485SetupCollection()
             {
@@ -48,6 +64,10 @@ namespace GalleRex.Browsers.Config
                 }
             }
 
+            #endregion
+
+            #region Methods
+
             /// <summary>
             /// A copy of the product's factory default; an unknown product throws.
             /// </summary>
@@ -60,6 +80,10 @@ namespace GalleRex.Browsers.Config
                 }
                 return (byte[])setup.Clone();
             }
+
+            #endregion
         }
+
+        #endregion
     }
 }

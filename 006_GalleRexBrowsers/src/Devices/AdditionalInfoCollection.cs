@@ -7,26 +7,14 @@ namespace GalleRex.Browsers.Devices
     /// </summary>
     public class AdditionalInfoCollection
     {
-        /// <summary>
-        /// A byte array kept under a key; an absent key reads as an empty array.
-        /// </summary>
-        public class AdditionalInfoArray
-        {
-            private readonly byte[] _bytes;
-
-            public AdditionalInfoArray(byte[] bytes)
-            {
-                _bytes = bytes;
-            }
-
-            public byte[] GetBytes()
-            {
-                return (byte[])_bytes.Clone();
-            }
-        }
+        #region Fields
 
         private readonly Dictionary<string, string> _strings = new Dictionary<string, string>();
         private readonly Dictionary<string, byte[]> _arrays = new Dictionary<string, byte[]>();
+
+        #endregion
+
+        #region Properties
 
         public Dictionary<string, string> Strings
         {
@@ -37,6 +25,10 @@ namespace GalleRex.Browsers.Devices
         {
             get { return _arrays; }
         }
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// Returns null for an absent key.
@@ -62,5 +54,41 @@ namespace GalleRex.Browsers.Devices
         {
             _arrays[key] = (byte[])value.Clone();
         }
+
+        #endregion
+
+        #region Nested classes
+
+        /// <summary>
+        /// A byte array kept under a key; an absent key reads as an empty array.
+        /// </summary>
+        public class AdditionalInfoArray
+        {
+            #region Fields
+
+            private readonly byte[] _bytes;
+
+            #endregion
+
+            #region Constructor
+
+            public AdditionalInfoArray(byte[] bytes)
+            {
+                _bytes = bytes;
+            }
+
+            #endregion
+
+            #region Methods
+
+            public byte[] GetBytes()
+            {
+                return (byte[])_bytes.Clone();
+            }
+
+            #endregion
+        }
+
+        #endregion
     }
 }

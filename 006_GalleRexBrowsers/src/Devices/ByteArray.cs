@@ -19,12 +19,22 @@ namespace GalleRex.Browsers.Devices
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public ByteArray(byte[] data)
         {
             _data = (byte[])data.Clone();
         }
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// Raised after a write that changed the image: writing the bytes it holds (as a binding
+        /// does when it writes back the value it has just shown) is no change.
+        /// </summary>
+        public event EventHandler Modified;
 
         #endregion
 
@@ -55,16 +65,6 @@ namespace GalleRex.Browsers.Devices
         {
             get { return this; }
         }
-
-        #endregion
-
-        #region Events
-
-        /// <summary>
-        /// Raised after a write that changed the image: writing the bytes it holds (as a binding
-        /// does when it writes back the value it has just shown) is no change.
-        /// </summary>
-        public event EventHandler Modified;
 
         #endregion
 

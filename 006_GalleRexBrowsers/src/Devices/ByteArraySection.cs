@@ -19,7 +19,7 @@ namespace GalleRex.Browsers.Devices
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public ByteArraySection(ISectionContainer array, uint length, string name)
         {
@@ -34,6 +34,12 @@ namespace GalleRex.Browsers.Devices
             : this(array, length, null)
         {
         }
+
+        #endregion
+
+        #region Events
+
+        public event SectionModifiedEventHandler OnSectionModified;
 
         #endregion
 
@@ -69,12 +75,6 @@ namespace GalleRex.Browsers.Devices
         {
             get { return _root; }
         }
-
-        #endregion
-
-        #region Events
-
-        public event SectionModifiedEventHandler OnSectionModified;
 
         #endregion
 

@@ -7,6 +7,8 @@ namespace GalleRex.Browsers.Devices
     /// </summary>
     public class Device
     {
+        #region Properties
+
         public DeviceTypes Type { get; set; }
 
         public uint Class { get; set; }
@@ -16,5 +18,7 @@ namespace GalleRex.Browsers.Devices
         public string Name { get; set; }
 
         public string Description { get; set; }
+
+        #endregion
     }
 }

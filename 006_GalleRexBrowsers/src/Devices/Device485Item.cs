@@ -1,3 +1,4 @@
+using System;
 using GalleRex.Browsers.Config;
 using GalleRex.Browsers.Devices.Device485Setup;
 using MultiDRX.Devices485;
@@ -9,15 +10,25 @@ namespace GalleRex.Browsers.Devices
     /// </summary>
     public class Device485Item
     {
+        #region Fields
+
         private readonly Device485 _device;
         private readonly ByteArray _setup;
+
+        #endregion
+
+        #region Constructor
 
         public Device485Item(Device485 device, byte[] setup)
         {
             _device = device;
             _setup = CreateSetup(device.ProductName, setup);
-            _setup.Modified += (sender, e) => IsModified = true;
+            _setup.Modified += new EventHandler(Setup_Modified);
         }
+
+        #endregion
+
+        #region Properties
 
         /// <summary>
         /// True once a write has changed the module's setup since it was loaded or saved.
@@ -33,6 +44,10 @@ namespace GalleRex.Browsers.Devices
         {
             get { return _setup; }
         }
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// Types the module's setup bytes by its product.
@@ -69,5 +84,12 @@ namespace GalleRex.Browsers.Devices
         {
             _setup.SetBytes(0, Settings.Default.Device485Setups.GetDefaultSetupByProductName(_device.ProductName));
         }
+
+        private void Setup_Modified(object sender, EventArgs e)
+        {
+            IsModified = true;
+        }
+
+        #endregion
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Xml.Linq;
 
 namespace GalleRex.Browsers.Devices
@@ -32,7 +31,7 @@ namespace GalleRex.Browsers.Devices
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public DeviceSetup(byte[] setup)
         {
@@ -83,7 +82,22 @@ namespace GalleRex.Browsers.Devices
         /// </summary>
         public bool IsModified
         {
-            get { return _isModified || _devices485.Exists(d => d.IsModified); }
+            get
+            {
+                if (_isModified)
+                {
+                    return true;
+                }
+
+                foreach (Device485Item device485 in _devices485)
+                {
+                    if (device485.IsModified)
+                    {
+                        return true;
+                    }
+                }
+                return false;
+            }
         }
 
         public virtual string IniFileDefaultName
@@ -106,7 +120,7 @@ namespace GalleRex.Browsers.Devices
         public void SetSetup(byte[] data)
         {
             _setup = CreateSetup(data);
-            _setup.Modified += (sender, e) => _isModified = true;
+            _setup.Modified += new EventHandler(Setup_Modified);
             _isModified = true;
         }
 
@@ -134,17 +148,33 @@ namespace GalleRex.Browsers.Devices
                     new XAttribute("Name", _device.Name ?? string.Empty), new XAttribute("Description", _device.Description ?? string.Empty));
             }
 
-            new XDocument(new XElement(FileDeviceSetup.ROOT, device,
-                new XElement("Setup", Convert.ToBase64String(_setup.Data)),
-                new XElement("AdditionalInfo",
-                    _additionalInfo.Strings.Select(s => new XElement("String", new XAttribute("Key", s.Key), new XAttribute("Value", s.Value ?? string.Empty))),
-                    _additionalInfo.Arrays.Select(a => new XElement("Array", new XAttribute("Key", a.Key), Convert.ToBase64String(a.Value)))),
-                new XElement("Devices485", _devices485.Select(d => new XElement("Device485",
-                    new XAttribute("ProductName", d.Device.ProductName), new XAttribute("Address", d.Device.Address),
-                    Convert.ToBase64String(d.Setup.Data)))))).Save(fileName);
+            XElement setup = new XElement("Setup", Convert.ToBase64String(_setup.Data));
+
+            XElement additionalInfo = new XElement("AdditionalInfo");
+            foreach (KeyValuePair<string, string> info in _additionalInfo.Strings)
+            {
+                additionalInfo.Add(new XElement("String", new XAttribute("Key", info.Key), new XAttribute("Value", info.Value ?? string.Empty)));
+            }
+            foreach (KeyValuePair<string, byte[]> info in _additionalInfo.Arrays)
+            {
+                additionalInfo.Add(new XElement("Array", new XAttribute("Key", info.Key), Convert.ToBase64String(info.Value)));
+            }
+
+            XElement devices485 = new XElement("Devices485");
+            foreach (Device485Item device485 in _devices485)
+            {
+                devices485.Add(new XElement("Device485",
+                    new XAttribute("ProductName", device485.Device.ProductName), new XAttribute("Address", device485.Device.Address),
+                    Convert.ToBase64String(device485.Setup.Data)));
+            }
+
+            new XDocument(new XElement(FileDeviceSetup.ROOT, device, setup, additionalInfo, devices485)).Save(fileName);
 
             _isModified = false;
-            _devices485.ForEach(d => d.IsModified = false);
+            foreach (Device485Item device485 in _devices485)
+            {
+                device485.IsModified = false;
+            }
         }
 
         /// <summary>
@@ -157,6 +187,11 @@ namespace GalleRex.Browsers.Devices
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), AUTOSAVE_FOLDER);
             Directory.CreateDirectory(folder);
             Save(Path.Combine(folder, "Setup_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".setup"));
+        }
+
+        private void Setup_Modified(object sender, EventArgs e)
+        {
+            _isModified = true;
         }
 
         #endregion

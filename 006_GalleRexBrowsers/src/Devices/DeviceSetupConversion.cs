@@ -8,14 +8,24 @@ namespace GalleRex.Browsers.Devices
     /// </summary>
     public abstract class DeviceSetupConversion
     {
+        #region Fields
+
         private readonly Device _source;
         private readonly Device _destination;
+
+        #endregion
+
+        #region Constructor
 
         protected DeviceSetupConversion(Device source, Device destination)
         {
             _source = source;
             _destination = destination;
         }
+
+        #endregion
+
+        #region Properties
 
         public Device Source
         {
@@ -26,6 +36,10 @@ namespace GalleRex.Browsers.Devices
         {
             get { return _destination; }
         }
+
+        #endregion
+
+        #region Methods
 
         public abstract DeviceSetup Convert(DeviceSetup setup);
 
@@ -43,12 +57,23 @@ namespace GalleRex.Browsers.Devices
                     continue;
                 }
 
-                ByteArraySection to = destination.Find(section => section.Name == from.Name);
+                ByteArraySection to = null;
+                foreach (ByteArraySection section in destination)
+                {
+                    if (section.Name == from.Name)
+                    {
+                        to = section;
+                        break;
+                    }
+                }
+
                 if (to != null)
                 {
                     to.SetBytes(0, from.GetBytes(0, Math.Min(from.Length, to.Length)));
                 }
             }
         }
+
+        #endregion
     }
 }

@@ -12,7 +12,13 @@ namespace GalleRex.Browsers.Devices
     /// </summary>
     public class FileDeviceSetup : DeviceSetup
     {
+        #region Constants
+
         internal const string ROOT = "DeviceSetup";
+
+        #endregion
+
+        #region Constructor
 
         public FileDeviceSetup(string fileName)
             : this(Load(fileName))
@@ -51,6 +57,10 @@ namespace GalleRex.Browsers.Devices
             }
         }
 
+        #endregion
+
+        #region Methods
+
         private static XElement Load(string fileName)
         {
             try
@@ -68,5 +78,7 @@ namespace GalleRex.Browsers.Devices
 
             throw new InvalidDataException(fileName + " is not a setup file.");
         }
+
+        #endregion
     }
 }

@@ -7,13 +7,23 @@ namespace GalleRex.Browsers.Devices
     /// </summary>
     public class FileIniSection
     {
+        #region Fields
+
         private readonly string _name;
         private readonly List<KeyValuePair<string, string>> _values = new List<KeyValuePair<string, string>>();
+
+        #endregion
+
+        #region Constructor
 
         public FileIniSection(string name)
         {
             _name = name;
         }
+
+        #endregion
+
+        #region Properties
 
         public string Name
         {
@@ -24,5 +34,7 @@ namespace GalleRex.Browsers.Devices
         {
             get { return _values; }
         }
+
+        #endregion
     }
 }

@@ -15,7 +15,7 @@ namespace GalleRex.Browsers.Devices
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         protected IndexedSection(ISectionContainer array, uint elementBits, uint count, string name)
             : base(array, (elementBits * count + 7) / 8, name)
@@ -23,6 +23,12 @@ namespace GalleRex.Browsers.Devices
             _elementBits = elementBits;
             _count = count;
         }
+
+        #endregion
+
+        #region Events
+
+        public event IndexedElementModifiedEventHandler OnElementModified;
 
         #endregion
 
@@ -43,12 +49,6 @@ namespace GalleRex.Browsers.Devices
             get { return GetElement(index); }
             set { SetElement(index, value); }
         }
-
-        #endregion
-
-        #region Events
-
-        public event IndexedElementModifiedEventHandler OnElementModified;
 
         #endregion
 

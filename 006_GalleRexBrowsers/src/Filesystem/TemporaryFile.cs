@@ -7,17 +7,29 @@ namespace GalleRex.Browsers.Filesystem
     /// </summary>
     public class TemporaryFile
     {
+        #region Fields
+
         private readonly string _fileName = Path.GetTempFileName();
+
+        #endregion
+
+        #region Constructor
+
+        ~TemporaryFile()
+        {
+            File.Delete(_fileName);
+        }
+
+        #endregion
+
+        #region Properties
 
         public string FileName
         {
             get { return _fileName; }
         }
 
-        ~TemporaryFile()
-        {
-            File.Delete(_fileName);
-        }
+        #endregion
     }
 
     /// <summary>
@@ -25,16 +37,28 @@ namespace GalleRex.Browsers.Filesystem
     /// </summary>
     public class TemporaryFolder
     {
+        #region Fields
+
         private readonly string _path = Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName;
+
+        #endregion
+
+        #region Constructor
+
+        ~TemporaryFolder()
+        {
+            Directory.Delete(_path, true);
+        }
+
+        #endregion
+
+        #region Properties
 
         public string Path
         {
             get { return _path; }
         }
 
-        ~TemporaryFolder()
-        {
-            Directory.Delete(_path, true);
-        }
+        #endregion
     }
 }

@@ -5,6 +5,8 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
     /// </summary>
     public class ArrayElement : ByteArraySection
     {
+        #region Constructor
+
         public ArrayElement(ISectionContainer array, uint size, string name)
             : base(array, size, name)
         {
@@ -15,11 +17,19 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
         {
         }
 
+        #endregion
+
+        #region Properties
+
         public byte[] Value
         {
             get { return GetBytes(0, Length); }
             set { SetBytes(0, value); }
         }
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// The two-bit field at the shift of the byte at offset.
@@ -33,5 +43,7 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
         {
             SetByte(offset, (byte)((GetByte(offset) & ~(0x03 << shift)) | ((value & 0x03) << shift)));
         }
+
+        #endregion
     }
 }

@@ -6,13 +6,23 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
     /// </summary>
     public class ArrayIndexedSection : IndexedSection<byte[]>
     {
+        #region Fields
+
         private readonly uint _elementSize;
+
+        #endregion
+
+        #region Constructor
 
         public ArrayIndexedSection(ISectionContainer array, uint elementSize, uint count, string name)
             : base(array, elementSize * 8, count, name)
         {
             _elementSize = elementSize;
         }
+
+        #endregion
+
+        #region Methods
 
         public override byte[] GetElement(int index)
         {
@@ -25,5 +35,7 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
             CheckIndex(index);
             SetBytes((uint)index * _elementSize, value);
         }
+
+        #endregion
     }
 }

@@ -5,16 +5,26 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
     /// </summary>
     public class BitmapSection : ByteArraySection
     {
+        #region Constructor
+
         public BitmapSection(ISectionContainer array, uint length, string name)
             : base(array, length, name)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         public bool this[int bit]
         {
             get { return GetFlag(bit); }
             set { SetFlag(bit, value); }
         }
+
+        #endregion
+
+        #region Methods
 
         public bool GetFlag(int bit)
         {
@@ -25,5 +35,7 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
         {
             SetFlags((uint)bit / 8, (byte)(1 << (bit % 8)), value);
         }
+
+        #endregion
     }
 }

@@ -5,7 +5,13 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
     /// </summary>
     public class BitmapSectionCollection : IndexedSection<BitmapSection>
     {
+        #region Fields
+
         private readonly BitmapSection[] _bitmaps;
+
+        #endregion
+
+        #region Constructor
 
         public BitmapSectionCollection(ISectionContainer array, uint bitmapSize, uint count, string name)
             : base(array, bitmapSize * 8, count, name)
@@ -16,6 +22,10 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
                 _bitmaps[i] = new BitmapSection(this, bitmapSize, name);
             }
         }
+
+        #endregion
+
+        #region Methods
 
         public override BitmapSection GetElement(int index)
         {
@@ -31,5 +41,7 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
             CheckIndex(index);
             _bitmaps[index].SetBytes(0, value.GetBytes(0, value.Length));
         }
+
+        #endregion
     }
 }

@@ -5,10 +5,16 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
     /// </summary>
     public class ByteIndexedSection : IndexedSection<byte>
     {
+        #region Constructor
+
         public ByteIndexedSection(ISectionContainer array, uint count, string name)
             : base(array, 8, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public override byte GetElement(int index)
         {
@@ -21,5 +27,7 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
             CheckIndex(index);
             SetByte((uint)index, value);
         }
+
+        #endregion
     }
 }

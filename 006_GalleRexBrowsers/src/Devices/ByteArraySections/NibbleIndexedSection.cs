@@ -6,10 +6,25 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
     /// </summary>
     public class NibbleIndexedSection : IndexedSection<byte>
     {
+        #region Constructor
+
         public NibbleIndexedSection(ISectionContainer array, NibbleSizes size, uint count, string name)
             : base(array, (uint)size, count, name)
         {
         }
+
+        #endregion
+
+        #region Properties
+
+        private int Mask
+        {
+            get { return (1 << (int)ElementBits) - 1; }
+        }
+
+        #endregion
+
+        #region Methods
 
         public override byte GetElement(int index)
         {
@@ -27,11 +42,6 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
             SetByte(offset, (byte)((current & ~(Mask << shift)) | ((value & Mask) << shift)));
         }
 
-        private int Mask
-        {
-            get { return (1 << (int)ElementBits) - 1; }
-        }
-
         private uint ByteOf(int index)
         {
             return (uint)index * ElementBits / 8;
@@ -42,5 +52,7 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
             int perByte = 8 / (int)ElementBits;
             return 8 - (int)ElementBits * (index % perByte + 1);
         }
+
+        #endregion
     }
 }

@@ -8,6 +8,8 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
     /// </summary>
     public class StringElement : ByteArraySection
     {
+        #region Constructor
+
         public StringElement(ISectionContainer array, uint size, string name)
             : base(array, size, name)
         {
@@ -18,11 +20,19 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
         {
         }
 
+        #endregion
+
+        #region Properties
+
         public string Value
         {
             get { return Decode(GetBytes(0, Length)); }
             set { SetBytes(0, Encode(value, Length)); }
         }
+
+        #endregion
+
+        #region Methods
 
         internal static string Decode(byte[] bytes)
         {
@@ -44,5 +54,7 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
             }
             return bytes;
         }
+
+        #endregion
     }
 }

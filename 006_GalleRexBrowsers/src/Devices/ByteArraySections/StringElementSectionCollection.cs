@@ -5,7 +5,13 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
     /// </summary>
     public class StringElementSectionCollection : IndexedSection<StringElement>
     {
+        #region Fields
+
         private readonly StringElement[] _texts;
+
+        #endregion
+
+        #region Constructor
 
         public StringElementSectionCollection(ISectionContainer array, uint count, uint elementSize, string name)
             : base(array, elementSize * 8, count, name)
@@ -17,6 +23,10 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
             }
         }
 
+        #endregion
+
+        #region Methods
+
         public override StringElement GetElement(int index)
         {
             CheckIndex(index);
@@ -27,5 +37,7 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
         {
             GetElement(index).Value = value.Value;
         }
+
+        #endregion
     }
 }

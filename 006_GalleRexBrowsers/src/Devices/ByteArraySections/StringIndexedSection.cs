@@ -5,13 +5,23 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
     /// </summary>
     public class StringIndexedSection : IndexedSection<string>
     {
+        #region Fields
+
         private readonly uint _elementSize;
+
+        #endregion
+
+        #region Constructor
 
         public StringIndexedSection(ISectionContainer array, uint elementSize, uint count, string name)
             : base(array, elementSize * 8, count, name)
         {
             _elementSize = elementSize;
         }
+
+        #endregion
+
+        #region Methods
 
         public override string GetElement(int index)
         {
@@ -24,5 +34,7 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
             CheckIndex(index);
             SetBytes((uint)index * _elementSize, StringElement.Encode(value, _elementSize));
         }
+
+        #endregion
     }
 }

@@ -6,27 +6,13 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
     /// </summary>
     public class StringNameSectionCollection : IndexedSection<StringNameSectionCollection.StringNameElement>
     {
-        /// <summary>
-        /// One name of the collection.
-        /// </summary>
-        public class StringNameElement : StringElement
-        {
-            public StringNameElement(ISectionContainer array, uint size, string name)
-                : base(array, size, name)
-            {
-            }
-
-            public int El_class { get; set; }
-
-            /// <summary>
-            /// Number of the element in the log, from 1.
-            /// </summary>
-            public int El_element { get; set; }
-
-            public StringElement ParentArea { get; set; }
-        }
+        #region Fields
 
         private readonly StringNameElement[] _names;
+
+        #endregion
+
+        #region Constructor
 
         public StringNameSectionCollection(ISectionContainer array, uint count, uint elementSize, string name)
             : base(array, elementSize * 8, count, name)
@@ -38,6 +24,10 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
             }
         }
 
+        #endregion
+
+        #region Methods
+
         public override StringNameElement GetElement(int index)
         {
             CheckIndex(index);
@@ -48,5 +38,39 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
         {
             GetElement(index).Value = value.Value;
         }
+
+        #endregion
+
+        #region Nested classes
+
+        /// <summary>
+        /// One name of the collection.
+        /// </summary>
+        public class StringNameElement : StringElement
+        {
+            #region Constructor
+
+            public StringNameElement(ISectionContainer array, uint size, string name)
+                : base(array, size, name)
+            {
+            }
+
+            #endregion
+
+            #region Properties
+
+            public int El_class { get; set; }
+
+            /// <summary>
+            /// Number of the element in the log, from 1.
+            /// </summary>
+            public int El_element { get; set; }
+
+            public StringElement ParentArea { get; set; }
+
+            #endregion
+        }
+
+        #endregion
     }
 }

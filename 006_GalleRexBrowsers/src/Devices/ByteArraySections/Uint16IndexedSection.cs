@@ -5,10 +5,16 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
     /// </summary>
     public class Uint16IndexedSection : IndexedSection<ushort>
     {
+        #region Constructor
+
         public Uint16IndexedSection(ISectionContainer array, uint count, string name)
             : base(array, 16, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public override ushort GetElement(int index)
         {
@@ -21,5 +27,7 @@ namespace GalleRex.Browsers.Devices.ByteArraySections
             CheckIndex(index);
             SetBytes((uint)index * 2, (byte)(value >> 8), (byte)value);
         }
+
+        #endregion
     }
 }

@@ -9,7 +9,7 @@ namespace GalleRex.Browsers.Devices.Device485Setup
     /// </summary>
     public class PowerSupply485Setup : ByteArray
     {
-        #region Fields
+        #region Constants
 
         public const byte MAINS_FAILURE_DELAY_MAXIMUM = 60;
 
@@ -17,12 +17,16 @@ namespace GalleRex.Browsers.Devices.Device485Setup
         private const int SIGNAL_MAINS_FAILURE = 1;
         private const int SIGNAL_LOW_BATTERY = 2;
 
+        #endregion
+
+        #region Fields
+
         private readonly BitmapSection _options;
         private readonly ByteElement _mainsFailureDelay;
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public PowerSupply485Setup(byte[] setup)
             : base(setup)

@@ -5,11 +5,19 @@ namespace GalleRex.Browsers.Devices.Device485Setup
     /// </summary>
     public class River8FastSetup : RiverFastSetup
     {
+        #region Constants
+
         public const int INPUT_COUNT = 8;
+
+        #endregion
+
+        #region Constructor
 
         public River8FastSetup(byte[] setup)
             : base(setup, INPUT_COUNT)
         {
         }
+
+        #endregion
     }
 }

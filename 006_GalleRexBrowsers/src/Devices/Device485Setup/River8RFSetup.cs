@@ -9,10 +9,14 @@ namespace GalleRex.Browsers.Devices.Device485Setup
     /// </summary>
     public class River8RFSetup : ByteArray
     {
-        #region Fields
+        #region Constants
 
         public const uint SENSOR_COUNT = 8;
         public const uint SENSOR_CODE_SIZE = 5;
+
+        #endregion
+
+        #region Fields
 
         private readonly ArrayIndexedSection _sensorCode;
         private readonly BitmapSection _supervisedSensor;
@@ -20,7 +24,7 @@ namespace GalleRex.Browsers.Devices.Device485Setup
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public River8RFSetup(byte[] setup)
             : base(setup)

@@ -9,16 +9,20 @@ namespace GalleRex.Browsers.Devices.Device485Setup
     /// </summary>
     public class RiverFastInput : ArrayElement
     {
-        #region Fields
+        #region Constants
 
         public const uint CLASS_SIZE = 2;
+
+        #endregion
+
+        #region Fields
 
         private readonly ByteElement _sensibility;
         private readonly ByteElement _integration;
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public RiverFastInput(ISectionContainer array, string name)
             : base(array, CLASS_SIZE, name)
@@ -29,6 +33,20 @@ namespace GalleRex.Browsers.Devices.Device485Setup
             _sensibility.OnSectionModified += new SectionModifiedEventHandler(Sensibility_OnSectionModified);
             _integration.OnSectionModified += new SectionModifiedEventHandler(Integration_OnSectionModified);
         }
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// Raised after any write over the sensibility byte, a factory reset included.
+        /// </summary>
+        public event EventHandler SensibilityChanged;
+
+        /// <summary>
+        /// Raised after any write over the integration byte, a factory reset included.
+        /// </summary>
+        public event EventHandler IntegrationChanged;
 
         #endregion
 
@@ -45,20 +63,6 @@ namespace GalleRex.Browsers.Devices.Device485Setup
             get { return _integration.Value; }
             set { _integration.Value = value; }
         }
-
-        #endregion
-
-        #region Events
-
-        /// <summary>
-        /// Raised after any write over the sensibility byte, a factory reset included.
-        /// </summary>
-        public event EventHandler SensibilityChanged;
-
-        /// <summary>
-        /// Raised after any write over the integration byte, a factory reset included.
-        /// </summary>
-        public event EventHandler IntegrationChanged;
 
         #endregion
 

@@ -12,7 +12,7 @@ namespace GalleRex.Browsers.Devices.Device485Setup
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         protected RiverFastSetup(byte[] setup, int inputCount)
             : base(setup)

@@ -8,18 +8,22 @@ namespace GalleRex.Browsers.Devices.Device485Setup
     /// </summary>
     public class RiverTHInput : ArrayElement
     {
-        #region Fields
+        #region Constants
 
         public const uint CLASS_SIZE = 2 * RiverTHThreshold.CLASS_SIZE;
         public const short INPUT_420_MINIMUM = 40;
         public const short INPUT_420_MAXIMUM = 200;
+
+        #endregion
+
+        #region Fields
 
         private readonly RiverTHThreshold _inputTemperature;
         private readonly RiverTHThreshold _input420;
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public RiverTHInput(ISectionContainer array, string name)
             : base(array, CLASS_SIZE, name)

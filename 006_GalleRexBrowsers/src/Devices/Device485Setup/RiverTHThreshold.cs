@@ -11,12 +11,16 @@ namespace GalleRex.Browsers.Devices.Device485Setup
     /// </summary>
     public class RiverTHThreshold : ArrayElement
     {
-        #region Fields
+        #region Constants
 
         public const uint CLASS_SIZE = 6;
 
         private const int HIGH_THRESHOLD_ENABLED = 0;
         private const int LOW_THRESHOLD_ENABLED = 1;
+
+        #endregion
+
+        #region Fields
 
         private readonly BitmapSection _flags;
         private readonly UInt16Element _highThreshold;
@@ -27,7 +31,7 @@ namespace GalleRex.Browsers.Devices.Device485Setup
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public RiverTHThreshold(ISectionContainer array, short minimum, short maximum, string name)
             : base(array, CLASS_SIZE, name)

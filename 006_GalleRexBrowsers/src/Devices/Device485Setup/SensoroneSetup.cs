@@ -9,10 +9,16 @@ namespace GalleRex.Browsers.Devices.Device485Setup
     /// </summary>
     public class SensoroneSetup : ByteArray
     {
+        #region Constructor
+
         public SensoroneSetup(byte[] setup)
             : base(setup)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// Product version of the Sensorone type chosen by the user.
@@ -40,5 +46,7 @@ namespace GalleRex.Browsers.Devices.Device485Setup
         {
             return Settings.Default.Device485Setups.GetDefaultSetupByProductName("Tres");
         }
+
+        #endregion
     }
 }

@@ -9,7 +9,7 @@ namespace GalleRex.Browsers.Devices.Device485Setup
     /// </summary>
     public class Siren485Setup : ByteArray
     {
-        #region Fields
+        #region Constants
 
         public const byte VOLUME_MAXIMUM = 7;
         public const byte ALARM_TIME_MINIMUM = 1;
@@ -19,13 +19,17 @@ namespace GalleRex.Browsers.Devices.Device485Setup
         private const int FLASH_ON_ARMING = 1;
         private const int BEEP_ON_ARMING = 2;
 
+        #endregion
+
+        #region Fields
+
         private readonly BitmapSection _options;
         private readonly ByteElement _volume;
         private readonly ByteElement _alarmTime;
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public Siren485Setup(byte[] setup)
             : base(setup)

@@ -8,9 +8,19 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// </summary>
     public class InformationNGTRXSection : ArrayIndexedSection
     {
+        #region Constants
+
         public const uint ELEMENT_SIZE = 2;
 
+        #endregion
+
+        #region Fields
+
         private InformationNGTRX[] _devices;
+
+        #endregion
+
+        #region Constructor
 
         public InformationNGTRXSection(ISectionContainer array, uint count, string name)
             : base(array, ELEMENT_SIZE, count, name)
@@ -22,10 +32,16 @@ namespace GalleRex.Browsers.Devices.Ngtrx
             }
         }
 
+        #endregion
+
+        #region Properties
+
         public InformationNGTRX this[int index]
         {
             get { return _devices[index]; }
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -33,10 +49,16 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// </summary>
     public class InformationNGTRX : ArrayElement
     {
+        #region Constructor
+
         public InformationNGTRX(ISectionContainer array, uint size, string name)
             : base(array, size, name)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         public ModelNGTRX Model
         {
@@ -48,6 +70,10 @@ namespace GalleRex.Browsers.Devices.Ngtrx
             get { return GetByte(1); }
         }
 
+        #endregion
+
+        #region Methods
+
         /// <summary>
         /// Writes zeros over both bytes.
         /// </summary>
@@ -55,5 +81,7 @@ namespace GalleRex.Browsers.Devices.Ngtrx
         {
             SetBytes(0, new byte[Length]);
         }
+
+        #endregion
     }
 }

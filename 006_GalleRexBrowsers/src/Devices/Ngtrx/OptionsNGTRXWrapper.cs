@@ -9,7 +9,7 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// </summary>
     public class OptionsNGTRXWrapper : ArrayElement
     {
-        #region Fields
+        #region Constants
 
         private const uint CLASS_SIZE = 10;
 
@@ -20,12 +20,16 @@ namespace GalleRex.Browsers.Devices.Ngtrx
         private const int ENABLE_LBT_MULTICHANNEL = 4;
         private const int MULTICHANNEL_ACTIVE = 5;
 
+        #endregion
+
+        #region Fields
+
         private ArrayElement _channel;
         private BitmapSection _flags;
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public OptionsNGTRXWrapper(ISectionContainer array, string name)
             : base(array, CLASS_SIZE, name)

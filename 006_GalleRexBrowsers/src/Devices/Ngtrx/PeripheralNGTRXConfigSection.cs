@@ -7,17 +7,29 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// </summary>
     public class PeripheralNGTRXConfigSection : ElementArraySection<PeripheralNGTRXConfig>
     {
+        #region Constants
+
         public const uint ELEMENT_SIZE = 8;
+
+        #endregion
+
+        #region Constructor
 
         public PeripheralNGTRXConfigSection(ISectionContainer array, uint count, string name)
             : base(array, ELEMENT_SIZE, count, name, "_peripherals")
         {
         }
 
+        #endregion
+
+        #region Methods
+
         protected override PeripheralNGTRXConfig CreateElement(uint size, string name)
         {
             return new PeripheralNGTRXConfig(this, size, name);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -33,13 +45,21 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// </summary>
     public class PeripheralNGTRXConfig : ArrayElement
     {
+        #region Constants
+
         private const byte INTERVAL_MASK = 0x0F;
         private const byte DELAY_ANOMALY_FLAG = 0x80;
+
+        #endregion
+
+        #region Constructor
 
         public PeripheralNGTRXConfig(ISectionContainer array, uint size, string name)
             : base(array, size, name)
         {
         }
+
+        #endregion
 
         #region Properties
 

@@ -9,13 +9,23 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// </summary>
     public class RadioHeadNGTRXWrapper : BitmapSection
     {
+        #region Fields
+
         private int _count;
+
+        #endregion
+
+        #region Constructor
 
         public RadioHeadNGTRXWrapper(ISectionContainer array, uint count, string name)
             : base(array, (2 * count + 1 + 7) / 8, name)
         {
             _count = (int)count;
         }
+
+        #endregion
+
+        #region Methods
 
         public bool GetCommand(int index)
         {
@@ -31,5 +41,7 @@ namespace GalleRex.Browsers.Devices.Ngtrx
         {
             return GetFlag(_count + 1 + index);
         }
+
+        #endregion
     }
 }

@@ -7,17 +7,29 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// </summary>
     public class RemoteNGTRXConfigSectionWrapper : ElementArraySection<RemoteNGTRXConfig>
     {
+        #region Constants
+
         public const uint ELEMENT_SIZE = 1;
+
+        #endregion
+
+        #region Constructor
 
         public RemoteNGTRXConfigSectionWrapper(ISectionContainer array, uint count, string name)
             : base(array, ELEMENT_SIZE, count, name, "_remotes")
         {
         }
 
+        #endregion
+
+        #region Methods
+
         protected override RemoteNGTRXConfig CreateElement(uint size, string name)
         {
             return new RemoteNGTRXConfig(this, size, name);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -25,10 +37,16 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// </summary>
     public class RemoteNGTRXConfig : ArrayElement
     {
+        #region Constructor
+
         public RemoteNGTRXConfig(ISectionContainer array, uint size, string name)
             : base(array, size, name)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         public EnumRemoteNGTRXBuzzer Buzzer
         {
@@ -42,9 +60,15 @@ namespace GalleRex.Browsers.Devices.Ngtrx
             set { SetFlags(0, 0x04, value); }
         }
 
+        #endregion
+
+        #region Methods
+
         public void Reset()
         {
             SetBytes(0, new byte[Length]);
         }
+
+        #endregion
     }
 }

@@ -7,17 +7,29 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// </summary>
     public class SensorNGTRXConfigSectionWrapper : ElementArraySection<SensorNGTRXConfig>
     {
+        #region Constants
+
         public const uint ELEMENT_SIZE = 4;
+
+        #endregion
+
+        #region Constructor
 
         public SensorNGTRXConfigSectionWrapper(ISectionContainer array, uint count, string name)
             : base(array, ELEMENT_SIZE, count, name, "_sensors")
         {
         }
 
+        #endregion
+
+        #region Methods
+
         protected override SensorNGTRXConfig CreateElement(uint size, string name)
         {
             return new SensorNGTRXConfig(this, size, name);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -30,10 +42,14 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// </summary>
     public class SensorNGTRXConfig : ArrayElement
     {
+        #region Constructor
+
         public SensorNGTRXConfig(ISectionContainer array, uint size, string name)
             : base(array, size, name)
         {
         }
+
+        #endregion
 
         #region Properties
 

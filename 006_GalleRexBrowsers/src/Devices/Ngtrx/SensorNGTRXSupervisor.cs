@@ -8,13 +8,23 @@ namespace GalleRex.Browsers.Devices.Ngtrx
     /// </summary>
     public class SensorNGTRXSupervisor : ByteIndexedSection
     {
+        #region Constants
+
         private const byte INTERVAL_MASK = 0x0F;
         private const byte DELAY_ANOMALY_FLAG = 0x80;
+
+        #endregion
+
+        #region Constructor
 
         public SensorNGTRXSupervisor(ISectionContainer array, uint count, string name)
             : base(array, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public bool GetDelaySupervisorAnomaly(int index)
         {
@@ -35,5 +45,7 @@ namespace GalleRex.Browsers.Devices.Ngtrx
         {
             this[index] = (byte)((this[index] & ~INTERVAL_MASK) | ((byte)value & INTERVAL_MASK));
         }
+
+        #endregion
     }
 }
