@@ -7,11 +7,15 @@ namespace GalleRex.Browsers.Forms
     /// </summary>
     public class CopySetupEventArgs : EventArgs
     {
+        #region Constructor
         public CopySetupEventArgs(byte[] setup)
         {
             Setup = setup;
         }
+        #endregion
 
+        #region Properties
         public byte[] Setup { get; private set; }
+        #endregion
     }
 }

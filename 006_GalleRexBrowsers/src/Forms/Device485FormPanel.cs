@@ -20,7 +20,7 @@ namespace GalleRex.Browsers.Forms
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         protected Device485FormPanel(Device485Item device485)
         {
@@ -43,6 +43,19 @@ namespace GalleRex.Browsers.Forms
 
         #endregion
 
+        #region Properties
+
+        /// <summary>
+        /// A change of a control made by the user goes into the setup; the controls showing the
+        /// setup write nothing: false while they show it.
+        /// </summary>
+        protected bool CanWrite
+        {
+            get { return !_showing; }
+        }
+
+        #endregion
+
         #region Methods
 
         /// <summary>
@@ -58,11 +71,11 @@ namespace GalleRex.Browsers.Forms
             copy.Tag = "DV_CopySetup";
             copy.Location = new Point(12, buttonsTop);
             copy.Size = new Size(100, 23);
-            copy.Click += (sender, e) => OnCopySetup();
+            copy.Click += new EventHandler(Copy_Click);
             paste.Tag = "DV_PasteSetup";
             paste.Location = new Point(118, buttonsTop);
             paste.Size = new Size(100, 23);
-            paste.Click += (sender, e) => OnPasteSetup();
+            paste.Click += new EventHandler(Paste_Click);
             close.Tag = "GNR_Ok";
             close.Text = "OK";
             close.Location = new Point(247, buttonsTop);
@@ -82,6 +95,16 @@ namespace GalleRex.Browsers.Forms
             VilleggioLocalization.getInstance().StringManager.SetControlText(this);
             Text += " " + _device485.Device.Address;
             ShowSetup();
+        }
+
+        private void Copy_Click(object sender, EventArgs e)
+        {
+            OnCopySetup();
+        }
+
+        private void Paste_Click(object sender, EventArgs e)
+        {
+            OnPasteSetup();
         }
 
         /// <summary>
@@ -163,18 +186,6 @@ namespace GalleRex.Browsers.Forms
         /// Sets the controls from the setup.
         /// </summary>
         protected abstract void ShowValues();
-
-        /// <summary>
-        /// A change of a control made by the user goes into the setup; the controls showing the
-        /// setup write nothing.
-        /// </summary>
-        protected void Write(Action write)
-        {
-            if (!_showing)
-            {
-                write();
-            }
-        }
 
         #endregion
     }

@@ -24,7 +24,7 @@ namespace GalleRex.Browsers.Forms
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public GatewayNGTRXInfoFormPanel(GatewayNGTRX gateway, bool testMode)
         {
@@ -85,13 +85,13 @@ namespace GalleRex.Browsers.Forms
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            _gateway.VersionReadCompleted += Gateway_VersionReadCompleted;
+            _gateway.VersionReadCompleted += new EventHandler<VersionEventArgs>(Gateway_VersionReadCompleted);
             _gateway.ReadVersion();
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
-            _gateway.VersionReadCompleted -= Gateway_VersionReadCompleted;
+            _gateway.VersionReadCompleted -= new EventHandler<VersionEventArgs>(Gateway_VersionReadCompleted);
             base.OnFormClosed(e);
         }
 

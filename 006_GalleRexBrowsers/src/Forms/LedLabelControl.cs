@@ -12,14 +12,23 @@ namespace GalleRex.Browsers.Forms
     /// </summary>
     public class LedLabelControl : Control
     {
+        #region Fields
         private LedColor _color = LedColor.Off;
+        #endregion
 
+        #region Constructor
         public LedLabelControl()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
             BackColor = System.Drawing.Color.Transparent;
         }
+        #endregion
 
+        #region Events
+        public event EventHandler ColorChanged;
+        #endregion
+
+        #region Properties
         [DefaultValue(LedColor.Off)]
         public LedColor Color
         {
@@ -37,9 +46,9 @@ namespace GalleRex.Browsers.Forms
                 }
             }
         }
+        #endregion
 
-        public event EventHandler ColorChanged;
-
+        #region Methods
         /// <summary>
         /// The drawing colour of an LED colour.
         /// </summary>
@@ -92,5 +101,6 @@ namespace GalleRex.Browsers.Forms
             Rectangle text = new Rectangle(size + 8, 0, Math.Max(0, Width - size - 8), Height);
             TextRenderer.DrawText(e.Graphics, Text, Font, text, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
         }
+        #endregion
     }
 }

@@ -19,7 +19,7 @@ namespace GalleRex.Browsers.Forms
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public NGTRXStatisticsForm(ModelNGTRX model)
         {
@@ -44,11 +44,20 @@ namespace GalleRex.Browsers.Forms
 
             _resetButton.Dock = DockStyle.Bottom;
             _resetButton.Height = 32;
-            _resetButton.Click += ResetButton_Click;
+            _resetButton.Click += new EventHandler(ResetButton_Click);
 
             Controls.Add(_grid);
             Controls.Add(_resetButton);
         }
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// Asks to reset the statistics of the device of the event's index.
+        /// </summary>
+        public event EventHandler<RowEventArgs> ResetDeviceStatsEvent;
 
         #endregion
 
@@ -71,15 +80,6 @@ namespace GalleRex.Browsers.Forms
         {
             get { return _resetButton; }
         }
-
-        #endregion
-
-        #region Events
-
-        /// <summary>
-        /// Asks to reset the statistics of the device of the event's index.
-        /// </summary>
-        public event EventHandler<RowEventArgs> ResetDeviceStatsEvent;
 
         #endregion
 

@@ -20,7 +20,7 @@ namespace GalleRex.Browsers.Forms
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         /// <param name="outputName">The name of the panel output the power supply follows.</param>
         public Power485FormPanel(Device485Item device485, string outputName)
@@ -33,22 +33,26 @@ namespace GalleRex.Browsers.Forms
             Label delayLabel = PlaceNumber(_mainsFailureDelay, "P485_MainsFailureDelay", 112);
             _mainsFailureDelay.Maximum = PowerSupply485Setup.MAINS_FAILURE_DELAY_MAXIMUM;
 
-            _batteryTest.CheckedChanged += (sender, e) => Write(() => Setup.BatteryTest = _batteryTest.Checked);
-            _signalMainsFailure.CheckedChanged += (sender, e) => Write(() => Setup.SignalMainsFailure = _signalMainsFailure.Checked);
-            _signalLowBattery.CheckedChanged += (sender, e) => Write(() => Setup.SignalLowBattery = _signalLowBattery.Checked);
-            _mainsFailureDelay.ValueChanged += (sender, e) => Write(() => Setup.MainsFailureDelay = (byte)_mainsFailureDelay.Value);
+            _batteryTest.CheckedChanged += new EventHandler(BatteryTest_CheckedChanged);
+            _signalMainsFailure.CheckedChanged += new EventHandler(SignalMainsFailure_CheckedChanged);
+            _signalLowBattery.CheckedChanged += new EventHandler(SignalLowBattery_CheckedChanged);
+            _mainsFailureDelay.ValueChanged += new EventHandler(MainsFailureDelay_ValueChanged);
 
             LayOut("P485_Title", 149, outputLabel, _batteryTest, _signalMainsFailure, _signalLowBattery, delayLabel, _mainsFailureDelay);
         }
 
         #endregion
 
-        #region Methods
+        #region Properties
 
         private PowerSupply485Setup Setup
         {
             get { return (PowerSupply485Setup)_device485.Setup; }
         }
+
+        #endregion
+
+        #region Methods
 
         protected override void ShowValues()
         {
@@ -56,6 +60,38 @@ namespace GalleRex.Browsers.Forms
             _signalMainsFailure.Checked = Setup.SignalMainsFailure;
             _signalLowBattery.Checked = Setup.SignalLowBattery;
             _mainsFailureDelay.Value = Setup.MainsFailureDelay;
+        }
+
+        private void BatteryTest_CheckedChanged(object sender, EventArgs e)
+        {
+            if (CanWrite)
+            {
+                Setup.BatteryTest = _batteryTest.Checked;
+            }
+        }
+
+        private void SignalMainsFailure_CheckedChanged(object sender, EventArgs e)
+        {
+            if (CanWrite)
+            {
+                Setup.SignalMainsFailure = _signalMainsFailure.Checked;
+            }
+        }
+
+        private void SignalLowBattery_CheckedChanged(object sender, EventArgs e)
+        {
+            if (CanWrite)
+            {
+                Setup.SignalLowBattery = _signalLowBattery.Checked;
+            }
+        }
+
+        private void MainsFailureDelay_ValueChanged(object sender, EventArgs e)
+        {
+            if (CanWrite)
+            {
+                Setup.MainsFailureDelay = (byte)_mainsFailureDelay.Value;
+            }
         }
 
         #endregion

@@ -7,11 +7,15 @@ namespace GalleRex.Browsers.Forms
     /// </summary>
     public class RowEventArgs : EventArgs
     {
+        #region Constructor
         public RowEventArgs(int rowIndex)
         {
             RowIndex = rowIndex;
         }
+        #endregion
 
+        #region Properties
         public int RowIndex { get; private set; }
+        #endregion
     }
 }

@@ -13,11 +13,17 @@ namespace GalleRex.Browsers.Forms
     /// </summary>
     public class SensoroneFormPanel : Form
     {
+        #region Fields
+
         private readonly Device485Item _device485;
         private readonly NumericUpDown _family = new NumericUpDown();
         private readonly NumericUpDown _type = new NumericUpDown();
         private readonly TextBox _setupText = new TextBox();
         private readonly Button _paste = new Button();
+
+        #endregion
+
+        #region Constructor
 
         public SensoroneFormPanel(Device485Item device485, byte tresProductType)
         {
@@ -50,11 +56,11 @@ namespace GalleRex.Browsers.Forms
             copy.Tag = "TRES_CopySetup";
             copy.Location = new Point(12, 200);
             copy.Size = new Size(100, 23);
-            copy.Click += (sender, e) => CopySetup();
+            copy.Click += new EventHandler(Copy_Click);
             _paste.Tag = "TRES_PasteSetup";
             _paste.Location = new Point(118, 200);
             _paste.Size = new Size(100, 23);
-            _paste.Click += (sender, e) => PasteSetup();
+            _paste.Click += new EventHandler(Paste_Click);
             close.Tag = "GNR_Ok";
             close.Text = "OK";
             close.Location = new Point(337, 200);
@@ -74,6 +80,8 @@ namespace GalleRex.Browsers.Forms
             VilleggioLocalization.getInstance().StringManager.SetControlText(this);
             ShowSetup();
         }
+
+        #endregion
 
         #region Properties
 
@@ -117,6 +125,16 @@ namespace GalleRex.Browsers.Forms
         {
             TresProductType = (byte)(((int)_family.Value << 4) | (int)_type.Value);
             base.OnFormClosed(e);
+        }
+
+        private void Copy_Click(object sender, EventArgs e)
+        {
+            CopySetup();
+        }
+
+        private void Paste_Click(object sender, EventArgs e)
+        {
+            PasteSetup();
         }
 
         private void CopySetup()

@@ -21,7 +21,7 @@ namespace GalleRex.Browsers.Forms
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         /// <param name="output">The block of four panel outputs the siren follows, from 1 (outputs
         /// 1 to 4).</param>
@@ -38,23 +38,27 @@ namespace GalleRex.Browsers.Forms
             _alarmTime.Minimum = Siren485Setup.ALARM_TIME_MINIMUM;
             _alarmTime.Maximum = Siren485Setup.ALARM_TIME_MAXIMUM;
 
-            _flashOnAlarm.CheckedChanged += (sender, e) => Write(() => Setup.FlashOnAlarm = _flashOnAlarm.Checked);
-            _flashOnArming.CheckedChanged += (sender, e) => Write(() => Setup.FlashOnArming = _flashOnArming.Checked);
-            _beepOnArming.CheckedChanged += (sender, e) => Write(() => Setup.BeepOnArming = _beepOnArming.Checked);
-            _volume.ValueChanged += (sender, e) => Write(() => Setup.Volume = (byte)_volume.Value);
-            _alarmTime.ValueChanged += (sender, e) => Write(() => Setup.AlarmTime = (byte)_alarmTime.Value);
+            _flashOnAlarm.CheckedChanged += new EventHandler(FlashOnAlarm_CheckedChanged);
+            _flashOnArming.CheckedChanged += new EventHandler(FlashOnArming_CheckedChanged);
+            _beepOnArming.CheckedChanged += new EventHandler(BeepOnArming_CheckedChanged);
+            _volume.ValueChanged += new EventHandler(Volume_ValueChanged);
+            _alarmTime.ValueChanged += new EventHandler(AlarmTime_ValueChanged);
 
             LayOut("S485_Title", 175, outputLabel, _flashOnAlarm, _flashOnArming, _beepOnArming, volumeLabel, _volume, alarmTimeLabel, _alarmTime);
         }
 
         #endregion
 
-        #region Methods
+        #region Properties
 
         private Siren485Setup Setup
         {
             get { return (Siren485Setup)_device485.Setup; }
         }
+
+        #endregion
+
+        #region Methods
 
         protected override void ShowValues()
         {
@@ -63,6 +67,46 @@ namespace GalleRex.Browsers.Forms
             _beepOnArming.Checked = Setup.BeepOnArming;
             _volume.Value = Setup.Volume;
             _alarmTime.Value = Setup.AlarmTime;
+        }
+
+        private void FlashOnAlarm_CheckedChanged(object sender, EventArgs e)
+        {
+            if (CanWrite)
+            {
+                Setup.FlashOnAlarm = _flashOnAlarm.Checked;
+            }
+        }
+
+        private void FlashOnArming_CheckedChanged(object sender, EventArgs e)
+        {
+            if (CanWrite)
+            {
+                Setup.FlashOnArming = _flashOnArming.Checked;
+            }
+        }
+
+        private void BeepOnArming_CheckedChanged(object sender, EventArgs e)
+        {
+            if (CanWrite)
+            {
+                Setup.BeepOnArming = _beepOnArming.Checked;
+            }
+        }
+
+        private void Volume_ValueChanged(object sender, EventArgs e)
+        {
+            if (CanWrite)
+            {
+                Setup.Volume = (byte)_volume.Value;
+            }
+        }
+
+        private void AlarmTime_ValueChanged(object sender, EventArgs e)
+        {
+            if (CanWrite)
+            {
+                Setup.AlarmTime = (byte)_alarmTime.Value;
+            }
         }
 
         #endregion

@@ -9,18 +9,24 @@ namespace GalleRex.Browsers.Forms
     /// </summary>
     public class SmoothLabel : Label
     {
+        #region Constructor
         public SmoothLabel(IContainer container)
         {
             container.Add(this);
         }
+        #endregion
 
+        #region Properties
         [DefaultValue(TextRenderingHint.SystemDefault)]
         public TextRenderingHint TextRenderingHint { get; set; }
+        #endregion
 
+        #region Methods
         protected override void OnPaint(PaintEventArgs e)
         {
             e.Graphics.TextRenderingHint = TextRenderingHint;
             base.OnPaint(e);
         }
+        #endregion
     }
 }

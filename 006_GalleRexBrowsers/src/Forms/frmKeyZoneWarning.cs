@@ -9,6 +9,7 @@ namespace GalleRex.Browsers.Forms
     /// </summary>
     public class frmKeyZoneWarning : Form
     {
+        #region Constructor
         public frmKeyZoneWarning()
         {
             Label message = new Label();
@@ -40,5 +41,6 @@ namespace GalleRex.Browsers.Forms
             Controls.Add(ok);
             VilleggioLocalization.getInstance().StringManager.SetControlText(this);
         }
+        #endregion
     }
 }

@@ -9,17 +9,24 @@ namespace GalleRex.Browsers.Forms.DataGridViewColumns
     /// </summary>
     public class DataGridViewLedColumn : DataGridViewColumn
     {
+        #region Constants
         private const int BLINK_INTERVAL = 500;
+        #endregion
 
+        #region Fields
         private Timer _blinkTimer;
         private bool _blinkOff;
+        #endregion
 
+        #region Constructor
         public DataGridViewLedColumn()
             : base(new DataGridViewLedCell())
         {
             ReadOnly = true;
         }
+        #endregion
 
+        #region Properties
         /// <summary>
         /// True to make the lit LEDs of the column blink.
         /// </summary>
@@ -32,7 +39,7 @@ namespace GalleRex.Browsers.Forms.DataGridViewColumns
                 {
                     _blinkTimer = new Timer();
                     _blinkTimer.Interval = BLINK_INTERVAL;
-                    _blinkTimer.Tick += BlinkTimer_Tick;
+                    _blinkTimer.Tick += new EventHandler(BlinkTimer_Tick);
                     _blinkTimer.Start();
                 }
                 else if (!value && _blinkTimer != null)
@@ -51,7 +58,9 @@ namespace GalleRex.Browsers.Forms.DataGridViewColumns
         {
             get { return _blinkOff; }
         }
+        #endregion
 
+        #region Methods
         private void BlinkTimer_Tick(object sender, EventArgs e)
         {
             _blinkOff = !_blinkOff;
@@ -76,6 +85,7 @@ namespace GalleRex.Browsers.Forms.DataGridViewColumns
             }
             base.Dispose(disposing);
         }
+        #endregion
     }
 
     /// <summary>
@@ -83,6 +93,7 @@ namespace GalleRex.Browsers.Forms.DataGridViewColumns
     /// </summary>
     public class DataGridViewLedCell : DataGridViewCell
     {
+        #region Properties
         public override Type ValueType
         {
             get { return typeof(LedColor); }
@@ -114,7 +125,9 @@ namespace GalleRex.Browsers.Forms.DataGridViewColumns
                 return color;
             }
         }
+        #endregion
 
+        #region Methods
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {
             return value == null ? string.Empty : value.ToString();
@@ -133,5 +146,6 @@ namespace GalleRex.Browsers.Forms.DataGridViewColumns
             Rectangle led = new Rectangle(cellBounds.X + (cellBounds.Width - size) / 2, cellBounds.Y + (cellBounds.Height - size) / 2, size, size);
             LedLabelControl.DrawLed(graphics, led, ShownColor);
         }
+        #endregion
     }
 }

@@ -19,7 +19,7 @@ namespace GalleRex.Browsers.Forms.Device485Management
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public Device485AnalogValues()
         {

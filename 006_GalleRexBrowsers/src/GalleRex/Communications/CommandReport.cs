@@ -14,7 +14,7 @@ namespace GalleRex.Communications
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public CommandReport(RemoteCommand command)
         {

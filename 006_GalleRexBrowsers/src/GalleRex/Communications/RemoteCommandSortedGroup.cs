@@ -17,7 +17,7 @@ namespace GalleRex.Communications
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public RemoteCommandSortedGroup(ElementClasses elementClass, RemoteCommandType commandType)
         {

@@ -27,7 +27,7 @@ namespace GalleRex.Forms
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public CheckBoxListControl()
         {
@@ -37,6 +37,12 @@ namespace GalleRex.Forms
             FocusRectangleColor = SystemColors.Highlight;
             FocusRectangleBorderSize = 2;
         }
+
+        #endregion
+
+        #region Events
+
+        public event EventHandler ValuesChanged;
 
         #endregion
 
@@ -109,22 +115,27 @@ namespace GalleRex.Forms
 
         #endregion
 
-        #region Events
-
-        public event EventHandler ValuesChanged;
-
-        #endregion
-
         #region Methods
 
         public static string FormatValues(bool[] values, StringItem[] labels)
         {
-            return string.Join(" ", values.Select((set, i) => set ? Label(labels, i) : UNCHECKED));
+            string[] items = new string[values.Length];
+            for (int i = 0; i < values.Length; i++)
+            {
+                items[i] = values[i] ? Label(labels, i) : UNCHECKED;
+            }
+            return string.Join(" ", items);
         }
 
         public static bool[] ParseValues(string text)
         {
-            return text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(item => item != UNCHECKED).ToArray();
+            string[] items = text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            bool[] values = new bool[items.Length];
+            for (int i = 0; i < items.Length; i++)
+            {
+                values[i] = items[i] != UNCHECKED;
+            }
+            return values;
         }
 
         private static string Label(StringItem[] labels, int index)

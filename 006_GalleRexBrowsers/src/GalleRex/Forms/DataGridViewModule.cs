@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using GalleRex.Forms.DataGridViewColumns;
 using GalleRex.Localization;
@@ -15,9 +14,12 @@ namespace GalleRex.Forms
     /// </summary>
     public class DataGridViewModule : DataGridView
     {
+        #region Fields
         private readonly HashSet<DataGridViewColumn> _notPrinted = new HashSet<DataGridViewColumn>();
         private bool _inSelectionChanged;
+        #endregion
 
+        #region Constructor
         public DataGridViewModule()
         {
             AutoGenerateColumns = false;
@@ -27,7 +29,9 @@ namespace GalleRex.Forms
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             RowHeadersWidth = 50;
         }
+        #endregion
 
+        #region Properties
         /// <summary>
         /// Shows each row's number, from 1, in its header.
         /// </summary>
@@ -43,9 +47,29 @@ namespace GalleRex.Forms
         /// </summary>
         public IEnumerable<DataGridViewColumn> PrintedColumns
         {
-            get { return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !_notPrinted.Contains(c)).OrderBy(c => c.DisplayIndex); }
+            get
+            {
+                List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
+                foreach (DataGridViewColumn column in Columns)
+                {
+                    if (column.Visible && !_notPrinted.Contains(column))
+                    {
+                        // In display order; a column goes after those of the same display index
+                        // already taken.
+                        int position = columns.Count;
+                        while (position > 0 && columns[position - 1].DisplayIndex > column.DisplayIndex)
+                        {
+                            position--;
+                        }
+                        columns.Insert(position, column);
+                    }
+                }
+                return columns;
+            }
         }
+        #endregion
 
+        #region Methods
         public DataGridViewColumn AddTextBoxColumn(string key)
         {
             return AddTextBoxColumn(key, false);
@@ -124,7 +148,17 @@ namespace GalleRex.Forms
         /// </summary>
         public int[] GetSelectedRows()
         {
-            return SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex).Distinct().OrderBy(i => i).ToArray();
+            HashSet<int> taken = new HashSet<int>();
+            List<int> rows = new List<int>();
+            foreach (DataGridViewCell cell in SelectedCells)
+            {
+                if (taken.Add(cell.RowIndex))
+                {
+                    rows.Add(cell.RowIndex);
+                }
+            }
+            rows.Sort();
+            return rows.ToArray();
         }
 
         /// <summary>
@@ -181,6 +215,7 @@ namespace GalleRex.Forms
                     TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
             }
         }
+        #endregion
     }
 
     /// <summary>
@@ -189,6 +224,7 @@ namespace GalleRex.Forms
     /// </summary>
     public class DataGridViewStringItemComboBoxCell : DataGridViewComboBoxCell
     {
+        #region Methods
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
             TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {
@@ -216,5 +252,6 @@ namespace GalleRex.Forms
             }
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
+        #endregion
     }
 }

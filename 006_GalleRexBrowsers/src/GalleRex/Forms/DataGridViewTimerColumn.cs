@@ -12,19 +12,24 @@ namespace GalleRex.Forms
     /// </summary>
     public class DataGridViewTimerColumn : DataGridViewColumn
     {
+        #region Constructor
         public DataGridViewTimerColumn()
             : base(new DataGridViewTimerCell())
         {
             Step = 1;
             Maximum = 65535;
         }
+        #endregion
 
+        #region Properties
         public int Step { get; set; }
 
         public int Minimum { get; set; }
 
         public int Maximum { get; set; }
+        #endregion
 
+        #region Methods
         public override object Clone()
         {
             DataGridViewTimerColumn column = (DataGridViewTimerColumn)base.Clone();
@@ -33,15 +38,19 @@ namespace GalleRex.Forms
             column.Maximum = Maximum;
             return column;
         }
+        #endregion
     }
 
     public class DataGridViewTimerCell : DataGridViewTextBoxCell
     {
+        #region Properties
         private DataGridViewTimerColumn TimerColumn
         {
             get { return (DataGridViewTimerColumn)OwningColumn; }
         }
+        #endregion
 
+        #region Methods
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
             TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {
@@ -65,5 +74,6 @@ namespace GalleRex.Forms
             }
             return Convert.ChangeType(timer, ValueType ?? typeof(decimal), CultureInfo.InvariantCulture);
         }
+        #endregion
     }
 }

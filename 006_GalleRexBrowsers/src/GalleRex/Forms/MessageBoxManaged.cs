@@ -8,15 +8,20 @@ namespace GalleRex.Forms
     /// </summary>
     public class MessageBoxManaged
     {
+        #region Fields
         private readonly IWin32Window _owner;
         private readonly StringManager _stringManager;
+        #endregion
 
+        #region Constructor
         public MessageBoxManaged(IWin32Window owner, StringManager stringManager)
         {
             _owner = owner;
             _stringManager = stringManager;
         }
+        #endregion
 
+        #region Methods
         public DialogResult ShowMessageFromKey(string key, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return ShowMessageFromKey(_owner, key, buttons, icon);
@@ -42,5 +47,6 @@ namespace GalleRex.Forms
         {
             return MessageBox.Show(owner, text, Application.ProductName, buttons, icon);
         }
+        #endregion
     }
 }

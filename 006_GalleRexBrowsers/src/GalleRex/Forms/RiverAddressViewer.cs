@@ -10,16 +10,21 @@ namespace GalleRex.Forms
     /// </summary>
     public class RiverAddressViewer : UserControl
     {
+        #region Fields
         private readonly int _switchCount;
         private ushort _deviceAddress;
+        #endregion
 
+        #region Constructor
         protected RiverAddressViewer(int switchCount)
         {
             _switchCount = switchCount;
             DoubleBuffered = true;
             Size = new Size(switchCount * 14 + 4, 34);
         }
+        #endregion
 
+        #region Properties
         /// <summary>
         /// The address set on the switches.
         /// </summary>
@@ -33,7 +38,9 @@ namespace GalleRex.Forms
                 Invalidate();
             }
         }
+        #endregion
 
+        #region Methods
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -50,6 +57,7 @@ namespace GalleRex.Forms
                 TextRenderer.DrawText(e.Graphics, (i + 1).ToString(), Font, new Rectangle(body.X - 2, body.Bottom + 1, width + 4, 13), ForeColor, TextFormatFlags.HorizontalCenter);
             }
         }
+        #endregion
     }
 
     /// <summary>
@@ -57,7 +65,9 @@ namespace GalleRex.Forms
     /// </summary>
     public class River8AddressViewer : RiverAddressViewer
     {
+        #region Constructor
         public River8AddressViewer() : base(3) { }
+        #endregion
     }
 
     /// <summary>
@@ -65,7 +75,9 @@ namespace GalleRex.Forms
     /// </summary>
     public class River4AddressViewer : RiverAddressViewer
     {
+        #region Constructor
         public River4AddressViewer() : base(4) { }
+        #endregion
     }
 
     /// <summary>
@@ -73,7 +85,9 @@ namespace GalleRex.Forms
     /// </summary>
     public class River2AddressViewer : RiverAddressViewer
     {
+        #region Constructor
         public River2AddressViewer() : base(5) { }
+        #endregion
     }
 
     /// <summary>
@@ -81,6 +95,8 @@ namespace GalleRex.Forms
     /// </summary>
     public class RiverRfAddressViewer : RiverAddressViewer
     {
+        #region Constructor
         public RiverRfAddressViewer() : base(6) { }
+        #endregion
     }
 }

@@ -15,7 +15,7 @@ namespace GalleRex.History
 
         #endregion
 
-        #region Public Methods
+        #region Methods
 
         public abstract override string ToString();
 

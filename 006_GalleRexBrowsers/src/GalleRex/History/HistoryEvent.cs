@@ -38,7 +38,7 @@ namespace GalleRex.History
 
         #endregion
 
-        #region Public Properties
+        #region Properties
 
         /// <summary>
         /// Bytes of one record.
@@ -75,7 +75,7 @@ namespace GalleRex.History
 
         #endregion
 
-        #region Protected Methods
+        #region Methods
 
         /// <summary>
         /// Offset in the array of the record at index.

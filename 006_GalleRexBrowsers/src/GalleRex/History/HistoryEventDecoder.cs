@@ -20,7 +20,7 @@ namespace GalleRex.History
 
         #endregion
 
-        #region Public Methods
+        #region Methods
 
         /// <summary>
         /// Turns the element class and number (from 1) of a record into the name source's label.

@@ -12,26 +12,33 @@ namespace GalleRex.Forms.DataGridViewColumns
     /// </summary>
     public class DataGridViewCheckBoxListColumn : DataGridViewColumn
     {
+        #region Constructor
         public DataGridViewCheckBoxListColumn()
             : base(new DataGridViewCheckBoxListCell())
         {
         }
+        #endregion
 
+        #region Properties
         /// <summary>
         /// The labels of the items.
         /// </summary>
         public StringItem[] Text { get; set; }
+        #endregion
 
+        #region Methods
         public override object Clone()
         {
             DataGridViewCheckBoxListColumn column = (DataGridViewCheckBoxListColumn)base.Clone();
             column.Text = Text;
             return column;
         }
+        #endregion
     }
 
     public class DataGridViewCheckBoxListCell : DataGridViewTextBoxCell
     {
+        #region Methods
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
             TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {
@@ -53,5 +60,6 @@ namespace GalleRex.Forms.DataGridViewColumns
             }
             return values;
         }
+        #endregion
     }
 }

@@ -8,9 +8,12 @@ namespace GalleRex.Forms.Wizard
     /// </summary>
     public abstract class ProgressOperation
     {
+        #region Fields
         private string _message;
         private bool _isCompleted;
+        #endregion
 
+        #region Events
         /// <summary>
         /// Raised when the message, the progress, the completion or the abort changes.
         /// </summary>
@@ -21,7 +24,9 @@ namespace GalleRex.Forms.Wizard
         public event EventHandler Completed;
 
         public event EventHandler Aborted;
+        #endregion
 
+        #region Properties
         public string Message
         {
             get { return _message; }
@@ -44,7 +49,9 @@ namespace GalleRex.Forms.Wizard
                 }
             }
         }
+        #endregion
 
+        #region Methods
         public void Start()
         {
             _isCompleted = false;
@@ -73,15 +80,20 @@ namespace GalleRex.Forms.Wizard
                 handler(this, EventArgs.Empty);
             }
         }
+        #endregion
     }
 
     public class ProgressEventArgs : EventArgs
     {
+        #region Constructor
         public ProgressEventArgs(int percent)
         {
             Percent = percent;
         }
+        #endregion
 
+        #region Properties
         public int Percent { get; private set; }
+        #endregion
     }
 }

@@ -9,10 +9,13 @@ namespace GalleRex.Forms.Wizard
     /// </summary>
     public class ProgressPage : WizardPage
     {
+        #region Fields
         private readonly ProgressOperation _operation;
         private readonly Label _message = new Label();
         private readonly ProgressBar _progressBar = new ProgressBar();
+        #endregion
 
+        #region Constructor
         public ProgressPage(WizardForm parent, ProgressOperation operation)
             : base(parent)
         {
@@ -22,12 +25,14 @@ namespace GalleRex.Forms.Wizard
             Controls.Add(_message);
             Controls.Add(_progressBar);
 
-            _operation.MessageChanged += (sender, e) => OnUiThread(() => _message.Text = _operation.Message);
-            _operation.Progress += (sender, e) => OnUiThread(() => _progressBar.Value = Math.Max(_progressBar.Minimum, Math.Min(_progressBar.Maximum, e.Percent)));
-            _operation.Completed += (sender, e) => OnUiThread(() => { _progressBar.Value = _progressBar.Maximum; Wizard.UpdateButtonsStatus(); });
-            _operation.Aborted += (sender, e) => OnUiThread(OnAborted);
+            _operation.MessageChanged += new EventHandler(Operation_MessageChanged);
+            _operation.Progress += new EventHandler<ProgressEventArgs>(Operation_Progress);
+            _operation.Completed += new EventHandler(Operation_Completed);
+            _operation.Aborted += new EventHandler(Operation_Aborted);
         }
+        #endregion
 
+        #region Properties
         public ProgressBarStyle ProgressBarStyle
         {
             get { return _progressBar.Style; }
@@ -38,7 +43,9 @@ namespace GalleRex.Forms.Wizard
         {
             get { return _operation; }
         }
+        #endregion
 
+        #region Methods
         /// <summary>
         /// The wizard goes on only once the operation is completed.
         /// </summary>
@@ -74,5 +81,64 @@ namespace GalleRex.Forms.Wizard
                 action();
             }
         }
+
+        private void Operation_MessageChanged(object sender, EventArgs e)
+        {
+            OnUiThread(new Action(ShowMessage));
+        }
+
+        private void Operation_Progress(object sender, ProgressEventArgs e)
+        {
+            ProgressSetter setter = new ProgressSetter(this, e);
+            OnUiThread(new Action(setter.ShowProgress));
+        }
+
+        private void Operation_Completed(object sender, EventArgs e)
+        {
+            OnUiThread(new Action(ShowCompleted));
+        }
+
+        private void Operation_Aborted(object sender, EventArgs e)
+        {
+            OnUiThread(new Action(OnAborted));
+        }
+
+        private void ShowMessage()
+        {
+            _message.Text = _operation.Message;
+        }
+
+        private void ShowCompleted()
+        {
+            _progressBar.Value = _progressBar.Maximum;
+            Wizard.UpdateButtonsStatus();
+        }
+
+        /// <summary>
+        /// Shows the progress of one Progress event on the page's bar, on the UI thread.
+        /// </summary>
+        private class ProgressSetter
+        {
+            #region Fields
+            private readonly ProgressPage _page;
+            private readonly ProgressEventArgs _progress;
+            #endregion
+
+            #region Constructor
+            public ProgressSetter(ProgressPage page, ProgressEventArgs progress)
+            {
+                _page = page;
+                _progress = progress;
+            }
+            #endregion
+
+            #region Methods
+            public void ShowProgress()
+            {
+                _page._progressBar.Value = Math.Max(_page._progressBar.Minimum, Math.Min(_page._progressBar.Maximum, _progress.Percent));
+            }
+            #endregion
+        }
+        #endregion
     }
 }

@@ -8,9 +8,12 @@ namespace GalleRex.Forms.Wizard
     /// </summary>
     public class WizardPage : UserControl
     {
+        #region Fields
         private readonly WizardForm _wizard;
         private bool _backButtonEnabled = true;
+        #endregion
 
+        #region Constructor
         public WizardPage()
         {
         }
@@ -19,7 +22,9 @@ namespace GalleRex.Forms.Wizard
         {
             _wizard = parent;
         }
+        #endregion
 
+        #region Properties
         public WizardForm Wizard
         {
             get { return _wizard; }
@@ -37,7 +42,9 @@ namespace GalleRex.Forms.Wizard
             get { return _backButtonEnabled; }
             set { _backButtonEnabled = value; }
         }
+        #endregion
 
+        #region Methods
         /// <summary>
         /// The page after this one in the wizard's list; null ends the wizard. The wizard asks it
         /// once, as it leaves the page for the next.
@@ -62,5 +69,6 @@ namespace GalleRex.Forms.Wizard
         public virtual void OnEnterPage()
         {
         }
+        #endregion
     }
 }

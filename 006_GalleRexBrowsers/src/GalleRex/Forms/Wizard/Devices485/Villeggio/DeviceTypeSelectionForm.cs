@@ -20,9 +20,12 @@ namespace GalleRex.Forms.Wizard.Devices485.Villeggio
     /// </summary>
     public class DeviceTypeSelectionForm : Form
     {
+        #region Fields
         private readonly NumericUpDown _family = new NumericUpDown();
         private readonly NumericUpDown _type = new NumericUpDown();
+        #endregion
 
+        #region Constructor
         public DeviceTypeSelectionForm(DeviceTypeSelection selection)
         {
             Selection = selection;
@@ -55,7 +58,9 @@ namespace GalleRex.Forms.Wizard.Devices485.Villeggio
             AcceptButton = ok;
             Controls.AddRange(new Control[] { familyLabel, _family, typeLabel, _type, ok });
         }
+        #endregion
 
+        #region Properties
         public DeviceTypeSelection Selection { get; private set; }
 
         /// <summary>
@@ -65,5 +70,6 @@ namespace GalleRex.Forms.Wizard.Devices485.Villeggio
         {
             get { return (byte)(((int)_family.Value << 4) | (int)_type.Value); }
         }
+        #endregion
     }
 }
