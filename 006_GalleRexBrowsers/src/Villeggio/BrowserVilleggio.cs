@@ -37,7 +37,7 @@ namespace GalleRex.Browsers.Villeggio
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public BrowserVilleggio(string directoryPath, string languageID, VilleggioVersion villeggioVersion)
             : base(directoryPath)
@@ -187,8 +187,6 @@ namespace GalleRex.Browsers.Villeggio
             }
         }
 
-        #endregion
-
         #region Panel
 
         /// <summary>
@@ -211,6 +209,8 @@ namespace GalleRex.Browsers.Villeggio
         {
             return new VilleggioSetupV8(readSetup, _villeggioVersion);
         }
+
+        #endregion
 
         #endregion
     }

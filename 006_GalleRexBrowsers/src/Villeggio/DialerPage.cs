@@ -16,9 +16,15 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class DialerPage : TabModulePage, IAdvancedModePage
     {
+        #region Fields
+
         private DialerPhoneNumberListBindingSource _sourcePhoneNumber;
         private DialerCustomSmsListBindingSource _sourceCustomSms;
         private DialerListBindingSource _sourceDialer;
+
+        #endregion
+
+        #region Constructor
 
         public DialerPage(BrowserModule module)
             : base(module, "DP_Title", ModuleIcons.ImpostazioniSistema)
@@ -28,6 +34,10 @@ namespace GalleRex.Browsers.Villeggio
             this.tabControl.Controls.Add(new TabPage { Tag = "DP_Events" });
         }
 
+        #endregion
+
+        #region Properties
+
         public bool IsAdvancedOperationMode { get; set; }
 
         public bool IsBaseOperationModeCompatible
@@ -35,6 +45,20 @@ namespace GalleRex.Browsers.Villeggio
             get { return _sourceDialer.Dialers.IsBaseOperationModeCompatible; }
             set { _sourceDialer.Dialers.IsBaseOperationModeCompatible = value; }
         }
+
+        public override Permission PermissionToView
+        {
+            get { return Permission.SystemOptionsView; }
+        }
+
+        public override Permission PermissionToEdit
+        {
+            get { return Permission.SystemOptionsEdit; }
+        }
+
+        #endregion
+
+        #region Methods
 
         protected override void AddColumns()
         {
@@ -89,14 +113,6 @@ namespace GalleRex.Browsers.Villeggio
             }
         }
 
-        public override Permission PermissionToView
-        {
-            get { return Permission.SystemOptionsView; }
-        }
-
-        public override Permission PermissionToEdit
-        {
-            get { return Permission.SystemOptionsEdit; }
-        }
+        #endregion
     }
 }

@@ -12,13 +12,23 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class VilleggioCommandReport : CommandReport
     {
+        #region Fields
+
         private readonly BrowserModule _module;
+
+        #endregion
+
+        #region Constructor
 
         public VilleggioCommandReport(BrowserModule module, RemoteCommand command)
             : base(command)
         {
             _module = module;
         }
+
+        #endregion
+
+        #region Properties
 
         public override string Description
         {
@@ -49,5 +59,7 @@ namespace GalleRex.Browsers.Villeggio
                 return strings.GetString("SP_Command" + (RemoteCommandType)Command.Command) + ": " + string.Join(", ", elements);
             }
         }
+
+        #endregion
     }
 }

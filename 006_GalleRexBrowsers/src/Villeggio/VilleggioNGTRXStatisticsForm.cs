@@ -12,6 +12,8 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class VilleggioNGTRXStatisticsForm : NGTRXStatisticsForm
     {
+        #region Constructor
+
         public VilleggioNGTRXStatisticsForm(BrowserModule module, ModelNGTRX model)
             : this(module, model, new Dictionary<int, List<int>>())
         {
@@ -34,7 +36,16 @@ namespace GalleRex.Browsers.Villeggio
                     List<int> listed = new List<int>();
                     for (int i = 0; i < setup.InfoSensorNGTRX.Count; i++)
                     {
-                        if (listed.Exists(first => brothers.ContainsKey(first) && brothers[first].Contains(i)))
+                        bool brother = false;
+                        foreach (int first in listed)
+                        {
+                            if (brothers.ContainsKey(first) && brothers[first].Contains(i))
+                            {
+                                brother = true;
+                                break;
+                            }
+                        }
+                        if (brother)
                             continue;
                         if (AddLearnt(i, setup.InputName[i].Value, setup.InfoSensorNGTRX[i]))
                             listed.Add(i);
@@ -47,6 +58,10 @@ namespace GalleRex.Browsers.Villeggio
             }
         }
 
+        #endregion
+
+        #region Methods
+
         /// <summary>
         /// Lists the device if the panel has learnt it (its model byte is not 0).
         /// </summary>
@@ -57,5 +72,7 @@ namespace GalleRex.Browsers.Villeggio
             AddDevice(index, name, info.Model.ToString(), info.Version.ToString());
             return true;
         }
+
+        #endregion
     }
 }

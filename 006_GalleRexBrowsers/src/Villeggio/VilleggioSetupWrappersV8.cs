@@ -12,10 +12,16 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class UserFlagSlowWrapper : BitmapSectionCollection
     {
+        #region Constructor
+
         public UserFlagSlowWrapper(ISectionContainer array, uint bitmapSize, uint count, string name)
             : base(array, bitmapSize, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public bool GetFlag(int index, UserFlagSlow flag)
         {
@@ -26,6 +32,8 @@ namespace GalleRex.Browsers.Villeggio
         {
             base[index][(byte)flag] = value;
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -33,10 +41,16 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class UserFlagFastWrapper : BitmapSectionCollection
     {
+        #region Constructor
+
         public UserFlagFastWrapper(ISectionContainer array, uint bitmapSize, uint count, string name)
             : base(array, bitmapSize, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public bool GetFlag(int index, UserFlagFast flag)
         {
@@ -47,6 +61,8 @@ namespace GalleRex.Browsers.Villeggio
         {
             base[index][(byte)flag] = value;
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -56,10 +72,16 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class InputFlagWrapper : BitmapSectionCollection
     {
+        #region Constructor
+
         public InputFlagWrapper(ISectionContainer array, uint bitmapSize, uint count, string name)
             : base(array, bitmapSize, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public bool GetFlag(int index, Enum flag)
         {
@@ -70,28 +92,42 @@ namespace GalleRex.Browsers.Villeggio
         {
             base[index][Convert.ToByte(flag)] = value;
         }
+
+        #endregion
     }
 
     public class AreaFlagWrapper : BitmapSectionCollection
     {
+        #region Constructor
+
         public AreaFlagWrapper(ISectionContainer array, uint bitmapSize, uint count, string name)
             : base(array, bitmapSize, count, name)
         {
         }
+
+        #endregion
     }
 
     public class SystemFlagWrapper : BitmapSection
     {
+        #region Constructor
+
         public SystemFlagWrapper(ISectionContainer array, uint length, string name)
             : base(array, length, name)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         public bool this[SystemFlag flag]
         {
             get { return base[(byte)flag]; }
             set { base[(byte)flag] = value; }
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -99,60 +135,92 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class SystemFlag2Wrapper : BitmapSection
     {
+        #region Constructor
+
         public SystemFlag2Wrapper(ISectionContainer array, uint length, string name)
             : base(array, length, name)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         public bool this[Enum flag]
         {
             get { return base[Convert.ToByte(flag)]; }
             set { base[Convert.ToByte(flag)] = value; }
         }
+
+        #endregion
     }
 
     public class CallFlagWrapper : BitmapSection
     {
+        #region Constructor
+
         public CallFlagWrapper(ISectionContainer array, uint length, string name)
             : base(array, length, name)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         public bool this[CallFlag flag]
         {
             get { return base[(byte)flag]; }
             set { base[(byte)flag] = value; }
         }
+
+        #endregion
     }
 
     public class EN50131FlagWrapper : BitmapSection
     {
+        #region Constructor
+
         public EN50131FlagWrapper(ISectionContainer array, uint length, string name)
             : base(array, length, name)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         public bool this[EN50131Flag flag]
         {
             get { return base[(byte)flag]; }
             set { base[(byte)flag] = value; }
         }
+
+        #endregion
     }
 
     public class BalanceCheckFlagWrapper : BitmapSection
     {
+        #region Constructor
+
         public BalanceCheckFlagWrapper(ISectionContainer array, uint length, string name)
             : base(array, length, name)
         {
         }
+
+        #endregion
     }
 
     public class ThermostatFlagWrapper : BitmapSection
     {
+        #region Constructor
+
         public ThermostatFlagWrapper(ISectionContainer array, uint length, string name)
             : base(array, length, name)
         {
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -161,12 +229,20 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class PhoneNumberBitmapWrapper : BitmapSection
     {
+        #region Constants
+
         private const uint CLASS_SIZE = 2;
+
+        #endregion
+
+        #region Constructor
 
         public PhoneNumberBitmapWrapper(ISectionContainer array, string name)
             : base(array, CLASS_SIZE, name)
         {
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -175,10 +251,16 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class ZoneGroupWrapper : BitmapSectionCollection
     {
+        #region Constructor
+
         public ZoneGroupWrapper(ISectionContainer array, uint bitmapSize, uint count, string name)
             : base(array, bitmapSize, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// An area past the bitmap reads as all false.
@@ -213,6 +295,8 @@ namespace GalleRex.Browsers.Villeggio
                 base[index][area * sectorPerArea + i] = value[i];
             }
         }
+
+        #endregion
     }
 
     #endregion
@@ -224,10 +308,16 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class UserCodeWrapper : ArrayIndexedSection
     {
+        #region Constructor
+
         public UserCodeWrapper(ISectionContainer array, uint elementSize, uint count, string name)
             : base(array, elementSize, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// False when another user already has this code.
@@ -244,7 +334,12 @@ namespace GalleRex.Browsers.Villeggio
 
         public bool CodeExists(int index)
         {
-            return Array.Exists(this[index], b => b != 0);
+            foreach (byte b in this[index])
+            {
+                if (b != 0)
+                    return true;
+            }
+            return false;
         }
 
         public void DeleteCode(int index)
@@ -263,6 +358,8 @@ namespace GalleRex.Browsers.Villeggio
             }
             return true;
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -270,12 +367,22 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class PitCodeWrapper : ArrayIndexedSection
     {
+        #region Constants
+
         private const byte NGTRX_FLAG = 0x80;
+
+        #endregion
+
+        #region Constructor
 
         public PitCodeWrapper(ISectionContainer array, uint elementSize, uint count, string name)
             : base(array, elementSize, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public bool IsNGTRX(int index)
         {
@@ -289,6 +396,8 @@ namespace GalleRex.Browsers.Villeggio
         {
             SetElement(index, new byte[Length / Count]);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -297,12 +406,22 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class InputRfCodeWrapper : ArrayIndexedSection
     {
+        #region Constants
+
         private const byte NGTRX_FLAG = 0x80;
+
+        #endregion
+
+        #region Constructor
 
         public InputRfCodeWrapper(ISectionContainer array, uint elementSize, uint count, string name)
             : base(array, elementSize, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public byte[] GetRfCode(int index)
         {
@@ -349,6 +468,8 @@ namespace GalleRex.Browsers.Villeggio
         {
             SetElement(index, new byte[Length / Count]);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -356,13 +477,28 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class SirenAndActuatorCodeWrapper : ArrayElement
     {
+        #region Constants
+
         private const uint CLASS_SIZE = 4;
+
+        #endregion
+
+        #region Fields
+
         private static readonly Random _random = new Random();
+
+        #endregion
+
+        #region Constructor
 
         public SirenAndActuatorCodeWrapper(ISectionContainer array, string name)
             : base(array, CLASS_SIZE, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// Stores a new random code. A draw of all zeros, which reads as no code, is not stored
@@ -372,11 +508,22 @@ namespace GalleRex.Browsers.Villeggio
         {
             byte[] code = new byte[CLASS_SIZE];
             _random.NextBytes(code);
-            if (!Array.Exists(code, b => b != 0))
+            bool exists = false;
+            foreach (byte b in code)
+            {
+                if (b != 0)
+                {
+                    exists = true;
+                    break;
+                }
+            }
+            if (!exists)
                 return false;
             Value = code;
             return true;
         }
+
+        #endregion
     }
 
     #endregion
@@ -388,18 +535,30 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class CustomBacklightWrapper : ArrayElement
     {
+        #region Constants
+
         private const uint CLASS_SIZE = 3;
+
+        #endregion
+
+        #region Constructor
 
         public CustomBacklightWrapper(ISectionContainer array, string name)
             : base(array, CLASS_SIZE, name)
         {
         }
 
+        #endregion
+
+        #region Properties
+
         public Color Color
         {
             get { return Color.FromArgb(GetByte(0), GetByte(1), GetByte(2)); }
             set { SetBytes(0, value.R, value.G, value.B); }
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -407,9 +566,19 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class IndexedInputFast : ArrayIndexedSection
     {
+        #region Constants
+
         public const uint ELEMENT_SIZE = 2;
 
+        #endregion
+
+        #region Fields
+
         private InputFastElement[] _inputs;
+
+        #endregion
+
+        #region Constructor
 
         public IndexedInputFast(ISectionContainer array, uint count, string name)
             : base(array, ELEMENT_SIZE, count, name)
@@ -421,18 +590,30 @@ namespace GalleRex.Browsers.Villeggio
             }
         }
 
+        #endregion
+
+        #region Properties
+
         public InputFastElement this[int index]
         {
             get { return _inputs[index]; }
         }
+
+        #endregion
     }
 
     public class InputFastElement : ArrayElement
     {
+        #region Constructor
+
         public InputFastElement(ISectionContainer array, uint elementSize, string name)
             : base(array, elementSize, name)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         public byte Sensibility
         {
@@ -445,6 +626,8 @@ namespace GalleRex.Browsers.Villeggio
             get { return GetByte(1); }
             set { SetByte(1, value); }
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -454,12 +637,20 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class IndexedDialerEvent : ArrayIndexedSection
     {
+        #region Constants
+
         public const uint ELEMENT_SIZE = 3;
+
+        #endregion
+
+        #region Constructor
 
         public IndexedDialerEvent(ISectionContainer array, uint count, string name)
             : base(array, ELEMENT_SIZE, count, name)
         {
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -467,12 +658,20 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class IndexedDigitalDialerEvent : ArrayIndexedSection
     {
+        #region Constants
+
         public const uint ELEMENT_SIZE = 2;
+
+        #endregion
+
+        #region Constructor
 
         public IndexedDigitalDialerEvent(ISectionContainer array, uint count, string name)
             : base(array, ELEMENT_SIZE, count, name)
         {
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -481,12 +680,22 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class RadioSirenWrapper : ArrayIndexedSection
     {
+        #region Constants
+
         private const byte CONNECTED_FLAG = 0x80;
+
+        #endregion
+
+        #region Constructor
 
         public RadioSirenWrapper(ISectionContainer array, uint elementSize, uint count, string name)
             : base(array, elementSize, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public bool GetConnected(int index)
         {
@@ -510,6 +719,8 @@ namespace GalleRex.Browsers.Villeggio
         {
             SetFlags((uint)(index * (Length / Count)), (byte)(1 << area), value);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -518,13 +729,24 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class ActuatorWrapper : ArrayIndexedSection
     {
+        #region Constants
+
         private const byte CONNECTED_FLAG = 0x80;
+
         private const byte AREA_MASK = 0x07;
+
+        #endregion
+
+        #region Constructor
 
         public ActuatorWrapper(ISectionContainer array, uint elementSize, uint count, string name)
             : base(array, elementSize, count, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public bool GetConnected(int index)
         {
@@ -545,6 +767,8 @@ namespace GalleRex.Browsers.Villeggio
         {
             SetByte((uint)(index * (Length / Count)), (byte)((this[index][0] & ~AREA_MASK) | (area & AREA_MASK)));
         }
+
+        #endregion
     }
 
     #endregion

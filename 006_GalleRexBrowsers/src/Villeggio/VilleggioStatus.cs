@@ -102,7 +102,7 @@ namespace GalleRex.Browsers.Villeggio
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         /// <summary>
         /// Lays the sections over a copy of the 424 bytes; other lengths are refused.
@@ -196,6 +196,8 @@ namespace GalleRex.Browsers.Villeggio
         }
 
         #endregion
+
+        #region Properties
 
         #region Panel
 
@@ -340,6 +342,8 @@ namespace GalleRex.Browsers.Villeggio
         public BitmapSection Device485Fault { get { return _device485Fault; } }
 
         public BitmapSection Device485FaultMemory { get { return _device485FaultMemory; } }
+
+        #endregion
 
         #endregion
     }

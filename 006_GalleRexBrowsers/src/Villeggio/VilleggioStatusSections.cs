@@ -8,15 +8,23 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class SystemAnomaliesSection : BitmapSection
     {
+        #region Constructor
+
         public SystemAnomaliesSection(ISectionContainer array, string name)
             : base(array, 2, name)
         {
         }
 
+        #endregion
+
+        #region Properties
+
         public bool this[SystemAnomalies anomaly]
         {
             get { return GetFlag((int)anomaly); }
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -24,12 +32,22 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class AreaAnomaliesSection : BitmapSectionCollection
     {
+        #region Constants
+
         public const uint SECTOR_BITMAP_SIZE = 2;
+
+        #endregion
+
+        #region Constructor
 
         public AreaAnomaliesSection(ISectionContainer array, string name)
             : base(array, SECTOR_BITMAP_SIZE, 16, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public bool GetFlag(AreaAnomalies anomaly, int sector)
         {
@@ -50,6 +68,8 @@ namespace GalleRex.Browsers.Villeggio
             }
             return false;
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -58,10 +78,16 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class ChannelNGTRXSection : ByteArraySection
     {
+        #region Constructor
+
         public ChannelNGTRXSection(ISectionContainer array, string name)
             : base(array, 2, name)
         {
         }
+
+        #endregion
+
+        #region Properties
 
         public byte Preref
         {
@@ -72,6 +98,8 @@ namespace GalleRex.Browsers.Villeggio
         {
             get { return (GetByte(1) & 0x01) != 0; }
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -80,10 +108,16 @@ namespace GalleRex.Browsers.Villeggio
     /// </summary>
     public class AnalogSensorSection : ByteArraySection
     {
+        #region Constructor
+
         public AnalogSensorSection(ISectionContainer array, string name)
             : base(array, 3, name)
         {
         }
+
+        #endregion
+
+        #region Methods
 
         public bool LowBattery(AnalogSensors sensor)
         {
@@ -104,5 +138,7 @@ namespace GalleRex.Browsers.Villeggio
         {
             return (GetByte(offset) & (1 << (int)sensor)) != 0;
         }
+
+        #endregion
     }
 }

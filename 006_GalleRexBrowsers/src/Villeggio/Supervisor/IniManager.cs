@@ -10,7 +10,13 @@ namespace GalleRex.Browsers.Villeggio.Supervisor
     /// </summary>
     public class IniManager
     {
+        #region Fields
+
         private readonly List<FileIniSection> _sections = new List<FileIniSection>();
+
+        #endregion
+
+        #region Methods
 
         public FileIniSection AddSection(string name)
         {
@@ -42,5 +48,7 @@ namespace GalleRex.Browsers.Villeggio.Supervisor
                 }
             }
         }
+
+        #endregion
     }
 }

@@ -27,7 +27,7 @@ namespace GalleRex.Browsers.Villeggio.Supervisor
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public VilleggioSupervisor(ByteArrayWithMagic setup)
         {

@@ -5,9 +5,13 @@ namespace GalleRex.Browsers.VilleggioV7.PublicClasses
     /// </summary>
     public static class GlobalNames
     {
+        #region Constants
+
         /// <summary>
         /// Days in a week: one bit per day in a calendar program.
         /// </summary>
         public const int WEEK = 7;
+
+        #endregion
     }
 }

@@ -11,6 +11,8 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
     /// </summary>
     public class CustomDataGridViewNumericColumn : DataGridViewColumn
     {
+        #region Constructor
+
         public CustomDataGridViewNumericColumn()
             : base(new CustomDataGridViewNumericCell())
         {
@@ -18,6 +20,10 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
             Increment = 1;
             TagToShow = string.Empty;
         }
+
+        #endregion
+
+        #region Properties
 
         public int Minimum { get; set; }
 
@@ -30,6 +36,10 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         /// </summary>
         public string TagToShow { get; set; }
 
+        #endregion
+
+        #region Methods
+
         public override object Clone()
         {
             CustomDataGridViewNumericColumn column = (CustomDataGridViewNumericColumn)base.Clone();
@@ -39,10 +49,14 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
             column.TagToShow = TagToShow;
             return column;
         }
+
+        #endregion
     }
 
     public class CustomDataGridViewNumericCell : DataGridViewTextBoxCell
     {
+        #region Properties
+
         private CustomDataGridViewNumericColumn NumericColumn
         {
             get { return (CustomDataGridViewNumericColumn)OwningColumn; }
@@ -52,6 +66,10 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         {
             get { return NumericColumn.TagToShow == string.Empty ? null : VilleggioLocalization.getInstance().StringManager.GetString(NumericColumn.TagToShow); }
         }
+
+        #endregion
+
+        #region Methods
 
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
             TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
@@ -93,5 +111,7 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
             PropertyDescriptor bound = DataGridView.DataSource == null ? null : DataGridView.BindingContext[DataGridView.DataSource, DataGridView.DataMember].GetItemProperties().Find(OwningColumn.DataPropertyName, false);
             return Convert.ChangeType(number, bound != null ? bound.PropertyType : ValueType ?? typeof(int), CultureInfo.InvariantCulture);
         }
+
+        #endregion
     }
 }

@@ -10,16 +10,48 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
     /// </summary>
     public class CustomNumericUpDown : ExtendedNumericUpDown
     {
-        #region Constructor
+        #region Fields
         private readonly ZeroTextTag _tag = new ZeroTextTag();
+        #endregion
 
+        #region Constructor
         public CustomNumericUpDown()
         {
             _tag.LanguageChanged += new EventHandler(Tag_LanguageChanged);
         }
         #endregion
 
-        #region methods
+        #region Properties
+        /// <summary>
+        /// Key of the text shown in place of 0; empty shows the number.
+        /// </summary>
+        public string TagToShow
+        {
+            get { return _tag.Key; }
+            set
+            {
+                _tag.Key = value ?? string.Empty;
+                UpdateEditText();
+            }
+        }
+
+        new public decimal Value
+        {
+            get
+            {
+                return base.Value;
+            }
+            set
+            {
+                // Values outside Minimum..Maximum are ignored instead of throwing, so a stored
+                // value the box can't show leaves the box as it is.
+                if (value >= Minimum && value <= Maximum)
+                    base.Value = value;
+            }
+        }
+        #endregion
+
+        #region Methods
         private void Tag_LanguageChanged(object sender, EventArgs e)
         {
             UpdateEditText();
@@ -51,36 +83,6 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
             if (disposing)
                 _tag.Dispose();
             base.Dispose(disposing);
-        }
-        #endregion
-
-        #region Properties
-        /// <summary>
-        /// Key of the text shown in place of 0; empty shows the number.
-        /// </summary>
-        public string TagToShow
-        {
-            get { return _tag.Key; }
-            set
-            {
-                _tag.Key = value ?? string.Empty;
-                UpdateEditText();
-            }
-        }
-
-        new public decimal Value
-        {
-            get
-            {
-                return base.Value;
-            }
-            set
-            {
-                // Values outside Minimum..Maximum are ignored instead of throwing, so a stored
-                // value the box can't show leaves the box as it is.
-                if (value >= Minimum && value <= Maximum)
-                    base.Value = value;
-            }
         }
         #endregion
     }

@@ -10,15 +10,25 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
     /// </summary>
     public class CustomOutputTimer : ExtendedTimerUpDown
     {
+        #region Constants
+
         /// <summary>
         /// The largest timer, 12 bits.
         /// </summary>
         public const int TIMER_MAXIMUM = 0x0FFF;
 
+        #endregion
+
+        #region Constructor
+
         public CustomOutputTimer()
         {
             Maximum = TIMER_MAXIMUM;
         }
+
+        #endregion
+
+        #region Methods
 
         public static string TimerToText(decimal timer)
         {
@@ -29,6 +39,8 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         {
             return TextToTimer(text, 1);
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -36,6 +48,8 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
     /// </summary>
     public class CustomOutputTimerEditingControl : CustomOutputTimer, IDataGridViewEditingControl
     {
+        #region Properties
+
         public DataGridView EditingControlDataGridView { get; set; }
 
         public int EditingControlRowIndex { get; set; }
@@ -57,6 +71,10 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         {
             get { return false; }
         }
+
+        #endregion
+
+        #region Methods
 
         public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle)
         {
@@ -86,5 +104,7 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
                 EditingControlDataGridView.NotifyCurrentCellDirty(true);
             }
         }
+
+        #endregion
     }
 }

@@ -11,16 +11,34 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
     /// </summary>
     public class CustomTimerUpDown : ExtendedTimerUpDown
     {
-        #region Constructor
+        #region Fields
         private readonly ZeroTextTag _tag = new ZeroTextTag();
+        #endregion
 
+        #region Constructor
         public CustomTimerUpDown()
         {
             _tag.LanguageChanged += new EventHandler(Tag_LanguageChanged);
         }
         #endregion
 
-        #region methods
+        #region Properties
+        /// <summary>
+        /// Key of the text shown in place of 0; empty shows the time.
+        /// </summary>
+        public string TagToShow
+        {
+            get { return _tag.Key; }
+            set
+            {
+                _tag.Key = value ?? string.Empty;
+                Text = string.Empty;
+                ShowTag();
+            }
+        }
+        #endregion
+
+        #region Methods
         private void Tag_LanguageChanged(object sender, EventArgs e)
         {
             ShowTag();
@@ -55,22 +73,6 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
             if (disposing)
                 _tag.Dispose();
             base.Dispose(disposing);
-        }
-        #endregion
-
-        #region Properties
-        /// <summary>
-        /// Key of the text shown in place of 0; empty shows the time.
-        /// </summary>
-        public string TagToShow
-        {
-            get { return _tag.Key; }
-            set
-            {
-                _tag.Key = value ?? string.Empty;
-                Text = string.Empty;
-                ShowTag();
-            }
         }
         #endregion
     }

@@ -8,6 +8,8 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
     /// </summary>
     public static class DisplayCharacterFilter
     {
+        #region Methods
+
         /// <summary>
         /// EditingControlShowing handler of a grid: editors are reused across columns, so the
         /// filter is taken off first and put back only on a numeric column.
@@ -15,10 +17,10 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         public static void AddKeyFilterToControl(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             DataGridView grid = (DataGridView)sender;
-            e.Control.KeyPress -= DigitsOnly_KeyPress;
+            e.Control.KeyPress -= new KeyPressEventHandler(DigitsOnly_KeyPress);
             if (grid.CurrentCell != null && grid.CurrentCell.OwningColumn is CustomDataGridViewNumericColumn)
             {
-                e.Control.KeyPress += DigitsOnly_KeyPress;
+                e.Control.KeyPress += new KeyPressEventHandler(DigitsOnly_KeyPress);
             }
         }
 
@@ -26,5 +28,7 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         {
             e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar) && e.KeyChar != '-';
         }
+
+        #endregion
     }
 }

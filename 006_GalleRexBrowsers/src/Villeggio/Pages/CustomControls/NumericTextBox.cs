@@ -15,6 +15,10 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         private int _maxValue = int.MaxValue;
         #endregion
 
+        #region Events
+        public event EventHandler ValueChanged;
+        #endregion
+
         #region Properties
         /// <summary>
         /// The largest number taken.
@@ -44,10 +48,6 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
                     ValueChanged(this, EventArgs.Empty);
             }
         }
-        #endregion
-
-        #region Events
-        public event EventHandler ValueChanged;
         #endregion
 
         #region Methods

@@ -27,7 +27,13 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
     /// </summary>
     public class SignalStrength : Control
     {
+        #region Fields
+
         private float _value;
+
+        #endregion
+
+        #region Constructor
 
         public SignalStrength()
         {
@@ -46,6 +52,8 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
             XColor = Color.Red;
             XWidth = 2F;
         }
+
+        #endregion
 
         #region Properties
 

@@ -9,7 +9,13 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
     /// </summary>
     public class SignalStrengthBar : Control
     {
+        #region Fields
+
         private int _value;
+
+        #endregion
+
+        #region Constructor
 
         public SignalStrengthBar()
         {
@@ -17,6 +23,10 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
             BarColor = Color.LightGreen;
             BarBackColor = Color.Silver;
         }
+
+        #endregion
+
+        #region Properties
 
         public Color BarColor { get; set; }
 
@@ -35,6 +45,10 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
             }
         }
 
+        #endregion
+
+        #region Methods
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -48,5 +62,7 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
                 e.Graphics.DrawRectangle(SystemPens.ControlDark, bar);
             }
         }
+
+        #endregion
     }
 }

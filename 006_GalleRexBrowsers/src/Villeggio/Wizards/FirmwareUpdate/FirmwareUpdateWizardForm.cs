@@ -37,7 +37,7 @@ namespace GalleRex.Browsers.Villeggio.Wizards.FirmwareUpdate
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         /// <summary>
         /// The wizard for the module's panel, reached through the port of the settings; the port
@@ -56,9 +56,12 @@ namespace GalleRex.Browsers.Villeggio.Wizards.FirmwareUpdate
             Pages.Add(new GetSetupPage(this));
             Pages.Add(new GetAudioUpdateSettingPage(this));
             Pages.Add(new CheckPackagePage(this));
-            foreach (SerialSettingsControl control in Pages.SelectMany(p => p.Controls.OfType<SerialSettingsControl>()))
+            foreach (WizardPage page in Pages)
             {
-                control.Settings = _connectionSettings;
+                foreach (SerialSettingsControl control in page.Controls.OfType<SerialSettingsControl>())
+                {
+                    control.Settings = _connectionSettings;
+                }
             }
         }
 
