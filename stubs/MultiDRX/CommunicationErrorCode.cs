@@ -33,6 +33,8 @@ namespace MultiDRX
     /// </summary>
     public class CommunicationException : Exception
     {
+        #region Methods
+
         /// <summary>
         /// The English description of the error code.
         /// </summary>
@@ -62,5 +64,7 @@ namespace MultiDRX
                     return errorCode.ToString();
             }
         }
+
+        #endregion
     }
 }

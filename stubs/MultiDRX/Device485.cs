@@ -10,11 +10,26 @@ namespace MultiDRX.Devices485
     /// </summary>
     public class Device485
     {
+        #region Constructor
+
         public Device485(string productName, uint address)
         {
             ProductName = productName;
             Address = address;
         }
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// Raised with the module's EEPROM once ReadEprom is answered.
+        /// </summary>
+        public event EventHandler<DataEventArgs> EPROMReadCompleted;
+
+        #endregion
+
+        #region Properties
 
         public string ProductName { get; private set; }
 
@@ -25,10 +40,9 @@ namespace MultiDRX.Devices485
         /// </summary>
         public Session Session { get; set; }
 
-        /// <summary>
-        /// Raised with the module's EEPROM once ReadEprom is answered.
-        /// </summary>
-        public event EventHandler<DataEventArgs> EPROMReadCompleted;
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// Reads the module's EEPROM through the panel; without a session the read fails at once
@@ -75,6 +89,8 @@ namespace MultiDRX.Devices485
                     return new Device485(productName, address);
             }
         }
+
+        #endregion
     }
 }
 
@@ -85,42 +101,62 @@ namespace MultiDRX.Devices485.Devices
     /// </summary>
     public class River : Device485
     {
+        #region Constructor
+
         public River(string productName, uint address)
             : base(productName, address)
         {
         }
+
+        #endregion
     }
 
     public class River8 : River
     {
+        #region Constructor
+
         public River8(string productName, uint address)
             : base(productName, address)
         {
         }
+
+        #endregion
     }
 
     public class River4 : River
     {
+        #region Constructor
+
         public River4(string productName, uint address)
             : base(productName, address)
         {
         }
+
+        #endregion
     }
 
     public class River2 : River
     {
+        #region Constructor
+
         public River2(string productName, uint address)
             : base(productName, address)
         {
         }
+
+        #endregion
     }
 
     public class RiverTH : River
     {
+        #region Constructor
+
         public RiverTH(string productName, uint address)
             : base(productName, address)
         {
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -128,10 +164,14 @@ namespace MultiDRX.Devices485.Devices
     /// </summary>
     public class Siren485 : Device485
     {
+        #region Constructor
+
         public Siren485(string productName, uint address)
             : base(productName, address)
         {
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -139,18 +179,32 @@ namespace MultiDRX.Devices485.Devices
     /// </summary>
     public class GatewayNGTRX : Device485
     {
+        #region Constants
+
         private const string PRODUCT_NAME = "GatewayNGTRX";
+
+        #endregion
+
+        #region Constructor
 
         public GatewayNGTRX(byte address)
             : base(PRODUCT_NAME, address)
         {
         }
 
+        #endregion
+
+        #region Events
+
         /// <summary>
         /// Raised with the gateway's class, firmware version and description once ReadVersion is
         /// answered.
         /// </summary>
         public event EventHandler<VersionEventArgs> VersionReadCompleted;
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// Reads the gateway's identity through the panel; without a session it fails at once
@@ -173,5 +227,7 @@ namespace MultiDRX.Devices485.Devices
                 VersionReadCompleted(this, args);
             }
         }
+
+        #endregion
     }
 }

@@ -12,12 +12,22 @@ namespace MultiDRX
     /// </summary>
     public class Devices485Manager
     {
+        #region Fields
+
         private readonly Session _session;
+
+        #endregion
+
+        #region Constructor
 
         public Devices485Manager(Session session)
         {
             _session = session;
         }
+
+        #endregion
+
+        #region Methods
 
         /// <summary>
         /// Reads the module's EEPROM; the module raises EPROMReadCompleted.
@@ -56,5 +66,7 @@ namespace MultiDRX
                 ? new VersionEventArgs(error, module.Class, module.Major, module.Minor, module.Description)
                 : new VersionEventArgs(error, 0, 0, 0, null));
         }
+
+        #endregion
     }
 }

@@ -19,10 +19,16 @@ namespace MultiDRX
     /// </summary>
     public class CommunicationEventArgs : EventArgs
     {
+        #region Constructor
+
         public CommunicationEventArgs(CommunicationErrorCode errorCode)
         {
             ErrorCode = errorCode;
         }
+
+        #endregion
+
+        #region Properties
 
         public bool IsSuccessful
         {
@@ -30,6 +36,8 @@ namespace MultiDRX
         }
 
         public CommunicationErrorCode ErrorCode { get; private set; }
+
+        #endregion
     }
 
     /// <summary>
@@ -37,13 +45,21 @@ namespace MultiDRX
     /// </summary>
     public class DataEventArgs : CommunicationEventArgs
     {
+        #region Constructor
+
         public DataEventArgs(CommunicationErrorCode errorCode, byte[] data)
             : base(errorCode)
         {
             Data = data;
         }
 
+        #endregion
+
+        #region Properties
+
         public byte[] Data { get; private set; }
+
+        #endregion
     }
 
     /// <summary>
@@ -51,10 +67,14 @@ namespace MultiDRX
     /// </summary>
     public class SetupEventArgs : DataEventArgs
     {
+        #region Constructor
+
         public SetupEventArgs(CommunicationErrorCode errorCode, byte[] data)
             : base(errorCode, data)
         {
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -62,6 +82,8 @@ namespace MultiDRX
     /// </summary>
     public class VersionEventArgs : CommunicationEventArgs
     {
+        #region Constructor
+
         public VersionEventArgs(CommunicationErrorCode errorCode, int deviceClass, int major, int minor, string description)
             : base(errorCode)
         {
@@ -71,6 +93,10 @@ namespace MultiDRX
             Description = description;
         }
 
+        #endregion
+
+        #region Properties
+
         public int Class { get; private set; }
 
         public int Major { get; private set; }
@@ -78,6 +104,8 @@ namespace MultiDRX
         public int Minor { get; private set; }
 
         public string Description { get; private set; }
+
+        #endregion
     }
 
     /// <summary>
@@ -85,13 +113,21 @@ namespace MultiDRX
     /// </summary>
     public class CommandEventArgs : CommunicationEventArgs
     {
+        #region Constructor
+
         public CommandEventArgs(CommunicationErrorCode errorCode, RemoteCommand command)
             : base(errorCode)
         {
             Command = command;
         }
 
+        #endregion
+
+        #region Properties
+
         public RemoteCommand Command { get; private set; }
+
+        #endregion
     }
 
     /// <summary>
@@ -99,11 +135,19 @@ namespace MultiDRX
     /// </summary>
     public class ComPortArgs : EventArgs
     {
+        #region Constructor
+
         public ComPortArgs(string comPort)
         {
             COMPort = comPort;
         }
 
+        #endregion
+
+        #region Properties
+
         public string COMPort { get; private set; }
+
+        #endregion
     }
 }

@@ -6,6 +6,8 @@ namespace MultiDRX
     /// </summary>
     public class MemoryInfo
     {
+        #region Constructor
+
         public MemoryInfo(byte memory, uint offset, uint length)
         {
             Memory = memory;
@@ -13,10 +15,16 @@ namespace MultiDRX
             Length = length;
         }
 
+        #endregion
+
+        #region Properties
+
         public byte Memory { get; private set; }
 
         public uint Offset { get; private set; }
 
         public uint Length { get; private set; }
+
+        #endregion
     }
 }

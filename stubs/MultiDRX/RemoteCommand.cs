@@ -7,6 +7,8 @@ namespace MultiDRX
     /// </summary>
     public class RemoteCommand
     {
+        #region Constructor
+
         public RemoteCommand(byte elementClass, byte command, int[] elements)
         {
             ElementClass = elementClass;
@@ -14,10 +16,16 @@ namespace MultiDRX
             Elements = elements;
         }
 
+        #endregion
+
+        #region Properties
+
         public byte ElementClass { get; private set; }
 
         public byte Command { get; private set; }
 
         public int[] Elements { get; private set; }
+
+        #endregion
     }
 }

@@ -12,6 +12,8 @@ namespace MultiDRX
     /// </summary>
     public class SerialPortsDetector
     {
+        #region Constants
+
         private const int POLL_INTERVAL = 500;
 
         /// <summary>
@@ -19,19 +21,35 @@ namespace MultiDRX
         /// </summary>
         private const int TIMEOUT_INTERVAL = 10000;
 
+        #endregion
+
+        #region Fields
+
         private readonly Timer _timer = new Timer();
         private List<string> _knownPorts = new List<string>();
         private DateTime _deadline;
 
+        #endregion
+
+        #region Constructor
+
         public SerialPortsDetector()
         {
             _timer.Interval = POLL_INTERVAL;
-            _timer.Tick += Timer_Tick;
+            _timer.Tick += new EventHandler(Timer_Tick);
         }
+
+        #endregion
+
+        #region Events
 
         public event EventHandler<ComPortArgs> PortChanged;
 
         public event EventHandler TimeOut;
+
+        #endregion
+
+        #region Methods
 
         public void Start()
         {
@@ -67,5 +85,7 @@ namespace MultiDRX
                 }
             }
         }
+
+        #endregion
     }
 }

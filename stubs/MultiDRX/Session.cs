@@ -19,7 +19,7 @@ namespace MultiDRX
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public Session()
         {
@@ -29,6 +29,14 @@ namespace MultiDRX
             Commands = new SessionCommands(this);
             Devices485 = new Devices485Manager(this);
         }
+
+        #endregion
+
+        #region Events
+
+        public event CommunicationEventHandler OnConnect;
+
+        public event CommunicationEventHandler OnDisconnect;
 
         #endregion
 
@@ -52,13 +60,13 @@ namespace MultiDRX
             get { return _panel; }
         }
 
-        #endregion
-
-        #region Events
-
-        public event CommunicationEventHandler OnConnect;
-
-        public event CommunicationEventHandler OnDisconnect;
+        /// <summary>
+        /// The error of a request made now: NotConnected without a panel.
+        /// </summary>
+        internal CommunicationErrorCode RequestError
+        {
+            get { return _panel != null ? CommunicationErrorCode.None : CommunicationErrorCode.NotConnected; }
+        }
 
         #endregion
 
@@ -86,14 +94,6 @@ namespace MultiDRX
             }
         }
 
-        /// <summary>
-        /// The error of a request made now: NotConnected without a panel.
-        /// </summary>
-        internal CommunicationErrorCode RequestError
-        {
-            get { return _panel != null ? CommunicationErrorCode.None : CommunicationErrorCode.NotConnected; }
-        }
-
         #endregion
     }
 
@@ -102,21 +102,39 @@ namespace MultiDRX
     /// </summary>
     public class SessionSystem
     {
+        #region Fields
+
         private readonly Session _session;
+
+        #endregion
+
+        #region Constructor
 
         internal SessionSystem(Session session)
         {
             _session = session;
         }
 
+        #endregion
+
+        #region Events
+
+        public event CommunicationEventHandler OnLogin;
+
+        public event VersionEventHandler OnGetVersion;
+
+        #endregion
+
+        #region Properties
+
         /// <summary>
         /// True after a login the panel accepted, until the session disconnects.
         /// </summary>
         public bool IsLoggedIn { get; internal set; }
 
-        public event CommunicationEventHandler OnLogin;
+        #endregion
 
-        public event VersionEventHandler OnGetVersion;
+        #region Methods
 
         /// <summary>
         /// Logs in as the user of the index (0 is the installer) with the user's code.
@@ -146,6 +164,8 @@ namespace MultiDRX
                     : new VersionEventArgs(error, 0, 0, 0, null));
             }
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -153,13 +173,31 @@ namespace MultiDRX
     /// </summary>
     public class SessionSetup
     {
+        #region Fields
+
         private readonly Session _session;
+
+        #endregion
+
+        #region Constructor
 
         internal SessionSetup(Session session)
         {
             _session = session;
             ReadDefaultSetup = true;
         }
+
+        #endregion
+
+        #region Events
+
+        public event SetupEventHandler OnReadSetup;
+
+        public event DataEventHandler OnReadExtendedMemory;
+
+        #endregion
+
+        #region Properties
 
         /// <summary>
         /// True to read the setup image in the panel's own layout, the only setup read the panel
@@ -172,9 +210,9 @@ namespace MultiDRX
         /// </summary>
         public int SetupTransferTimeout { get; set; }
 
-        public event SetupEventHandler OnReadSetup;
+        #endregion
 
-        public event DataEventHandler OnReadExtendedMemory;
+        #region Methods
 
         public void ReadSetup()
         {
@@ -202,6 +240,8 @@ namespace MultiDRX
                 OnReadExtendedMemory(new DataEventArgs(error, data));
             }
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -209,14 +249,28 @@ namespace MultiDRX
     /// </summary>
     public class SessionStatus
     {
+        #region Fields
+
         private readonly Session _session;
+
+        #endregion
+
+        #region Constructor
 
         internal SessionStatus(Session session)
         {
             _session = session;
         }
 
+        #endregion
+
+        #region Events
+
         public event DataEventHandler OnReadStatus;
+
+        #endregion
+
+        #region Methods
 
         public void ReadStatus()
         {
@@ -226,6 +280,8 @@ namespace MultiDRX
                 OnReadStatus(new DataEventArgs(error, error == CommunicationErrorCode.None ? _session.Panel.ReadStatus() : null));
             }
         }
+
+        #endregion
     }
 
     /// <summary>
@@ -233,14 +289,28 @@ namespace MultiDRX
     /// </summary>
     public class SessionCommands
     {
+        #region Fields
+
         private readonly Session _session;
+
+        #endregion
+
+        #region Constructor
 
         internal SessionCommands(Session session)
         {
             _session = session;
         }
 
+        #endregion
+
+        #region Events
+
         public event CommandEventHandler OnSendCommand;
+
+        #endregion
+
+        #region Methods
 
         public void SendCommand(RemoteCommand command)
         {
@@ -254,5 +324,7 @@ namespace MultiDRX
                 OnSendCommand(new CommandEventArgs(error, command));
             }
         }
+
+        #endregion
     }
 }

@@ -14,10 +14,20 @@ namespace MultiDRX.Controls
     /// </summary>
     public class IPAddressControl : UserControl
     {
+        #region Constants
+
         private static readonly Regex ADDRESS = new Regex(@"^(25[0-5]|2[0-4]\d|1?\d?\d)(\.(25[0-5]|2[0-4]\d|1?\d?\d)){3}$");
+
+        #endregion
+
+        #region Fields
 
         private readonly TextBox _text = new TextBox();
         private string _ip = string.Empty;
+
+        #endregion
+
+        #region Constructor
 
         public IPAddressControl()
         {
@@ -25,24 +35,21 @@ namespace MultiDRX.Controls
             Padding = new Padding(1);
             _text.BorderStyle = BorderStyle.None;
             _text.Dock = DockStyle.Fill;
-            _text.KeyPress += (sender, e) =>
-            {
-                e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && !char.IsControl(e.KeyChar);
-            };
-            _text.TextChanged += (sender, e) =>
-            {
-                if (ADDRESS.IsMatch(_text.Text) && _text.Text != _ip)
-                {
-                    _ip = _text.Text;
-                    if (IPChanged != null)
-                    {
-                        IPChanged(this, EventArgs.Empty);
-                    }
-                }
-            };
-            _text.Leave += (sender, e) => _text.Text = _ip;
+            _text.KeyPress += new KeyPressEventHandler(Text_KeyPress);
+            _text.TextChanged += new EventHandler(Text_TextChanged);
+            _text.Leave += new EventHandler(Text_Leave);
             Controls.Add(_text);
         }
+
+        #endregion
+
+        #region Events
+
+        public event EventHandler IPChanged;
+
+        #endregion
+
+        #region Properties
 
         public Color BorderColor { get; set; }
 
@@ -60,8 +67,6 @@ namespace MultiDRX.Controls
             }
         }
 
-        public event EventHandler IPChanged;
-
         /// <summary>
         /// The address, as a page prints it.
         /// </summary>
@@ -71,6 +76,10 @@ namespace MultiDRX.Controls
             set { base.Text = value; }
         }
 
+        #endregion
+
+        #region Methods
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -79,5 +88,29 @@ namespace MultiDRX.Controls
                 e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
             }
         }
+
+        private void Text_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && !char.IsControl(e.KeyChar);
+        }
+
+        private void Text_TextChanged(object sender, EventArgs e)
+        {
+            if (ADDRESS.IsMatch(_text.Text) && _text.Text != _ip)
+            {
+                _ip = _text.Text;
+                if (IPChanged != null)
+                {
+                    IPChanged(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        private void Text_Leave(object sender, EventArgs e)
+        {
+            _text.Text = _ip;
+        }
+
+        #endregion
     }
 }

@@ -13,9 +13,15 @@ namespace MultiDRX.Controls
     /// </summary>
     public class SerialSettingsControl : UserControl
     {
+        #region Fields
+
         private readonly Label _label = new Label();
         private readonly ComboBox _port = new ComboBox();
         private ConnectionSettings _settings = new ConnectionSettings();
+
+        #endregion
+
+        #region Constructor
 
         public SerialSettingsControl()
         {
@@ -25,10 +31,14 @@ namespace MultiDRX.Controls
             _port.Location = new Point(60, 0);
             _port.Width = 200;
             _port.Items.AddRange(SerialPort.GetPortNames());
-            _port.TextChanged += (sender, e) => _settings.COMPort = _port.Text;
+            _port.TextChanged += new EventHandler(Port_TextChanged);
             Controls.Add(_label);
             Controls.Add(_port);
         }
+
+        #endregion
+
+        #region Properties
 
         /// <summary>
         /// True to show only the port; the control offers nothing more.
@@ -47,5 +57,16 @@ namespace MultiDRX.Controls
                 _port.Text = value.COMPort;
             }
         }
+
+        #endregion
+
+        #region Methods
+
+        private void Port_TextChanged(object sender, EventArgs e)
+        {
+            _settings.COMPort = _port.Text;
+        }
+
+        #endregion
     }
 }

@@ -6,6 +6,8 @@ namespace MultiDRX.Settings
     /// </summary>
     public class ConnectionSettings
     {
+        #region Constructor
+
         public ConnectionSettings()
         {
         }
@@ -15,6 +17,12 @@ namespace MultiDRX.Settings
             COMPort = comPort;
         }
 
+        #endregion
+
+        #region Properties
+
         public string COMPort { get; set; }
+
+        #endregion
     }
 }

@@ -90,7 +90,7 @@ namespace MultiDRX.StandIn
 
         #endregion
 
-        #region Constructors
+        #region Constructor
 
         public PanelStandIn(string stateFile)
         {
@@ -135,7 +135,7 @@ namespace MultiDRX.StandIn
 
         #endregion
 
-        #region State file
+        #region Methods
 
         /// <summary>
         /// The stand-in whose state file the port names (a relative path is taken from the
@@ -196,10 +196,6 @@ namespace MultiDRX.StandIn
             }
             File.WriteAllText(_stateFile, text.ToString());
         }
-
-        #endregion
-
-        #region Requests
 
         /// <summary>
         /// True when the user is the installer (index 0) and the code is the setup's installer
@@ -343,7 +339,14 @@ namespace MultiDRX.StandIn
 
         public BusModule GetModule(string productName, uint address)
         {
-            return _modules.Find(m => m.ProductName == productName && m.Address == address);
+            foreach (BusModule module in _modules)
+            {
+                if (module.ProductName == productName && module.Address == address)
+                {
+                    return module;
+                }
+            }
+            return null;
         }
 
         /// <summary>
@@ -364,6 +367,8 @@ namespace MultiDRX.StandIn
         /// </summary>
         public class BusModule
         {
+            #region Properties
+
             public string ProductName { get; set; }
 
             public uint Address { get; set; }
@@ -377,6 +382,10 @@ namespace MultiDRX.StandIn
             public string Description { get; set; }
 
             public byte[] Eeprom { get; set; }
+
+            #endregion
+
+            #region Methods
 
             internal static BusModule Parse(string value)
             {
@@ -398,6 +407,8 @@ namespace MultiDRX.StandIn
                 return string.Join(",", ProductName, Address.ToString(CultureInfo.InvariantCulture), Class.ToString(CultureInfo.InvariantCulture),
                     Major.ToString(CultureInfo.InvariantCulture), Minor.ToString(CultureInfo.InvariantCulture), Convert.ToBase64String(Eeprom), Description);
             }
+
+            #endregion
         }
 
         #endregion
