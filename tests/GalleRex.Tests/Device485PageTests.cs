@@ -61,6 +61,7 @@ namespace GalleRex.Tests
 
         private void Show(VilleggioVersion model)
         {
+            MainWindow.FinalizeEarlierWindows();
             _form = new MainForm(model, "en");
             _form.PanelPort = _port;
             _form.Module.ManagedMsgBox = _messages;

@@ -49,6 +49,7 @@ namespace GalleRex.Tests
         public FirmwareWizardTests()
         {
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PanelStandIn.state"), _port, true);
+            MainWindow.FinalizeEarlierWindows();
             _form = new MainForm(VilleggioVersion.DomoNGTRX, "en");
             _form.PanelPort = _port;
             _form.Module.ManagedMsgBox = _messages;

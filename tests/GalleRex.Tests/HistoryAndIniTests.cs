@@ -16,6 +16,7 @@ namespace GalleRex.Tests
         public void ExportIniWritesTheSupervisorSectionsWithTheSetupsNames()
         {
             string file = Path.GetTempFileName();
+            MainWindow.FinalizeEarlierWindows();
             using (MainForm form = new MainForm(VilleggioVersion.Domo, "en"))
             {
                 VilleggioSetupV8 setup = (VilleggioSetupV8)form.Module.Setup;

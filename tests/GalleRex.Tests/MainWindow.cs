@@ -31,8 +31,20 @@ namespace GalleRex.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the finalizers of the windows of the tests before, before a new window is built:
+        /// under Mono, GDI+ fonts freed by the finalizer thread while the test thread builds the
+        /// fonts of a new window can corrupt libgdiplus's heap and end the test host.
+        /// </summary>
+        internal static void FinalizeEarlierWindows()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
         internal static MainForm Show(VilleggioVersion model, out RecordingMessageBox messages)
         {
+            FinalizeEarlierWindows();
             MainForm form = new MainForm(model, "en");
             form.Show();
             Application.DoEvents();

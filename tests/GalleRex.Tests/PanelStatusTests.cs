@@ -64,6 +64,7 @@ namespace GalleRex.Tests
         public PanelStatusTests()
         {
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PanelStandIn.state"), _port, true);
+            MainWindow.FinalizeEarlierWindows();
             _form = new TestMainForm();
             _form.PanelPort = _port;
             _form.Module.ManagedMsgBox = _messages;

@@ -15,6 +15,7 @@ namespace GalleRex.Tests
         [Fact]
         public void ThePreviewOfTheZonePageLaysOutItsTablesWithTheSetupsValues()
         {
+            MainWindow.FinalizeEarlierWindows();
             using (MainForm form = new MainForm(VilleggioVersion.Domo, "en"))
             {
                 form.Show();
@@ -43,6 +44,7 @@ namespace GalleRex.Tests
         [InlineData("System options", "Welcome")]
         public void ThePreviewOfTheOtherPrintablePagesShowsTheirSetupValues(string title, string value)
         {
+            MainWindow.FinalizeEarlierWindows();
             using (MainForm form = new MainForm(VilleggioVersion.Domo, "en"))
             {
                 form.Show();
