@@ -635,15 +635,21 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         //Funzioni di supporto
 
 
+        /// <summary>
+        /// With 8 sectors per area only areas 0 and 1 exist; with 16, only area 0.
+        /// </summary>
+        private bool IsMissingArea(int area)
+        {
+            return (SetupData.SectorPerAreaValue == 8 && area > 1) || (SetupData.SectorPerAreaValue == 16 && area > 0);
+        }
+
         private bool[] GetAreaAsBool(int area, bool permitted)
         {
             // The result always has SectorPerAreaValue entries. With 8 sectors per area only areas
             // 0 and 1 exist. With 16, only area 0 exists. For any other area an all-false array is
             // returned and the tables are not read.
             bool[] ret = new bool[SetupData.SectorPerAreaValue];
-            if (SetupData.SectorPerAreaValue == 8 && area > 1)
-                return ret;
-            if (SetupData.SectorPerAreaValue == 16 && area > 0)
+            if (IsMissingArea(area))
                 return ret;
             for (int i = 0; i < SetupData.SectorPerAreaValue; i++)
             {
@@ -665,13 +671,11 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             // An area that does not exist under the current sectors-per-area value is left alone,
             // as the getter reads it all false. Input of the wrong length is replaced by all
             // false, which clears the area instead of throwing.
-            if ((SetupData.SectorPerAreaValue == 8 && area > 1) || (SetupData.SectorPerAreaValue == 16 && area > 0))
+            if (IsMissingArea(area))
                 return;
             bool[] newval = new bool[SetupData.SectorPerAreaValue];
             if (val.Length == SetupData.SectorPerAreaValue)
-                if (!(SetupData.SectorPerAreaValue == 8 && area > 1))
-                    if (!(SetupData.SectorPerAreaValue == 16 && area > 0))
-                        newval = val;
+                newval = val;
             //Prelevo i valori attuali per fare tutti i controlli necessari
             bool[] oldpermitted = GetAreaAsBool(area, true);
             // The old values are read before the loop writes anything, so each comparison sees the
@@ -718,9 +722,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             // Same area limits and sector numbering as GetAreaAsBool, read from the full-arm
             // remote button tables.
             bool[] ret = new bool[SetupData.SectorPerAreaValue];
-            if (SetupData.SectorPerAreaValue == 8 && area > 1)
-                return ret;
-            if (SetupData.SectorPerAreaValue == 16 && area > 0)
+            if (IsMissingArea(area))
                 return ret;
             for (int i = 0; i < SetupData.SectorPerAreaValue; i++)
             {
@@ -738,13 +740,11 @@ namespace GalleRex.Browsers.Villeggio.Bindings
         {
             // An area that does not exist is left alone and an invalid length turns into all false,
             // the same as for the permitted setter.
-            if ((SetupData.SectorPerAreaValue == 8 && area > 1) || (SetupData.SectorPerAreaValue == 16 && area > 0))
+            if (IsMissingArea(area))
                 return;
             bool[] newval = new bool[SetupData.SectorPerAreaValue];
             if (val.Length == SetupData.SectorPerAreaValue)
-                if (!(SetupData.SectorPerAreaValue == 8 && area > 1))
-                    if (!(SetupData.SectorPerAreaValue == 16 && area > 0))
-                        newval = val;
+                newval = val;
             //Prelevo i valori da testare
             bool[] permitted = GetAreaAsBool(area, true);
             // The whole input is checked before anything is written. When a sector is not
@@ -771,9 +771,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             // Same area limits and sector numbering as GetAreaAsBool, read from the partial-arm
             // remote button tables.
             bool[] ret = new bool[SetupData.SectorPerAreaValue];
-            if (SetupData.SectorPerAreaValue == 8 && area > 1)
-                return ret;
-            if (SetupData.SectorPerAreaValue == 16 && area > 0)
+            if (IsMissingArea(area))
                 return ret;
             for (int i = 0; i < SetupData.SectorPerAreaValue; i++)
             {
@@ -792,13 +790,11 @@ namespace GalleRex.Browsers.Villeggio.Bindings
             // Same rules as SetAreaRemoteActionFromBool: an area that does not exist is left alone,
             // an invalid length means all false, and the permitted check runs over the whole input
             // before any write.
-            if ((SetupData.SectorPerAreaValue == 8 && area > 1) || (SetupData.SectorPerAreaValue == 16 && area > 0))
+            if (IsMissingArea(area))
                 return;
             bool[] newval = new bool[SetupData.SectorPerAreaValue];
             if (val.Length == SetupData.SectorPerAreaValue)
-                if (!(SetupData.SectorPerAreaValue == 8 && area > 1))
-                    if (!(SetupData.SectorPerAreaValue == 16 && area > 0))
-                        newval = val;
+                newval = val;
             //Prelevo i valori da testare
             bool[] permitted = GetAreaAsBool(area, true);
             if (permitted.Length != newval.Length)
