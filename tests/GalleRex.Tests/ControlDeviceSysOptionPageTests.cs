@@ -128,10 +128,15 @@ namespace GalleRex.Tests
                 Find<CheckBoxListControl>(page, "chkControlDevicePertinenceAreas").Values = new[] { false, true };
                 grid.CurrentCell = grid.Rows[1].Cells["Name"];
                 Application.DoEvents();
+                // Keypad 3 has no address: passing through the box with Tab keeps it so.
+                grid.CurrentCell = grid.Rows[2].Cells["Name"];
+                Application.DoEvents();
+                address.Focus();
+                address.Parent.SelectNextControl(address, true, true, true, true);
+                Application.DoEvents();
 
                 Assert.Empty(messages.Messages);
-                Assert.Equal(7, Data(form).Keypad[0].Address);
-                Assert.Equal(3, Data(form).Keypad[1].Address);
+                Assert.Equal(new byte[] { 7, 3, 0 }, new[] { 0, 1, 2 }.Select(k => Data(form).Keypad[k].Address));
                 Assert.Equal(new[] { false, true }, Data(form).Keypad[0].Map);
                 Assert.Equal("Hall", Data(form).KeypadName[0]);
                 // The remote controls' permission mask is mask 17, the board keypad's proposal mask 0;
@@ -146,7 +151,7 @@ namespace GalleRex.Tests
                 Assert.True(form.OpenSetup(file));
 
                 Assert.Equal("Hall", KeypadGrid(page).Rows[0].Cells["Name"].FormattedValue);
-                Assert.Equal(new object[] { "7", "3" }, new[] { Cell(KeypadGrid(page), 0, "Address"), Cell(KeypadGrid(page), 1, "Address") });
+                Assert.Equal(new object[] { "7", "3", "-" }, new[] { 0, 1, 2 }.Select(r => Cell(KeypadGrid(page), r, "Address")));
                 Assert.Equal(new[] { false, true }, Data(form).Keypad[0].Map);
                 Assert.Equal(chosen, Find<CustomCheckBoxListControl>(page, "chkPermRcArea1").Values);
                 Assert.Equal(chosen, Find<CustomCheckBoxListControl>(page, "chkPropBkArea2").Values);

@@ -71,7 +71,7 @@ namespace GalleRex.Browsers.Villeggio
                 // the I8 option group drops from 140 to 267 so it sits below the extra keypad
                 // options.
                 this.groupControlDeviceI8Option.Location = new Point(this.groupControlDeviceI8Option.Location.X, 267);
-                this.gbKeypad.Size = new Size(444, 398);
+                this.gbKeypad.Size = new Size(this.gbKeypad.Width, 398);
                 // The sector check box and its label move down 18 pixels, from 41/43 to 59/61, to
                 // make room for the pertinence area combo shown above them.
                 chkControlDevicePertinenceSector.Location = new Point(chkControlDevicePertinenceSector.Location.X, 59);
@@ -115,7 +115,7 @@ namespace GalleRex.Browsers.Villeggio
                 // advanced branch exactly, so switching back and forth always ends in one of two
                 // fixed layouts.
                 this.groupControlDeviceI8Option.Location = new Point(this.groupControlDeviceI8Option.Location.X, 140);
-                this.gbKeypad.Size = new Size(444, 258);
+                this.gbKeypad.Size = new Size(this.gbKeypad.Width, 258);
                 chkControlDevicePertinenceSector.Location = new Point(chkControlDevicePertinenceSector.Location.X, 41);
                 lblControlDevicePertinenceSector.Location = new Point(lblControlDevicePertinenceSector.Location.X, 43);
 

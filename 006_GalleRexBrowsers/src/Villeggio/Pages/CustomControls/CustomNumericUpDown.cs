@@ -6,12 +6,15 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
 {
     /// <summary>
     /// A number box that shows a text in place of 0 (e.g. "no limit") and "-" in place of -1,
-    /// the value of a setting that does not apply, as VoltageNumericUpDown does.
+    /// the value of a setting that does not apply, as VoltageNumericUpDown does. A stored 0 under
+    /// the Minimum (an address not given) shows the text too and is read back as 0 until the
+    /// user types or steps to a number.
     /// </summary>
     public class CustomNumericUpDown : ExtendedNumericUpDown
     {
         #region Fields
         private readonly ZeroTextTag _tag = new ZeroTextTag();
+        private bool _showsTag;
         #endregion
 
         #region Constructor
@@ -39,14 +42,24 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         {
             get
             {
-                return base.Value;
+                return _showsTag ? 0 : base.Value;
             }
             set
             {
                 // Values outside Minimum..Maximum are ignored instead of throwing, so a stored
-                // value the box can't show leaves the box as it is.
-                if (value >= Minimum && value <= Maximum)
+                // value the box can't show leaves the box as it is; a stored 0 under the Minimum
+                // shows the text of 0, with the Minimum behind it for the up button to step from.
+                if (value == 0 && value < Minimum && _tag.Key != string.Empty)
+                {
+                    base.Value = Minimum;
+                    _showsTag = true;
+                }
+                else if (value >= Minimum && value <= Maximum)
+                {
+                    _showsTag = false;
                     base.Value = value;
+                }
+                UpdateEditText();
             }
         }
         #endregion
@@ -65,6 +78,19 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
                 Text = _tag.Text;
             else
                 base.UpdateEditText();
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            _showsTag = false;
+            base.OnValueChanged(e);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (_showsTag && Text != _tag.Text)
+                _showsTag = false;
+            base.OnTextChanged(e);
         }
 
         /// <summary>
