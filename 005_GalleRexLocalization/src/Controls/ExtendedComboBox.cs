@@ -66,7 +66,7 @@ namespace GalleRex.Localization.Controls {
             get {
                 // While invalidated, the placeholder is always last, so it is reported as no
                 // selection (-1).
-                if(this.invalidated && base.SelectedIndex == Items.Count - 1) {
+                if(this.invalidated && this.invalidItemPresent && base.SelectedIndex == Items.Count - 1) {
                     return -1;
                 }
 
@@ -101,7 +101,7 @@ namespace GalleRex.Localization.Controls {
         protected override void OnSelectedIndexChanged(EventArgs e) {
             // Picking a real entry ends the invalid state. The placeholder reports -1 here, so
             // selecting it keeps the state.
-            if(this.invalidated && SelectedIndex != Items.Count - 1 && SelectedIndex >= 0)
+            if(this.invalidated && SelectedIndex >= 0)
             {
                 if(this.invalidItemPresent) {
                     Items.RemoveAt(Items.Count - 1);
