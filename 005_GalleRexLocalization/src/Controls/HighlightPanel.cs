@@ -108,6 +108,14 @@ namespace GalleRex.Localization.Controls
 			base.OnSizeChanged(e);
 			CreateRegion();
 		}
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
 
 		#region Timer
 		private void OnBlinkTimer_Tick(object sender, EventArgs e)
