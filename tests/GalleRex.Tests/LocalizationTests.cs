@@ -276,6 +276,8 @@ namespace GalleRex.Tests
                 Assert.Equal("Zone·1··", zone.Text);
                 Assert.Equal("Zone 1  ", zone.TextString);
                 Assert.True(Press(zone, '~').Handled);
+                zone.Text = "A\tB C";
+                Assert.Equal("AB·C····", zone.Text);
                 Assert.Throws<ArgumentException>(() => zone.TextData = new byte[4]);
 
                 zone.ShowSpaces = false;

@@ -251,10 +251,10 @@ namespace GalleRex.Localization.Controls {
 				char c = Text[count];
 
 				if (c == ' ' && ShowSpaces) {
-					sb[count] = SPACE_CHAR;
+					sb[index] = SPACE_CHAR;
 					index++;
 				} else if (c == SPACE_CHAR && !ShowSpaces) {
-					sb[count] = ' ';
+					sb[index] = ' ';
 					index++;
 				} else 	if (c !=  SPACE_CHAR && !TextConvert.IsValidDisplayChar(c)) {
 					// Memorizzo nuova selezione
