@@ -15,7 +15,29 @@ public class TresTest
     private ZoneList _zoneList;
     private CalendarList _calendarList;
     private BrowserModule _module;
+    private IndexedElementModifiedEventHandler _handler;
     public event EventHandler<TresLayoutEventArgs> SetLayoutEvent;
+
+    /// <summary>
+    /// Relays the zone edits of the setup to a test without keeping the test alive, so that its
+    /// finalizer can run and unhook the handler.
+    /// </summary>
+    private sealed class WeakHandler
+    {
+        private readonly WeakReference _target;
+
+        public WeakHandler(TresTest target)
+        {
+            _target = new WeakReference(target);
+        }
+
+        public void Invoke(ByteArraySection section, int index)
+        {
+            TresTest target = _target.Target as TresTest;
+            if (target != null)
+                target.CheckLayouts_OnElementModified(section, index);
+        }
+    }
 
     public TresTest(BrowserModule module)
     {
@@ -24,8 +46,9 @@ public class TresTest
         // through these lists are what the subscriptions below observe.
         _zoneList = (ZoneList)new ZoneBindingSource(_module).DataSource;
         _calendarList = (CalendarList)new CalendarBindingSource(_module).DataSource;
-        ((VilleggioSetupDataV8)_module.Setup.Setup).InputFlag.OnElementModified += new IndexedElementModifiedEventHandler(CheckLayouts_OnElementModified);
-        ((VilleggioSetupDataV8)_module.Setup.Setup).InputGroup.OnElementModified += new IndexedElementModifiedEventHandler(CheckLayouts_OnElementModified);
+        _handler = new IndexedElementModifiedEventHandler(new WeakHandler(this).Invoke);
+        ((VilleggioSetupDataV8)_module.Setup.Setup).InputFlag.OnElementModified += _handler;
+        ((VilleggioSetupDataV8)_module.Setup.Setup).InputGroup.OnElementModified += _handler;
     }
 
     /// <summary>
@@ -34,12 +57,11 @@ public class TresTest
     /// </summary>
     ~TresTest()
     {
-        // Removing a freshly created delegate works because delegates compare equal when they
-        // share the same target and method.
+        // The stored handler is the same delegate that was added, so removing it matches.
         try
         {
-            ((VilleggioSetupDataV8)_module.Setup.Setup).InputFlag.OnElementModified -= new IndexedElementModifiedEventHandler(CheckLayouts_OnElementModified);
-            ((VilleggioSetupDataV8)_module.Setup.Setup).InputGroup.OnElementModified -= new IndexedElementModifiedEventHandler(CheckLayouts_OnElementModified);
+            ((VilleggioSetupDataV8)_module.Setup.Setup).InputFlag.OnElementModified -= _handler;
+            ((VilleggioSetupDataV8)_module.Setup.Setup).InputGroup.OnElementModified -= _handler;
         }
         catch 
         { 
@@ -54,8 +76,8 @@ public class TresTest
     /// </summary>
     public void SetLayout(TresTestLayout layout)
     {
-        ((VilleggioSetupDataV8)_module.Setup.Setup).InputFlag.OnElementModified -= new IndexedElementModifiedEventHandler(CheckLayouts_OnElementModified);
-        ((VilleggioSetupDataV8)_module.Setup.Setup).InputGroup.OnElementModified -= new IndexedElementModifiedEventHandler(CheckLayouts_OnElementModified);
+        ((VilleggioSetupDataV8)_module.Setup.Setup).InputFlag.OnElementModified -= _handler;
+        ((VilleggioSetupDataV8)_module.Setup.Setup).InputGroup.OnElementModified -= _handler;
 
         // A value with no case here, such as LayoutUnknown, changes nothing and only re-attaches
         // the handlers.
@@ -69,8 +91,8 @@ public class TresTest
             case TresTestLayout.LayoutDefault_2: SetLayoutDefault_2(); break;
             case TresTestLayout.LayoutDefault_3: SetLayoutDefault_3(); break;
         }
-        ((VilleggioSetupDataV8)_module.Setup.Setup).InputFlag.OnElementModified += new IndexedElementModifiedEventHandler(CheckLayouts_OnElementModified);
-        ((VilleggioSetupDataV8)_module.Setup.Setup).InputGroup.OnElementModified += new IndexedElementModifiedEventHandler(CheckLayouts_OnElementModified);
+        ((VilleggioSetupDataV8)_module.Setup.Setup).InputFlag.OnElementModified += _handler;
+        ((VilleggioSetupDataV8)_module.Setup.Setup).InputGroup.OnElementModified += _handler;
     }
 
     /// <summary>
