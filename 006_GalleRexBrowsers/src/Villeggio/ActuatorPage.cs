@@ -214,10 +214,8 @@ namespace GalleRex.Browsers.Villeggio
         {
             if (this.GenerateCodeConfirm("SP_ReGenerateCodeConfirm") == true)  
             {
-                // The sirens and actuators are removed after the confirmation, whether or not code
-                // generation reports success.
+                // The sirens and actuators are removed only when code generation reports success.
                 this.GenerateCode();
-                this.BindingActuator.DeleteAllRadioSirenAndActuator();
             }
         }
 
@@ -271,7 +269,10 @@ namespace GalleRex.Browsers.Villeggio
         private void GenerateCode()
         {
             if (((VilleggioSetupDataV8)Module.Setup.Setup).SirenAndActuatorCode.GenerateCode())
+            {
                 base.Module.ManagedMsgBox.ShowMessageFromKey("SP_CodeGenerateOk", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.BindingActuator.DeleteAllRadioSirenAndActuator();
+            }
             else
                 base.Module.ManagedMsgBox.ShowMessageFromKey("SP_CodeGenerateError", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
