@@ -254,6 +254,12 @@ namespace GalleRex.Tests
             DataGridViewColumn code = radio.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "RiverRfCodeTypeAsString");
             Assert.Equal(new object[] { "Sensore", "Telecomando Domo", "Non appreso" }, new[] { 0, 1, 2 }.Select(row => radio.Rows[row].Cells[code.Index].FormattedValue).ToArray());
             Assert.Empty(_messages.Keys);
+
+            // Another zone of the RiverRF's block can't go on a River cable module.
+            byte type = Data.InputType[1];
+            Select(Grid<ZonePage>(3), 1);
+            Choose("cmbInputType2", InputType.TransponderCable);
+            Assert.Equal(type, Data.InputType[1]);
         }
 
         [Fact]

@@ -1840,7 +1840,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                     for (int zj = 0; zj < 8; zj++)
                     {
                         if ((actualRiverTranspondable * 8) + zj != Index &&
-                            SetupData.InputType[(int)actualRiverTranspondable * 8 + zj] == (byte)InputType.Radio)
+                            SetupData.InputType[(int)actualRiverTranspondable * 8 + zj] == (byte)InputType.TransponderRadio)
                         {
                             itemError = new StringItem(VilleggioLocalization.getInstance().StringManager, "ZP_RiverCableRfException");                            
                             throw new Exception(itemError.Text);
