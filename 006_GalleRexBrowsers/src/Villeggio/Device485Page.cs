@@ -514,8 +514,9 @@ namespace GalleRex.Browsers.Villeggio
 			bool enableSiren = true;
             bool enablePowerSupply485 = true;
             bool enableGatewayNGTRX = true;
-            // This assumes a current row exists. It is reached from selection, item-change and
+            // Nothing is refreshed without a current row. It is reached from selection, item-change and
             // Connected updates.
+            if (grids[0].CurrentRow == null) return;
             int selectedIndex = grids[0].CurrentRow.Index;
             // Type selects the editor: 0 means no device, 1 siren, 2 power supply, 3 radio
             // gateway. Any other value leaves all three flags true, so every editor and both
@@ -668,9 +669,9 @@ namespace GalleRex.Browsers.Villeggio
             if (dev == null) return;
 
 			StringItem outputItem = (StringItem)cmbPowerSupply485Output.SelectedItem;
-			// The power supply dialog receives the displayed output name, not the index. This
-			// requires a selected item in the output combo.
-			_power485Form = new Power485FormPanel(dev, outputItem.Text);
+			// The power supply dialog receives the displayed output name, not the index; with no
+			// output chosen in the combo it shows none.
+			_power485Form = new Power485FormPanel(dev, outputItem == null ? string.Empty : outputItem.Text);
 			_power485Form.CopySetup += power485Form_CopySetup;
 			_power485Form.PasteSetup += power485Form_PasteSetup;
 			_power485Form.FormClosing += power485Form_FormClosing;
