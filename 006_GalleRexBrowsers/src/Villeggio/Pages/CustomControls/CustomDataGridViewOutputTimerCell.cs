@@ -60,6 +60,9 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
         //-------------------------------------------------------------
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {
+            if (value == null || value == DBNull.Value)
+                return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+
             // Convert value to Decimal: our internal format
             object newvalue = (decimal)System.Convert.ChangeType(value, typeof(decimal));
 
