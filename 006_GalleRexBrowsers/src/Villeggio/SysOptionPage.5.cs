@@ -247,7 +247,7 @@ namespace GalleRex.Browsers.Villeggio
             numSysOptEmergencyLightTime.Minimum = (decimal)0;
             numSysOptEmergencyLightTime.Maximum = (decimal)10;
             numSysOptEmergencyLightTime.Increment = (decimal)1;
-            numSysOptDoubleConfirmTime.TagToShow = "SOP_EmergencyLightTime";
+            numSysOptEmergencyLightTime.TagToShow = "SOP_EmergencyLightTime";
             // Both siren volumes run from 1 to 8, and the buzzer volume from 1 to 4. None of them
             // can be set to zero.
             numSysOptSirenVolumeIntrusion.Minimum = (decimal)1;
