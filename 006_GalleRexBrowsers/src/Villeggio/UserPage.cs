@@ -484,15 +484,18 @@ namespace GalleRex.Browsers.Villeggio
                 return (UserList)this._sourceUser.DataSource;
             }
         }
+        //modalità per cui è stato applicato l'ultimo layout; null finché non è mai stato applicato
+        private bool? _appliedAdvancedMode = null;
         private void OnModuleOperationModeChanged()
         {
-            // Returns early when the page already matches the module mode, so the layout work
-            // below runs only when the mode really changes. This method runs on every ListChanged
-            // event.
-            if (IsAdvancedOperationMode == Module.IsAdvancedOperationMode)
+            // Returns early when the layout was already applied for the module mode, so the layout
+            // work below runs only the first time and when the mode really changes. This method
+            // runs on every ListChanged event.
+            if (_appliedAdvancedMode == Module.IsAdvancedOperationMode)
             {
                 return;
             }
+            _appliedAdvancedMode = Module.IsAdvancedOperationMode;
             IsAdvancedOperationMode = Module.IsAdvancedOperationMode;
 
             //modalita avanzata?
