@@ -31,8 +31,8 @@ namespace GalleRex.Browsers.Villeggio
 		}
 
 		/// <summary>
-		/// Loads the V6 default setup for the current language, falling back to English only when
-		/// the lookup throws.
+		/// Loads the V6 default setup for the current language, falling back to English when
+		/// the lookup throws or finds no resource.
 		/// </summary>
 		static public DeviceSetup GetDefaultSetup()
 		{
@@ -47,6 +47,11 @@ namespace GalleRex.Browsers.Villeggio
                 data = Resources.ResourceManager.GetObject("VilleggioDomo_v6x_default" + "_" + VilleggioLocalization.getInstance().StringManager.LanguageID.ToLower());
 			}
 			catch
+			{
+                data = Resources.ResourceManager.GetObject("VilleggioDomo_v6x_default" + "_" + "en");
+			}
+
+			if (data == null)
 			{
                 data = Resources.ResourceManager.GetObject("VilleggioDomo_v6x_default" + "_" + "en");
 			}
