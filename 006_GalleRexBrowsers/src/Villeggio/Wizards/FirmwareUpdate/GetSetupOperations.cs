@@ -306,15 +306,24 @@ namespace GalleRex.Browsers.Villeggio.Wizards.FirmwareUpdate
                     else
                     {
                         int index = info.IndexOf("Ver=");
-                        string version = info.Substring(index + "Ver=".Length, 10);
-                        // Takes digit pairs 2-3, 4-5, 6-7 and 8-9 of the 10 characters after
-                        // "Ver="; for example "xx01020304" gives 1.2.3.4. A non-digit makes
-                        // int.Parse throw.
-                        int m1 = int.Parse(version[2].ToString()) * 10 + int.Parse(version[3].ToString());
-                        int m2 = int.Parse(version[4].ToString()) * 10 + int.Parse(version[5].ToString());
-                        int m3 = int.Parse(version[6].ToString()) * 10 + int.Parse(version[7].ToString());
-                        int m4 = int.Parse(version[8].ToString()) * 10 + int.Parse(version[9].ToString());
-                        _wizard.AudioVersion = new VersionData((uint)m1, (uint)m2, (uint)m3, (uint)m4);
+                        try
+                        {
+                            string version = info.Substring(index + "Ver=".Length, 10);
+                            // Takes digit pairs 2-3, 4-5, 6-7 and 8-9 of the 10 characters after
+                            // "Ver="; for example "xx01020304" gives 1.2.3.4. A non-digit makes
+                            // int.Parse throw.
+                            int m1 = int.Parse(version[2].ToString()) * 10 + int.Parse(version[3].ToString());
+                            int m2 = int.Parse(version[4].ToString()) * 10 + int.Parse(version[5].ToString());
+                            int m3 = int.Parse(version[6].ToString()) * 10 + int.Parse(version[7].ToString());
+                            int m4 = int.Parse(version[8].ToString()) * 10 + int.Parse(version[9].ToString());
+                            _wizard.AudioVersion = new VersionData((uint)m1, (uint)m2, (uint)m3, (uint)m4);
+                        }
+                        catch (Exception e)
+                        {
+                            Message = GetErrorString("WIZ_ERROR_READING", e);
+                            EndWithError();
+                            return;
+                        }
 
                         index = info.IndexOf("Lang=");
                         // The language is the 3 characters after "Lang=". A missing key gives
