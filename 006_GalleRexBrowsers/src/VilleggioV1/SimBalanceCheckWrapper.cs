@@ -99,14 +99,13 @@ namespace GalleRex.Browsers.VilleggioV1
         /// </summary>
         public uint SimBalanceLowCredit
         {
-            // The getter reads byte 0 as the lowest byte; for example bytes {0x01, 0x02, 0x03}
-            // read as 0x030201.
-            get { return (uint) (_simBalanceLowCredit[2] << 16) + (uint)((uint) _simBalanceLowCredit[1] << 8) + (uint) _simBalanceLowCredit[0]; }
+            // Byte 0 is the highest byte, as the setter writes it; for example bytes
+            // {0x01, 0x02, 0x03} read as 0x010203.
+            get { return (uint) (_simBalanceLowCredit[0] << 16) + (uint)((uint) _simBalanceLowCredit[1] << 8) + (uint) _simBalanceLowCredit[2]; }
             set
             {
                 byte[] buffer = new byte[3];
-                // The setter writes the highest byte first, the reverse of the getter, so 0x030201
-                // is stored as {0x03, 0x02, 0x01} and reads back as 0x010203.
+                // The highest byte first, as in the setups of the later versions.
                 buffer[0] = (byte)((value & 0xFF0000) >> 16);
                 buffer[1] = (byte)((value & 0x00FF00) >> 8);
                 buffer[2] = (byte)(value & 0x0000FF);
