@@ -125,7 +125,7 @@ namespace GalleRex.Browsers.VilleggioV2
 		{
 			get
 			{
-				return (uint)(_simBalanceLowCredit[2] << 16) + (uint)(_simBalanceLowCredit[1] << 8) + (uint)_simBalanceLowCredit[0];
+				return (uint)(_simBalanceLowCredit[0] << 16) + (uint)(_simBalanceLowCredit[1] << 8) + (uint)_simBalanceLowCredit[2];
 			}
 			set
 			{
