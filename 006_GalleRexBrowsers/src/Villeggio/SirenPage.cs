@@ -1004,10 +1004,8 @@ namespace GalleRex.Browsers.Villeggio
 			// The user must answer Yes before codes are regenerated and radio devices cleared.
 			if (GenerateCodeConfirm("SP_ReGenerateCodeConfirm"))
 			{
+				// The radio sirens and actuators are cleared only when a new code was generated.
 				GenerateCode();
-				// This clears all radio sirens and actuators once the user confirms, whether
-				// GenerateCode reported success or an error.
-				this.BindingSiren.DeleteAllRadioSirenAndActuator();
 			}
 		}
 
@@ -1146,6 +1144,7 @@ namespace GalleRex.Browsers.Villeggio
 			if (((VilleggioSetupDataV8)Module.Setup.Setup).SirenAndActuatorCode.GenerateCode())
 			{
 				Module.ManagedMsgBox.ShowMessageFromKey("SP_CodeGenerateOk", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				this.BindingSiren.DeleteAllRadioSirenAndActuator();
 			}
 			else
 			{
