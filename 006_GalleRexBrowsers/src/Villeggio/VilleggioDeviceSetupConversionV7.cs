@@ -45,12 +45,16 @@ namespace GalleRex.Browsers.Villeggio
 
 			try
 			{
-                // If the lookup throws, it falls back to English. A missing resource that returns
-                // null instead of throwing is not caught here, and the cast below then yields
-                // null.
+                // If the lookup throws, it falls back to English.
                 data = Resources.ResourceManager.GetObject("VilleggioDomo_v7x_default" + "_" + VilleggioLocalization.getInstance().StringManager.LanguageID.ToLower());
 			}
 			catch
+			{
+                data = Resources.ResourceManager.GetObject("VilleggioDomo_v7x_default" + "_" + "en");
+			}
+
+			// A missing resource gives null rather than throwing, so it falls back to English too.
+			if (data == null)
 			{
                 data = Resources.ResourceManager.GetObject("VilleggioDomo_v7x_default" + "_" + "en");
 			}
