@@ -41,6 +41,8 @@ namespace GalleRex.Browsers.Villeggio
             }
             set 
             {
+                // SetFlags takes a byte offset: both elements share byte 0, element 1 in its low
+                // nibble.
                 for (int i = 0; i < this.AreaCount; i++)
                     this.SetFlags(0,(byte)(1<<(int)(this.AreaCount - i - 1)),value[i]);
             }
@@ -48,7 +50,7 @@ namespace GalleRex.Browsers.Villeggio
         public void EnableAllAreas()
         {
             for (int i = 0; i < this.AreaCount; i++)
-                this.SetFlags(0, (byte)(1 << (int)(4 - i - 1)),true);
+                this.SetFlags(0, (byte)(1 << (int)(this.AreaCount - i - 1)),true);
         }
         public int AreaCount { get; set; }
     }

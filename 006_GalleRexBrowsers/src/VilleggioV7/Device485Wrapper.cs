@@ -40,7 +40,8 @@ namespace GalleRex.Browsers.VilleggioV7
 
       set
       {
-        // The array passed in must hold at least AreaCount entries.
+        // The array passed in must hold at least AreaCount entries. SetFlags takes a byte
+        // offset: both elements share byte 0, element 1 in its low nibble.
         for (int i = 0; i < AreaCount; i++)
         {
           SetFlags(0, (byte)(0x1 << (4 - i - 1)), value[i]);
