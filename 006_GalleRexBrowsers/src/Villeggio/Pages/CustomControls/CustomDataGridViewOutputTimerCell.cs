@@ -64,10 +64,10 @@ namespace GalleRex.Browsers.Villeggio.Pages.CustomControls
                 return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
 
             // Convert value to Decimal: our internal format
-            object newvalue = (decimal)System.Convert.ChangeType(value, typeof(decimal));
+            decimal newvalue = (decimal)System.Convert.ChangeType(value, typeof(decimal));
 
             // Return value as text: our visible format
-            return CustomOutputTimer.TimerToText((decimal)newvalue);
+            return CustomOutputTimer.TimerToText(newvalue);
         }
 
         //-------------------------------------------------------------
