@@ -202,6 +202,17 @@ namespace GalleRex.Tests
             return events.Rows.Cast<DataGridViewRow>().Single(r => (string)Cell(events, r.Index, "Name") == name).Index;
         }
 
+        /// <summary>
+        /// Records each DialerListChanged of the list the events grid shows.
+        /// </summary>
+        private static List<EventArgs> DialerListChanges(DataGridView events)
+        {
+            List<EventArgs> changes = new List<EventArgs>();
+            object dialers = ((BindingSource)events.DataSource).DataSource;
+            dialers.GetType().GetEvent("DialerListChanged").AddEventHandler(dialers, new EventHandler((sender, e) => changes.Add(e)));
+            return changes;
+        }
+
         [Fact]
         public void TwoDialerEventsTakeTheirChannelNumbersAndTextThroughSaveAndOpenAndBaseModePutsAnAdvancedOnlyEventBack()
         {
@@ -219,6 +230,11 @@ namespace GalleRex.Tests
                 Edit(events, last, "Canal", "7");
                 Edit(events, last, "PhoneNumberBitmap", "_ 2 _ _ _ _ _ _ _ _ _ _ _ _ _ 16");
                 Edit(events, EventRow(events, "Event 218"), "Canal", "4");
+                // Event 203 stands among the entries from 199 on, which are refreshed together:
+                // the list tells of the change too.
+                List<EventArgs> changes = DialerListChanges(events);
+                Edit(events, EventRow(events, "Event 203"), "Message", "3");
+                Assert.NotEmpty(changes);
 
                 Assert.Empty(messages.Messages);
                 Assert.Equal(new byte[] { 3, 0 }, Data(form).DigitalDialerEvent[0]);
@@ -270,6 +286,10 @@ namespace GalleRex.Tests
                 Assert.DoesNotContain(events.Rows.Cast<DataGridViewRow>(), r => (string)Cell(events, r.Index, "Name") == "Event 132");
                 form.SetAdvancedMode(true);
                 Assert.Equal(advanced, events.Rows.Count);
+                // On a Compact every row is refreshed; the list tells of the change all the same.
+                List<EventArgs> changes = DialerListChanges(events);
+                Edit(events, 0, "Message", "2");
+                Assert.NotEmpty(changes);
             }
         }
 

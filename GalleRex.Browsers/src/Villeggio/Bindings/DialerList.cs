@@ -176,21 +176,16 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                     this[i].OnNotifyPropertyChanged("PhoneNumberBitmap");
                     this[i].OnNotifyPropertyChanged("Message");
                 }
-                // Returns before raising DialerListChanged, so listeners are not told on this
-                // path.
-                return;
             }
             else
             {
-                // From element 199 on, the rows of events 199 to 205 are refreshed together; this
-                // return also skips DialerListChanged.
+                // From element 199 on, the rows of events 199 to 205 are refreshed together.
                 if (index >= 199)
                 {
                     for (int i = 199; i <= 205; i++)
                     {
                         Notify(i, "PhoneNumberBitmap", "Message");
                     }
-                    return;
                 }
                 else
                 {
@@ -227,8 +222,7 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                         this[i].OnNotifyPropertyChanged("Canal");
                         this[i].OnNotifyPropertyChanged("FastFormatCanal");
                     }
-                    // Like the phone handler, this path returns without raising DialerListChanged.
-                    return;
+                    break;
                 default:
                     {
                         if (index >= 199)
@@ -237,7 +231,6 @@ namespace GalleRex.Browsers.Villeggio.Bindings
                             {
                                 Notify(i, "Type", "Canal", "FastFormatCanal");
                             }
-                            return;
                         }
                         else
                         {
